@@ -27,13 +27,14 @@ namespace ClassLibraryGenericDevice
         base(ParentCtrl)
     { 
         // Add Standerd Thread Job
-        RegisterThreadJob(new JobRegisterControl(ThreadJobType.JobMarker, JobMarker));
+        RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveJobStartDummy, JobMarker));
+        RegisterThreadJob(new JobRegisterControl(ThreadJobType.DummyJob, JobMarker));
         RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearQueue, ClearQueue));
-        RegisterThreadJob(new JobRegisterControl(ThreadJobType.OpenPort, OpenPort));
-        RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClosePort, ClosePort));
+        RegisterThreadJob(new JobRegisterControl(ThreadJobType.OpenPortJob, OpenPort));
+        RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClosePortJob, ClosePort));
         RegisterThreadJob(new JobRegisterControl(ThreadJobType.DialPhone, DialPhone));
         RegisterThreadJob(new JobRegisterControl(ThreadJobType.HangUp, HangUp));
-        RegisterThreadJob(new JobRegisterControl(ThreadJobType.SwitchPort, SwitchPort));
+        RegisterThreadJob(new JobRegisterControl(ThreadJobType.SwitchPortJob, SwitchPort));
         RegisterThreadJob(new JobRegisterControl(ThreadJobType.StartListening, StartListening));
         RegisterThreadJob(new JobRegisterControl(ThreadJobType.StopListening, StopListening));
 
@@ -101,7 +102,7 @@ namespace ClassLibraryGenericDevice
             {
                 case ConnectType.SerialPort :
                     AddQueue(new ThreadJobControl(ThreadJobType.HangUp));
-                    AddQueue(new ThreadJobControl(ThreadJobType.ClosePort));
+                    AddQueue(new ThreadJobControl(ThreadJobType.ClosePortJob));
                     break;
             
                 case ConnectType.TcpIp :
@@ -109,7 +110,7 @@ namespace ClassLibraryGenericDevice
                     {
                         case SocketOperateType.Client :
                             AddQueue(new ThreadJobControl(ThreadJobType.HangUp));
-                            AddQueue(new ThreadJobControl(ThreadJobType.ClosePort));
+                            AddQueue(new ThreadJobControl(ThreadJobType.ClosePortJob));
                             break;
 
                         case SocketOperateType.Server :
@@ -129,10 +130,10 @@ namespace ClassLibraryGenericDevice
         protected virtual bool RebuildConnection(bool ShowMessage)
         {
             ConnectInfoType ConnectInfo = TerminalCtrl.GetConnectInfo();
-            ThreadJobControl JobCtrlClose = new ThreadJobControl(ThreadJobType.ClosePort);
+            ThreadJobControl JobCtrlClose = new ThreadJobControl(ThreadJobType.ClosePortJob);
             JobCtrlClose.ConnectInfo = ConnectInfo;
             JobCtrlClose.ShowMessage = ShowMessage;
-            ThreadJobControl JobCtrlOpen = new ThreadJobControl(ThreadJobType.OpenPort);
+            ThreadJobControl JobCtrlOpen = new ThreadJobControl(ThreadJobType.OpenPortJob);
             JobCtrlOpen.ConnectInfo = ConnectInfo;
             JobCtrlOpen.ShowMessage = ShowMessage;
             ClosePort(JobCtrlClose);
