@@ -52,16 +52,18 @@ namespace ClassLibraryBase
         {
             try
             {
-                // The '\b' keystroke sent below must reach the base RichTextBox so it deletes a
-                // character. Without this flag, ProcessCmdKey would swallow it and raise
-                // TerminalKeyPress again.
+                // The box edits itself below. This flag keeps ProcessCmdKey from raising
+                // TerminalKeyPress meanwhile.
                 SkipKeyBoardEvent = true;  // Avoid infinite recursion
-                // Put the caret at the end so the synthesized backspace removes the last received
-                // character. SendWait types into the focused control, which is why the box is
-                // focused first.
+                // The last received character is removed in managed code: a synthesized '\b'
+                // keystroke (SendKeys) only reaches a box that owns the keyboard focus.
                 this.SelectionStart = this.Text.Length; //Set the current caret position at the end
                 this.Focus();
-                SendKeys.SendWait('\b'.ToString());
+                if (this.TextLength > 0)
+                {
+                    this.Select(this.TextLength - 1, 1);
+                    this.SelectedText = string.Empty;
+                }
             }
             finally
             {
@@ -209,6 +211,11 @@ namespace ClassLibraryBase
         {
             if (TotalCharCount > MaxTerminalBufferSize)
             {
+                // The counter may have run ahead of the text; the cap applies to the text kept.
+                TotalCharCount = this.TextLength;
+            }
+            if (TotalCharCount > MaxTerminalBufferSize)
+            {
                 // Remove the first 2.5M of the data
                 string str = this.Text.Substring(2 * 1024 * 1024 + 512 * 1024);
                     // Remove to first \n
@@ -234,6 +241,7 @@ namespace ClassLibraryBase
             {
                 try
                 {
+                    CheckTextCtrlSize();
                     ProcessChar(CharData);
                 }
                 catch (Exception ex)

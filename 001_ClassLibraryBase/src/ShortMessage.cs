@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace ClassLibraryBase
@@ -32,13 +31,12 @@ namespace ClassLibraryBase
     }
 
     /// <summary>
-    /// Keeps one message window on a thread of its own, so that it stays drawn (and its busy bar
-    /// moving) while the thread that asked for it is busy.
+    /// Keeps one message window on the UI thread. Calls from other threads are passed to it (to
+    /// the window itself, or to the program's first open form).
     /// </summary>
     internal class ShortMessageHost
     {
         private readonly bool BusyBar;
-        private readonly object HostLock = new object();
         private ShortMessageForm Form;
 
         public ShortMessageHost(bool BusyBar)
@@ -46,58 +44,47 @@ namespace ClassLibraryBase
             this.BusyBar = BusyBar;
         }
 
+        private Control UiControl
+        {
+            get
+            {
+                if (Form != null && !Form.IsDisposed)
+                    return Form;
+                return Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            }
+        }
+
         public void Show(string Message, int Seconds)
         {
-            lock (HostLock)
+            Control Ui = UiControl;
+            if (Ui != null && Ui.InvokeRequired)
             {
-                if (Form == null)
-                {
-                    Form = CreateForm();
-                }
-                ShortMessageForm MessageForm = Form;
-                MessageForm.BeginInvoke(new Action(() => MessageForm.SetMessage(Message, Seconds)));
+                Ui.BeginInvoke(new Action(() => Show(Message, Seconds)));
+                return;
             }
+
+            if (Form == null || Form.IsDisposed)
+            {
+                Form = new ShortMessageForm(BusyBar);
+            }
+            Form.SetMessage(Message, Seconds);
         }
 
         public void Close()
         {
-            lock (HostLock)
+            Control Ui = UiControl;
+            if (Ui != null && Ui.InvokeRequired)
             {
-                if (Form != null)
-                {
-                    ShortMessageForm MessageForm = Form;
-                    Form = null;
-                    MessageForm.BeginInvoke(new Action(MessageForm.Close));
-                }
+                Ui.BeginInvoke(new Action(Close));
+                return;
             }
-        }
 
-        private ShortMessageForm CreateForm()
-        {
-            ShortMessageForm NewForm = null;
-            ManualResetEvent Ready = new ManualResetEvent(false);
-
-            Thread FormThread = new Thread(() =>
+            if (Form != null)
             {
-                NewForm = new ShortMessageForm(BusyBar);
-                NewForm.HandleCreated += (s, e) => Ready.Set();
-                NewForm.FormClosed += (s, e) =>
-                {
-                    // A window closed by its own timer is no longer the one to show messages in.
-                    lock (HostLock)
-                    {
-                        if (Form == NewForm)
-                            Form = null;
-                    }
-                };
-                Application.Run(NewForm);
-            });
-            FormThread.IsBackground = true;
-            FormThread.SetApartmentState(ApartmentState.STA);
-            FormThread.Start();
-
-            Ready.WaitOne();
-            return NewForm;
+                if (!Form.IsDisposed)
+                    Form.Close();
+                Form = null;
+            }
         }
     }
 
@@ -146,6 +133,8 @@ namespace ClassLibraryBase
             if (!Visible)
                 Show();
             BringToFront();
+            // Drawn at once: the thread that shows it is often about to be busy.
+            Refresh();
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

@@ -1,0 +1,171 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassLibraryBase;
+using Xunit;
+
+namespace Comet.Tests
+{
+    /// <summary>
+    /// The terminal display of ClassLibraryBase (SerialPortLibrary.cs): received text is queued
+    /// with BeginInvoke and shown when the window's messages are handled.
+    /// </summary>
+    public class TerminalTextControlTests
+    {
+        private static TerminalTextControl CreateTerminal()
+        {
+            TerminalTextControl Terminal = new TerminalTextControl();
+            IntPtr Handle = Terminal.Handle;    // BeginInvoke needs the window handle
+            return Terminal;
+        }
+
+        /// <summary>
+        /// Handles window messages until the terminal shows the expected text (line ends compared
+        /// as '\n') or 5 s have passed; returns the text shown.
+        /// </summary>
+        private static string Shown(TerminalTextControl Terminal, string Expected)
+        {
+            Stopwatch Watch = Stopwatch.StartNew();
+            string Text;
+            do
+            {
+                Application.DoEvents();
+                Text = Terminal.Text.Replace("\r\n", "\n");
+            }
+            while (Text != Expected && Watch.ElapsedMilliseconds < 5000);
+            return Text;
+        }
+
+        [Fact]
+        public void SendToTerminal_ReceivedTextIsShown()
+        {
+            using (TerminalTextControl Terminal = CreateTerminal())
+            {
+                Terminal.SendToTerminal("BAM-1020 R3.6\r\n");
+                Terminal.SendToTerminal(System.Text.Encoding.UTF8.GetBytes("Time,Conc\r\n"));
+
+                Assert.Equal("BAM-1020 R3.6\nTime,Conc\n", Shown(Terminal, "BAM-1020 R3.6\nTime,Conc\n"));
+            }
+        }
+
+        [Fact]
+        public void SendToTerminal_BackspaceRemovesTheLastCharacter()
+        {
+            using (TerminalTextControl Terminal = CreateTerminal())
+            {
+                Terminal.SendToTerminal("12\b3");
+
+                Assert.Equal("13", Shown(Terminal, "13"));
+            }
+        }
+
+        [Fact]
+        public void SendToTerminal_CarriageReturnOwesALineFeedBeforeTheNextCharacter()
+        {
+            using (TerminalTextControl Terminal = CreateTerminal())
+            {
+                Terminal.SendToTerminal('a');
+                Terminal.SendToTerminal((byte)'\r');
+                Shown(Terminal, "a");
+                Assert.Equal("a", Terminal.Text);
+
+                Terminal.SendToTerminal('b');
+
+                Assert.Equal("a\nb", Shown(Terminal, "a\nb"));
+            }
+        }
+
+        [Fact]
+        public void ClearTerminal_DropsTheOwedLineFeed()
+        {
+            using (TerminalTextControl Terminal = CreateTerminal())
+            {
+                Terminal.SendToTerminal('a');
+                Terminal.SendToTerminal('\r');
+                Terminal.ClearTerminal();
+                Terminal.SendToTerminal('b');
+
+                Assert.Equal("b", Shown(Terminal, "b"));
+            }
+        }
+
+        /// <summary>
+        /// The 10 MB cap is checked on a count of the characters received, which also counts those
+        /// never shown ('\r' on its own, backspaced ones). When that count passes the cap while
+        /// the text itself is short, the text is kept and the new data appended. (10 MB of
+        /// traffic takes many minutes under Mono, so the count is set to where that traffic
+        /// leaves it.)
+        /// </summary>
+        [Fact]
+        public void SizeCap_CountPastTheCapWithShortTextKeepsTheText()
+        {
+            using (TerminalTextControl Terminal = CreateTerminal())
+            {
+                Terminal.SendToTerminal("kept\n");
+                Shown(Terminal, "kept\n");
+                typeof(TerminalTextControl).GetField("TotalCharCount", BindingFlags.Instance | BindingFlags.NonPublic)
+                                           .SetValue(Terminal, 10 * 1024 * 1024 + 1);
+
+                Terminal.SendToTerminal("new\n");
+
+                Assert.Equal("kept\nnew\n", Shown(Terminal, "kept\nnew\n"));
+            }
+        }
+    }
+
+    /// <summary>
+    /// The program's system INI file: loaded at start, saved at quit (Comet2 Program.Main). The
+    /// tests restore the file as they found it.
+    /// </summary>
+    public class SystemIniControlTests : IDisposable
+    {
+        private readonly string FileName;
+        private readonly byte[] Original;
+
+        public SystemIniControlTests()
+        {
+            RegistryLibrary.RegisterProject("RenbeFen", "Comet", ProjectDataBase.None, new string[0]);
+            FileName = AccessoryLibrary.SystemIniCtrl.FileName;
+            Original = File.Exists(FileName) ? File.ReadAllBytes(FileName) : null;
+        }
+
+        public void Dispose()
+        {
+            if (Original != null)
+                File.WriteAllBytes(FileName, Original);
+            else
+                File.Delete(FileName);
+            AccessoryLibrary.SystemIniCtrl.LoadFromFile();
+        }
+
+        [Fact]
+        public void SavedValueIsReadAtTheNextStart()
+        {
+            string Value = Guid.NewGuid().ToString("N");
+            AccessoryLibrary.SystemIniCtrl.LoadFromFile();
+            AccessoryLibrary.SystemIniCtrl.SetValue("Comet.Tests", "Saved", Value);
+            AccessoryLibrary.SystemIniCtrl.SaveToFile();
+
+            SystemIniControl NextStart = new SystemIniControl();
+            NextStart.LoadFromFile();
+
+            Assert.Equal(Value, NextStart.GetValue("Comet.Tests", "Saved", "missing"));
+        }
+
+        [Fact]
+        public void MissingSettingGivesTheDefaultAndIsWrittenForEditing()
+        {
+            File.WriteAllText(FileName, "; edited by hand\n[MQTT]\nServer = 127.0.0.1\n");
+            SystemIniControl Ini = new SystemIniControl();
+            Ini.LoadFromFile();
+
+            Assert.Equal("127.0.0.1", Ini.GetValue("mqtt", "server", "203.0.113.10"));
+            Assert.Equal("1883", Ini.GetValue("MQTT", "Port", "1883"));
+            Ini.SaveToFile();
+
+            Assert.Contains("Port=1883", File.ReadAllText(FileName));
+        }
+    }
+}
