@@ -147,8 +147,7 @@ namespace ClassLibraryGenericDevice
 
             foreach (ListViewItem item in ListViewJobQueue.Items)
             {
-                StringBuilder sbMsg = new StringBuilder(item.Text);
-                sbMsg.Append(',');
+                StringBuilder sbMsg = new StringBuilder();
 
                 foreach (ListViewItem.ListViewSubItem SubItem in item.SubItems)
                 {
@@ -355,7 +354,7 @@ namespace ClassLibraryGenericDevice
             {
                 BackgroundWorkerFtpQueue.CancelAsync();
 
-                FtpQueueCtrlInfo.ReleaseAllManualResetEvent();
+                FtpCtrlInfo.ReleaseAllManualResetEvent();
 
                 System.Threading.Thread.Sleep(10);
 

@@ -33,7 +33,6 @@ namespace ClassLibraryGenericDevice {
     }
 
     public class FtpQueueControlInfo {
-        public void ReleaseAllManualResetEvent() { }
         /// <summary>
         /// Guarded by MutexQueue for enqueue and dequeue; JobCount reads it without the lock, so
         /// treat that count as approximate.

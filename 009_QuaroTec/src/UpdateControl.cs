@@ -58,7 +58,7 @@ namespace QuaroTec
 
                 string func_str = System.Text.Encoding.UTF8.GetString(data);
 
-                elm = func_str;
+                elm = func_str.Trim().TrimStart('\uFEFF');
 				Version newVersion = new Version(elm);
 				Version currentVersion = new Version(client_str2);
 
@@ -92,7 +92,7 @@ namespace QuaroTec
 
                 string func_str = System.Text.Encoding.UTF8.GetString(data);
 
-                elm = func_str;
+                elm = func_str.Trim().TrimStart('\uFEFF');
                 Version newVersion = new Version(elm);
                 Version currentVersion = new Version(client_str2);
 
