@@ -236,7 +236,8 @@ namespace TelneTec
 
         private void TreeView_DrawNode(object sender, DrawTreeNodeEventArgs e)
         {
-            // All three trees use OwnerDrawText. This hands every node back to default drawing.
+            // The trees draw in Normal mode, so this is not raised (under Mono an OwnerDrawText node
+            // handed back to default drawing shows its selected text without the highlight).
             e.DrawDefault = true;
         }
 
@@ -404,13 +405,14 @@ namespace TelneTec
             bool Valid = false;
             foreach (PlugInInfoType PlugInInfo in UtilityFunc.PlugInInfoList)
             {
-                // Case-sensitive match against either string.
+                // Case-sensitive match against the model string or one of the '|'-separated
+                // legacy names ("BAM 1020|BAM 2.5").
                 if (PlugInInfo.ModelString == ModelString)
                 {
                     Valid = true;
                     break;
                 }
-                else if (PlugInInfo.LegacyModelString == ModelString)
+                else if (Array.IndexOf(PlugInInfo.LegacyModelString.Split('|'), ModelString) >= 0)
                 {
                     Valid = true;
                     break;
@@ -985,14 +987,13 @@ namespace TelneTec
                 Directory.Move(FullPath, NewFullPath);
                 // The node is removed only after the rename succeeded.
                 ModelNode.Nodes.Remove(StationNode);
+                ListStation.Remove(StationNodeCtrl);
                 MessageBox.Show(StrRemoveStationMessage(FullPath, NewFullPath), StrRemoveStation);
             }
             catch (Exception ex)
             {
                 ReportMQTT.ShowExceptionAndPostMqtt(ex);
             }
-
-            ListStation.Remove(StationNodeCtrl);
 
             if (OnStationUpdated != null)
                 OnStationUpdated(this, new EventArgs());
@@ -1193,7 +1194,7 @@ namespace TelneTec
             // MasterTreeView
             // 
             this.MasterTreeView.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.MasterTreeView.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
+            this.MasterTreeView.DrawMode = System.Windows.Forms.TreeViewDrawMode.Normal;
             this.MasterTreeView.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.MasterTreeView.HideSelection = false;
             this.MasterTreeView.Location = new System.Drawing.Point(24, 57);
@@ -1254,7 +1255,7 @@ namespace TelneTec
             // TreeViewSearch
             // 
             this.TreeViewSearch.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.TreeViewSearch.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
+            this.TreeViewSearch.DrawMode = System.Windows.Forms.TreeViewDrawMode.Normal;
             this.TreeViewSearch.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.TreeViewSearch.HideSelection = false;
             this.TreeViewSearch.Location = new System.Drawing.Point(84, 77);
@@ -1288,7 +1289,7 @@ namespace TelneTec
             // SlaveTreeView
             // 
             this.SlaveTreeView.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.SlaveTreeView.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
+            this.SlaveTreeView.DrawMode = System.Windows.Forms.TreeViewDrawMode.Normal;
             this.SlaveTreeView.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.SlaveTreeView.HideSelection = false;
             this.SlaveTreeView.Location = new System.Drawing.Point(16, 57);

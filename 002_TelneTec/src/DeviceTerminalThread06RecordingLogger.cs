@@ -37,12 +37,12 @@ namespace TelneTec
         {
             this.Model = Model;
 
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.WakeUpLogger, WakeUpLogger));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.WakeUpLoggerJob, WakeUpLogger));
             RegisterThreadJob(new JobRegisterControl(ThreadJobType.StartDevice, StartDevice));
             RegisterThreadJob(new JobRegisterControl(ThreadJobType.StopDevice, StopDevice));
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.GetConfig, GetConfig));
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.SetConfig, SetConfig));
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.InitRealTime, InitRealTimeMode));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.GetConfigJob, GetConfig));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.SetConfigJob, SetConfig));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.MonitorJob, InitRealTimeMode));
 
             // Defaults until OpenPort succeeds and overwrites them with the timing from the
             // connection settings.
@@ -141,7 +141,7 @@ namespace TelneTec
             {
                 var Para = (Complex)(JobCtrl.DataTag as XmlItem).Value;
 
-                var GetCfgCtrl = new ThreadJobControl(ThreadJobType.GetConfig);
+                var GetCfgCtrl = new ThreadJobControl(ThreadJobType.GetConfigJob);
                 // GetConfig stops output, reads the channel list and restarts output at this
                 // interval, so readings begin before recording is wired up.
                 GetCfgCtrl.DataTag = new XmlItem(XmlTag.GetConfig, (int)Para.Real);
@@ -550,7 +550,7 @@ namespace TelneTec
                     UpdateCtrl.DataTag = RealTimeValues;
                     // Waits for the interface to take the shared dataset before the next line can
                     // overwrite its values.
-                    ReportProgressAndWait(0, new ThreadResultControl(ThreadJobType.RefreshInterface, ThreadJobStatusType.Success, UpdateCtrl));
+                    ReportProgressAndWait(0, new ThreadResultControl(ThreadJobType.RefreshInterface, ThreadJobStatusType.Message, UpdateCtrl));
                 }
             }
         }

@@ -19,7 +19,7 @@ namespace TelneTec
     private CategoryTag SelectedProduct;
     private TabPage PreviousTabPage;
     private bool ProductSelected = false;
-    private PlugInInfoType SelectedModel;
+    protected PlugInInfoType SelectedModel;
     protected XmlControl DeviceXmlCtrl;
     protected ConnectInfoType ConnectInfo = new ConnectInfoType(ConnectType.Cloud);
 
@@ -445,7 +445,7 @@ namespace TelneTec
     }
 
     /// <summary>
-    /// Serial is checked first, so if both boxes are checked the connection type is UartPort. If
+    /// Serial is checked first, so if both boxes are checked the connection type is SerialPort. If
     /// neither is checked, ConnectType keeps its previous value, which starts from the Cloud type
     /// given in the field initializer.
     /// </summary>
@@ -453,13 +453,12 @@ namespace TelneTec
     {
       if (CheckBoxCOM.Checked)
       {
-        this.ConnectInfo.ConnectType = ConnectType.UartPort;
+        this.ConnectInfo.ConnectType = ConnectType.SerialPort;
       }
       else if (CheckBoxTCP.Checked)
       {
-        // A TCP/IP choice is stored as ConnectType.XBee. ComposeDeviceXml applies the same
-        // mapping, so the two places must change together.
-        this.ConnectInfo.ConnectType = ConnectType.XBee;
+        // ComposeDeviceXml applies the same mapping, so the two places must change together.
+        this.ConnectInfo.ConnectType = ConnectType.TcpIp;
       }
 
       this.ComboBoxCommPort.Enabled = CheckBoxCOM.Checked;
@@ -589,11 +588,11 @@ namespace TelneTec
         this.ConnectInfo.ConnectCategory = ConnectCategoryType.Local;
         if (this.CheckBoxCOM.Checked)
         {
-          this.ConnectInfo.ConnectType = ConnectType.UartPort;
+          this.ConnectInfo.ConnectType = ConnectType.SerialPort;
         }
         else if (this.CheckBoxTCP.Checked)
         {
-          this.ConnectInfo.ConnectType = ConnectType.XBee;
+          this.ConnectInfo.ConnectType = ConnectType.TcpIp;
         }
       }
 

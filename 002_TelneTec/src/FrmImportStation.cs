@@ -43,7 +43,7 @@ namespace TelneTec
             /// Created up front because the connection properties write into it while the file is
             /// read. Values that the file omits stay as this object sets them.
             /// </summary>
-            private ConnectInfoType ConnectInfo = new ConnectInfoType(ConnectType.COMPORT);
+            private ConnectInfoType ConnectInfo = new ConnectInfoType(ConnectType.SerialPort);
             /// <summary>
             /// Returns null if the file cannot be read or has no section named Station. Only the
             /// first such section is used.
@@ -122,7 +122,7 @@ namespace TelneTec
                                         switch (selectedVal)
                                         {
                                             case DataSourceType.Legacy:
-                                                Station.ConnectCategory = ConnectCategoryType.Legacy;
+                                                Station.ConnectCategory = ConnectCategoryType.Local;
                                                 break;
                                             case DataSourceType.Cloud:
                                                 Station.ConnectCategory = ConnectCategoryType.Cloud;
@@ -131,8 +131,8 @@ namespace TelneTec
                                         break;
                                     case StationTag.CommType:
                                         {
-                                            ConnectType ct = ConnectType.COMPORT;
-                                            Enum.TryParse<ConnectType>(XmlControlBase.GetItemValue(Node, ConnectType.COMPORT.ToString()), out ct);
+                                            ConnectType ct = ConnectType.SerialPort;
+                                            Enum.TryParse<ConnectType>(XmlControlBase.GetItemValue(Node, ConnectType.SerialPort.ToString()), out ct);
                                             Station.CommType = ct;
                                         }
                                         break;
@@ -267,7 +267,7 @@ namespace TelneTec
                     this.ConnectInfo.ConnectCategory = value;
                     if (value == ConnectCategoryType.Cloud)                    
                     {
-                        ConnectInfo.CloudType = CloudType.ThirdParty_Comet_Cloud;
+                        ConnectInfo.CloudType = CloudType.Gen5;
                     }
                 }
             }
@@ -472,8 +472,8 @@ namespace TelneTec
         }
         /// <summary>
         /// Rebuilds the tree from scratch, so earlier check marks are lost. Only *.tsf files
-        /// directly in the folder are read. The folder must exist, because Directory.GetFiles
-        /// throws otherwise.
+        /// directly in the folder are read. A missing folder (the default one on a machine with
+        /// no saved stations) lists none, and Browse picks another.
         /// </summary>
         private void BuildTree()
         {
@@ -481,7 +481,8 @@ namespace TelneTec
 
             RootNode = this.TreeViewStation.Nodes.Add("Available Stations");
 
-            foreach (string file in Directory.GetFiles(this.MaskedTextBoxFolder.Text, "*.tsf"))
+            string[] files = Directory.Exists(this.MaskedTextBoxFolder.Text) ? Directory.GetFiles(this.MaskedTextBoxFolder.Text, "*.tsf") : new string[0];
+            foreach (string file in files)
             {
                 TreeNode deviceNode = GetDeviceNode(file);
                 // Files that fail to load or have no matching model are skipped without a message.
@@ -519,17 +520,17 @@ namespace TelneTec
                 // station node.
                 switch (Station.ConnectCategory)
                 {
-                    case ConnectCategoryType.Legacy:
+                    case ConnectCategoryType.Local:
                         NodeIndex = ConnectTypeNode.Nodes.Add(new TreeNode("ConnectionType = " + Station.CommType));
                         TreeNode ConnectTypeInfoNode = ConnectTypeNode.Nodes[NodeIndex];
-                        // Connection types other than COMPORT and Network show only the type line.
+                        // Connection types other than SerialPort and TcpIp show only the type line.
                         switch (Station.CommType)
                         {
-                            case ConnectType.COMPORT:
+                            case ConnectType.SerialPort:
                                 ConnectTypeInfoNode.Nodes.Add(new TreeNode("ComPort = " + Station.ComPort));
                                 ConnectTypeInfoNode.Nodes.Add(new TreeNode("BaudRate = " + Station.BaudRate));
                                 break;
-                            case ConnectType.Network:
+                            case ConnectType.TcpIp:
                                 ConnectTypeInfoNode.Nodes.Add(new TreeNode("IpAddress = " + Station.IpAddress));
                                 ConnectTypeInfoNode.Nodes.Add(new TreeNode("IpPort = " + Station.IpPort));
                                 break;
@@ -620,9 +621,8 @@ namespace TelneTec
                             // file.
                             DeviceXmlControl.UpdateXmlElement(DeviceXmlNode, XmlTag.IsCloudDevice, Station.SelectedModel.IsCloudDevice);
                             DeviceXmlControl.UpdateXmlElement(DeviceXmlNode, XmlTag.TimeZoneID, Station.TimeZoneID);
-                            // Integer division truncates to whole seconds. For example,
-                            // 1,500,000,000,999 ms becomes 1,500,000,000 s.
-                            DeviceXmlControl.UpdateXmlElement(DeviceXmlNode, XmlTag.LastRecUtc, CloudProcessor0000.UtcDateTimeToEpochMilli(Station.LastRecordDateTime.ToUniversalTime()) / 1000L);                            
+                            // Epoch milliseconds, as the plug-ins read LastRecUtc.
+                            DeviceXmlControl.UpdateXmlElement(DeviceXmlNode, XmlTag.LastRecUtc, CloudProcessor0000.UtcDateTimeToEpochMilli(Station.LastRecordDateTime.ToUniversalTime()));                            
 
                             // Writes the connection details that the station properties stored in
                             // this same ConnectInfo object while the file was read.

@@ -195,8 +195,8 @@ namespace TelneTec
         public string Query(string QueryXmlString, TelneTec.InterfaceCallBack CallBack)
         {
             //Push to monitor
-            ClassLibraryBase.XmlMonitor.Push(ClassLibraryBase.XmlMonitorItem.XmlDirectionType.PlugIn.ToString(),
-                ClassLibraryBase.XmlMonitorItem.XmlDirectionType.In, QueryXmlString);
+            XmlMonitor.Push(XmlMonitorItem.XmlDirectionType.Host.ToString(),
+                XmlMonitorItem.XmlDirectionType.PlugIn, QueryXmlString);
 
             //Prepare the response xml
             XmlControl qResponse = new XmlControl(XmlTag.Root);
@@ -215,7 +215,7 @@ namespace TelneTec
             string retMsg = qResponse.ToString();
 
             //Push to monitor
-            ClassLibraryBase.XmlMonitor.Push(Handle.ToString(), ClassLibraryBase.XmlMonitorItem.XmlDirectionType.Out, retMsg);
+            XmlMonitor.Push(Handle.ToString(), XmlMonitorItem.XmlDirectionType.Return, retMsg);
 
             return retMsg;
         }

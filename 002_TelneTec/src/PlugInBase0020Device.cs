@@ -249,7 +249,7 @@ namespace TelneTec
             DeviceProgress.Close();
 
             string Message = XmlMessageCtrl.ToString();
-            XmlMonitor.Push(Handle.ToString(), XmlMonitorItem.XmlDirectionType.XmlInFromPlugIn, Message);
+            XmlMonitor.Push(Handle.ToString(), XmlMonitorItem.XmlDirectionType.CallBack, Message);
             DefaultCallBack.ExecCallBack(Message);
         }
 
@@ -1030,7 +1030,7 @@ namespace TelneTec
 
             SelectTerminalTab();
 
-            // The start marker is queued before the port is opened. Its JobDone adds
+            // The start marker is queued before the port is opened. Its Done adds
             // RetrieveJobStart to the response, and the error handlers search for that element to
             // tell that a failure belongs to a Retrieve.
             ThreadJobControl JobStartCtrl = new ThreadJobControl(ThreadJobType.RetrieveJobStartDummy);
@@ -1260,7 +1260,7 @@ namespace TelneTec
             CheckAndAddJobToTerminalQueue(BegJobCtrl);
 
             ThreadJobControl JobStartCtrl2 = new ThreadJobControl(ThreadJobType.ClearAlarmJob);
-            JobStartCtrl2.DataTag = new XmlItem(XmlTag.ClearData,
+            JobStartCtrl2.DataTag = new XmlItem(XmlTag.ClearAlarm,
                                           Carrier.Password,
                                           Carrier.ResponseXmlCtrl,
                                           Carrier.CallBack);
@@ -1468,7 +1468,7 @@ namespace TelneTec
 
         /// <summary>
         /// Reads configuration from the device. ConfigRetrieved becomes true only when the
-        /// GetConfigJob reports JobDone; queueing the job does not set it.
+        /// GetConfigJob reports Done; queueing the job does not set it.
         /// </summary>
         protected virtual void GetConfig(PlugInMsgCarrier Carrier)
         {
@@ -1778,7 +1778,7 @@ namespace TelneTec
 
                         string Message = XmlMessageCtrl.ToString();
 
-                        XmlMonitor.Push(Handle.ToString(), XmlMonitorItem.XmlDirectionType.XmlInFromPlugIn, Message);
+                        XmlMonitor.Push(Handle.ToString(), XmlMonitorItem.XmlDirectionType.CallBack, Message);
                         CallBack.ExecCallBack(Message);
                     }
                     break;
@@ -1804,7 +1804,7 @@ namespace TelneTec
 
                         string Message = XmlMessageCtrl.ToString();
 
-                        XmlMonitor.Push(Handle.ToString(), XmlMonitorItem.XmlDirectionType.XmlInFromPlugIn, Message);
+                        XmlMonitor.Push(Handle.ToString(), XmlMonitorItem.XmlDirectionType.CallBack, Message);
                         CallBack.ExecCallBack(Message);
 
                         TerminalDeviceCtrl.ClearQueue();
@@ -1851,8 +1851,8 @@ namespace TelneTec
 
             switch (e.JobStatus)
             {
-                case ThreadJobStatusType.JobStopped:
-                    #region JobStopped
+                case ThreadJobStatusType.Processing:
+                    #region Processing
                     // This relies on the order of ThreadJobType: only job types declared between
                     // PrepareRetrieveRange and PrepareDummy count as retrieval steps for the
                     // progress display. A new retrieval job type must be declared inside that
@@ -1874,7 +1874,7 @@ namespace TelneTec
                             }
                             SelectTerminalTab();
                             break;
-                        // JobStopped for the remote job triggers the switch to the remote tab
+                        // Processing for the remote job triggers the switch to the remote tab
                         // while the panel connects. The response is tagged RemoteON here, and
                         // RemoteOFF when the job ends.
                         case ThreadJobType.RemoteJob:
@@ -1903,8 +1903,8 @@ namespace TelneTec
                     }
                     #endregion
                     break;
-                case ThreadJobStatusType.JobDone:
-                    #region JobDone
+                case ThreadJobStatusType.Done:
+                    #region Done
                     ShortMessageWithBusyBar.Close();
                     switch (e.JobToDo)
                     {
@@ -2073,8 +2073,8 @@ namespace TelneTec
                 // The open, switch and wake-up steps are preconditions for everything queued after
                 // them. If one of them fails, the rest of the queue is discarded and replaced by a
                 // close followed by a dummy job, so the port does not stay half-open.
-                case ThreadJobStatusType.JobError:
-                    #region JobError
+                case ThreadJobStatusType.Failed:
+                    #region Failed
                     ShortMessageWithBusyBar.Close();
                     switch (e.JobToDo)
                     {
@@ -2188,7 +2188,7 @@ namespace TelneTec
                                 {
 
                                     // On failure, progress is updated only when the job type maps
-                                    // to an XML tag, unlike the JobDone path, which always updates
+                                    // to an XML tag, unlike the Done path, which always updates
                                     // it.
                                     XmlTag ResponseTag = UtilityFunc.ToXmlTag(e.JobToDo);
                                     if (ResponseTag != XmlTag.None)
@@ -2213,7 +2213,7 @@ namespace TelneTec
                 CallerXml.Search(null, XmlTag.Response, true) != null)
                 {
                     string Message = CallerXml.ToString();
-                    XmlMonitor.Push(Handle.ToString(), XmlMonitorItem.XmlDirectionType.XmlInFromPlugIn, Message);
+                    XmlMonitor.Push(Handle.ToString(), XmlMonitorItem.XmlDirectionType.CallBack, Message);
                     CallBack.ExecCallBack(Message);
                 }
             }

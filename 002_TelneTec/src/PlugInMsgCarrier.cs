@@ -90,21 +90,21 @@ namespace TelneTec
             {
                 this._ConnectInfo = value;
                 // A null value throws here after _ConnectInfo has already been replaced.
-                // Categories other than Normal and CloudData leave Connection untouched.
+                // Both categories, Local and Cloud, fill Connection.
                 switch (value.ConnectCategory)
                 {
-                    case ConnectCategoryType.Normal:
+                    case ConnectCategoryType.Local:
                         {
                             this.StationInfo.Connection.ConnectionType = value.ConnectType.ToString();
-                            // For connect types other than COM and TCP, only ConnectionType
+                            // For connect types other than SerialPort and TcpIp, only ConnectionType
                             // changes; address and port keep their previous values.
                             switch (value.ConnectType)
                             {
-                                case ConnectType.COM:
+                                case ConnectType.SerialPort:
                                     this.StationInfo.Connection.IPorCOMPort = value.ComPortInfo.ComPortName;
                                     this.StationInfo.Connection.PortOrBaudRate = value.ComPortInfo.BaudRate;
                                     break;
-                                case ConnectType.TCP:
+                                case ConnectType.TcpIp:
                                     this.StationInfo.Connection.IPorCOMPort = value.NetWorkInfo.IpAddress;
                                     this.StationInfo.Connection.PortOrBaudRate = value.NetWorkInfo.IpPort;
                                     break;
@@ -112,11 +112,11 @@ namespace TelneTec
 
                         }
                         break;
-                    case ConnectCategoryType.CloudData:
+                    case ConnectCategoryType.Cloud:
                         {
                             // A cloud station has no address or port, so the API key goes in the
                             // address field and the port is zero.
-                            this.StationInfo.Connection.ConnectionType = ConnectCategoryType.CloudData.ToString();
+                            this.StationInfo.Connection.ConnectionType = ConnectCategoryType.Cloud.ToString();
                             this.StationInfo.Connection.IPorCOMPort = value.CloudInfo.ApiKey;
                             this.StationInfo.Connection.PortOrBaudRate = 0;
                         }
@@ -142,6 +142,13 @@ namespace TelneTec
                 return this.ResponseXmlCtrl.UpdateXmlElement(Node, Name, Value);
             }
             return null;
+        }
+        /// <summary>
+        /// Writes Value into Name2 under Name1 below Node, as the two-name list form does.
+        /// </summary>
+        public XmlNode UpdateXmlElement(XmlNode Node, object Name1, object Name2, object Value)
+        {
+            return UpdateXmlElement(Node, new object[] { Name1, Name2 }, Value);
         }
         public XmlNode UpdateXmlElement(XmlNode Node, object[] NameList, object Value)
         {

@@ -136,7 +136,7 @@ namespace TelneTec
             // Func must hold the device's capability XML. It is also pushed to the XML monitor as
             // received traffic.
             XmlControl xmlControl = XmlControl.ReadXmlString(Func);
-            XmlMonitor.Push(XmlMonitorItem.XmlDirectionType.Recv.ToString(), XmlMonitorItem.XmlDirectionType.Recv, xmlControl.ToString());
+            XmlMonitor.Push(XmlMonitorItem.XmlDirectionType.RetrFunc.ToString(), XmlMonitorItem.XmlDirectionType.RetrFunc, xmlControl.ToString());
 
             SetAvailableFunc(xmlControl.RootXmlNode);
 

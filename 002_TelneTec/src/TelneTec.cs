@@ -8,7 +8,6 @@ using System.Xml;
 
 using ClassLibraryBase;
 using ClassLibraryCloudProcessors;
-using ClassLibraryDevice;
 using TelneTec.Properties;
 
 namespace TelneTec

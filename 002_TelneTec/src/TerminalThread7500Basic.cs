@@ -13,17 +13,17 @@ namespace TelneTec
         {
             // Every job type the base thread can dispatch is bound here; a type left unregistered
             // has no handler in this class.
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.WakeUpAndUpdate, WakeUpLogger));
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearData, ClearData));
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearAlarm, ClearAlarm));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.WakeUpLoggerJob, WakeUpLogger));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearDataJob, ClearData));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearAlarmJob, ClearAlarm));
 
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveConfig, RetrieveSettings));
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveData, RetrieveData));
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveAlarm, RetrieveAlarm));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveSettings, RetrieveSettings));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveRecords, RetrieveData));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveAlarmLog, RetrieveAlarm));
             RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveDiagnostic, RetrieveDiagnostic));
 
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.GetConfigInfo, GetConfig));
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.SetConfigInfo, SetConfig));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.GetConfigJob, GetConfig));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.SetConfigJob, SetConfig));
         }
 
         protected virtual bool WakeUpLogger(ThreadJobControl JobCtrl)
@@ -65,7 +65,7 @@ namespace TelneTec
             if (RetVal == true)
             {
                 //get RV string
-				TerminalCtrl.TalkToLogger("\u001BRV" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.NotToRecord);
+				TerminalCtrl.TalkToLogger("\u001BRV" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 PortString = TerminalCtrl.GetPortString();
                 string[] RVstrAry = PortString.Split(UtilityFunc.SplitterCRLF, StringSplitOptions.RemoveEmptyEntries);
                 // Lines are tried in order and the first one ParseRV accepts wins, so echoes or
@@ -80,7 +80,7 @@ namespace TelneTec
                 }
 
                 //get ID string
-				TerminalCtrl.TalkToLogger("\u001BID" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.NotToRecord);
+				TerminalCtrl.TalkToLogger("\u001BID" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 PortString = TerminalCtrl.GetPortString();
                 string[] IDstrAry = PortString.Split(UtilityFunc.SplitterCommaSpace, StringSplitOptions.RemoveEmptyEntries);
                 // The ID reply is expected as "ID" followed by the station code; any other reply
@@ -89,7 +89,7 @@ namespace TelneTec
                 {
                     StationCodeStr = IDstrAry[1].Trim();
                 }
-				TerminalCtrl.TalkToLogger("\u001BSS" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.NotToRecord);
+				TerminalCtrl.TalkToLogger("\u001BSS" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 PortString = TerminalCtrl.GetPortString();
                 string[] SSstrAry = PortString.Split(UtilityFunc.SplitterCommaSpace, StringSplitOptions.RemoveEmptyEntries);
                 // The SS reply must start with "SS"; otherwise the serial number stays empty and
@@ -130,10 +130,10 @@ namespace TelneTec
                 TerminalCtrl.LineFeedTerminal();
 
                 RetVal = false;
-                JobCtrl.JobStatus = ThreadJobStatusType.OnFailed;
+                JobCtrl.JobStatus = ThreadJobStatusType.JobTerminatedUnexpectedly;
                 // Progress is reported as completed even on mismatch; the failure is carried in
-                // JobCtrl.JobStatus being OnFailed.
-                ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.OnCompleted, JobCtrl));
+                // JobCtrl.JobStatus being JobTerminatedUnexpectedly.
+                ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
             }
             else
             {
@@ -159,17 +159,17 @@ namespace TelneTec
                     JobCtrl.PartNumber = PartNumberStr;
                     Flush = true;
                 }
-                // OnChanging tells the receiver that identity fields differ from what the job
-                // held; OnLoading means nothing changed.
+                // JobFinishedWithPlugInInfoAvailable tells the receiver that identity fields
+                // differ from what the job held; IdentificationConfirmed means nothing changed.
                 if (Flush == true)
                 {
-                    JobCtrl.JobStatus = ThreadJobStatusType.OnChanging;
+                    JobCtrl.JobStatus = ThreadJobStatusType.JobFinishedWithPlugInInfoAvailable;
                 }
                 else
                 {
-                    JobCtrl.JobStatus = ThreadJobStatusType.OnLoading;
+                    JobCtrl.JobStatus = ThreadJobStatusType.IdentificationConfirmed;
                 }
-                ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.OnCompleted, JobCtrl));
+                ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
             }
 
             return RetVal;
@@ -187,7 +187,7 @@ namespace TelneTec
                     string Cmd = "C Y";
                     // The command text itself is passed as the expected reply, so success depends
                     // on the logger echoing "C Y".
-                    RetVal = TerminalCtrl.TalkToLogger("\u001B" + Cmd + "\r", Cmd, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.NotToRecord);
+                    RetVal = TerminalCtrl.TalkToLogger("\u001B" + Cmd + "\r", Cmd, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
             }
             return RetVal;
@@ -205,7 +205,7 @@ namespace TelneTec
                     string Cmd = "CA Y";
 					// This overload has no expected reply and uses long waits for both first and
 					// next byte.
-					RetVal = TerminalCtrl.TalkToLogger("\u001B" + Cmd + "\r", LongWaitFirstByte, LongWaitNextByte, PortRecordingType.NotToRecord);
+					RetVal = TerminalCtrl.TalkToLogger("\u001B" + Cmd + "\r", LongWaitFirstByte, LongWaitNextByte, PortRecordingType.Buffer);
                 }
             }
             return RetVal;

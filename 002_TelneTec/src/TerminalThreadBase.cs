@@ -34,7 +34,7 @@ namespace TelneTec
             // columns; every other model expects them.
             this.DateTimeInCSV = Model != "AQ Test";
 
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RemoteControl, new DelegateThreadJobExec(RemoteControl)));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RemoteJob, new DelegateThreadJobExec(RemoteControl)));
 
             // These defaults hold until OpenPort succeeds, which replaces them with the
             // per-connection time settings.
@@ -79,7 +79,7 @@ namespace TelneTec
                     "\u001BPW " + Password + "\r",
                     ShortWaitFirstByte,
                     ShortWaitNextByte,
-                    PortRecordingType.STRING);
+                    PortRecordingType.Buffer);
 
                 if (Status)
                 {
@@ -214,7 +214,7 @@ namespace TelneTec
                         "7500",
                         ShortWaitFirstByte,
                         ShortWaitNextByte,
-                        PortRecordingType.STRING) == true)
+                        PortRecordingType.Buffer) == true)
                     {
                         // Raw bytes are recorded so the controller receives the traffic unchanged.
                         TerminalCtrl.SetRecordingType(PortRecordingType.BYTE);
@@ -353,9 +353,9 @@ namespace TelneTec
                     IterationCounter--;
 
                     System.Threading.Thread.Sleep(0);
-                    TerminalCtrl.TalkToLogger(CtrlString.CR, false, PortRecordingType.STRING);
-                    TerminalCtrl.TalkToLogger(CtrlString.CR, false, PortRecordingType.STRING);
-                    TerminalCtrl.TalkToLogger(CtrlString.CR, false, PortRecordingType.STRING);
+                    TerminalCtrl.TalkToLogger(CtrlString.CR, false, PortRecordingType.Buffer);
+                    TerminalCtrl.TalkToLogger(CtrlString.CR, false, PortRecordingType.Buffer);
+                    TerminalCtrl.TalkToLogger(CtrlString.CR, false, PortRecordingType.Buffer);
 
                     if ((TerminalCtrl.PortStatus == false) || (this.IsInterruptJobPending == true) || (this.IsCancelThreadWorkerPending == true))
                     {
@@ -366,7 +366,7 @@ namespace TelneTec
                         CtrlString.CR,
                         LongWaitFirstByte,
                         ShortWaitNextByte,
-                        PortRecordingType.STRING);
+                        PortRecordingType.Buffer);
                 }
                 TerminalCtrl.LineFeedTerminal();
             }
@@ -391,7 +391,7 @@ namespace TelneTec
         {
             string PortString = string.Empty;
 
-            if (TerminalCtrl.TalkToLogger(Cmd, LongWaitFirstByte, WaitNextByte, PortRecordingType.STRING) == true)
+            if (TerminalCtrl.TalkToLogger(Cmd, LongWaitFirstByte, WaitNextByte, PortRecordingType.Buffer) == true)
             {
                 PortString = TerminalCtrl.GetPortString();
             }
@@ -452,7 +452,7 @@ namespace TelneTec
                             }
                             else
                             {
-                                Status = TerminalCtrl.TalkToLogger(Cmd[Idx], LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.STRING);
+                                Status = TerminalCtrl.TalkToLogger(Cmd[Idx], LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                             }
                         }
                     }
@@ -489,7 +489,7 @@ namespace TelneTec
                 if (Idx >= 0)
                 {
                     Cmd = Cmd.Remove(Idx, 1);
-                    Status = TerminalCtrl.TalkToLogger(Cmd, Cmd, LongWaitFirstByte, LongWaitNextByte, PortRecordingType.STRING);
+                    Status = TerminalCtrl.TalkToLogger(Cmd, Cmd, LongWaitFirstByte, LongWaitNextByte, PortRecordingType.Buffer);
                     if (Status == true)
                     {
                         Status = TerminalCtrl.TalkToLogger(CtrlString.CR, NoDataId, LongWaitFirstByte, LongWaitNextByte, ByteWriter);
@@ -835,7 +835,7 @@ namespace TelneTec
 
         /// <summary>
         /// Returns false at once if cancel is pending, with no progress reported. Otherwise it
-        /// reports WORKING, then DONE or FAIL, around ParseCSV.
+        /// reports Processing, then Done or Failed, around ParseCSV.
         /// </summary>
         private bool ProcCSV(StreamReader TextReader, StreamWriter TextWriter, ThreadJobControl JobCtrl)
         {
@@ -845,21 +845,21 @@ namespace TelneTec
             }
 
             ThreadJobControl ProgressJobCtrl = new ThreadJobControl(ThreadJobType.ProcessTemporaryFiles);
-            ProgressJobCtrl.JobStatus = ThreadJobStatusType.WORKING;
-            this.ReportProgressAndWait(0, new ThreadResultControl(ThreadJobType.ProcessTemporaryFiles, ThreadJobStatusType.WORKING, ProgressJobCtrl));
+            ProgressJobCtrl.JobStatus = ThreadJobStatusType.Processing;
+            this.ReportProgressAndWait(0, new ThreadResultControl(ThreadJobType.ProcessTemporaryFiles, ThreadJobStatusType.Processing, ProgressJobCtrl));
 
             TerminalCtrl.SendToTerminal("Parsing CSV Data....\n");
 
             if (ParseCSV(TextReader, TextWriter, JobCtrl) == true)
             {
-                ProgressJobCtrl.JobStatus = ThreadJobStatusType.DONE;
-                this.ReportProgressAndWait(0, new ThreadResultControl(ThreadJobType.ProcessTemporaryFiles, ThreadJobStatusType.DONE, ProgressJobCtrl));
+                ProgressJobCtrl.JobStatus = ThreadJobStatusType.Done;
+                this.ReportProgressAndWait(0, new ThreadResultControl(ThreadJobType.ProcessTemporaryFiles, ThreadJobStatusType.Done, ProgressJobCtrl));
                 TerminalCtrl.SendToTerminal("Parsing CSV Data Done\n");
                 return true;
             }
 
-            ProgressJobCtrl.JobStatus = ThreadJobStatusType.FAIL;
-            this.ReportProgressAndWait(0, new ThreadResultControl(ThreadJobType.ProcessTemporaryFiles, ThreadJobStatusType.FAIL, ProgressJobCtrl));
+            ProgressJobCtrl.JobStatus = ThreadJobStatusType.Failed;
+            this.ReportProgressAndWait(0, new ThreadResultControl(ThreadJobType.ProcessTemporaryFiles, ThreadJobStatusType.Failed, ProgressJobCtrl));
             TerminalCtrl.SendToTerminal("Parsing CSV Data Failed\n");
             return false;
         }

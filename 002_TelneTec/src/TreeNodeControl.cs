@@ -810,10 +810,11 @@ namespace TelneTec
         /// <param name="TargetNode">目標節點</param>
         private void CopyXmlNode(XmlNode SourceNode, XmlControl XmlCtrl, XmlNode TargetNode)
         {
-            // Each child is copied as element name and text value, recursing to any depth.
-            // Attributes are not copied.
+            // Each child element is copied as element name and text value, recursing to any depth;
+            // its text is the value, not a child. Attributes are not copied.
             for (XmlNode Item = SourceNode.FirstChild; Item != null; Item = Item.NextSibling)
             {
+                if (Item.NodeType != XmlNodeType.Element) continue;
                 XmlNode NewItem = XmlCtrl.UpdateXmlElement(TargetNode, Item.Name, XmlControlBase.GetItemValue(Item));
                 CopyXmlNode(Item, XmlCtrl, NewItem);
             }
@@ -856,7 +857,7 @@ namespace TelneTec
         /// <param name="SectionID">命令段落</param>
         /// <param name="CmdList">命令清單</param>
         /// <returns>返回字串</returns>
-        public string ExecQuery(object SectionID, XmlItem[] CmdList)
+        public string ExecQuery(object SectionID, params XmlItem[] CmdList)
         {
             string RtnStr = string.Empty;
             XmlControl DeviceXmlCtrl = CreateDeviceXmlCtrl();

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ClassLibraryBase;
 using System.IO;
 using System.Xml;
-using ClassLibraryGenericDataBase;
 
 namespace TelneTec
 {
@@ -212,8 +211,8 @@ namespace TelneTec
         }
 
         /// <summary>
-        /// Exact, case-sensitive match against each entry's model and then its legacy model. The
-        /// first entry that matches wins. Returns null when none match.
+        /// Exact, case-sensitive match against each entry's model and then its '|'-separated legacy
+        /// models. The first entry that matches wins. Returns null when none match.
         /// </summary>
         public static PlugInInfoType GetPlugInInfo(string Model)
         {
@@ -223,7 +222,7 @@ namespace TelneTec
                 {
                     return PlugInInfoList[Index];
                 }
-                if (PlugInInfoList[Index].LegacyModelString == Model)
+                if (Array.IndexOf(PlugInInfoList[Index].LegacyModelString.Split('|'), Model) >= 0)
                 {
                     return PlugInInfoList[Index];
                 }
@@ -266,7 +265,12 @@ namespace TelneTec
         public static XmlTag ToXmlTag(object Item)
         {
             XmlTag Rslt = XmlTag.None;
-            Enum.TryParse<XmlTag>(Item.ToString(), out Rslt);
+            // The data and alarm downloads answer under the Retrieve tags their Func offers.
+            if (ThreadJobType.RetrieveRecords.Equals(Item))
+                return XmlTag.RetrieveData;
+            if (ThreadJobType.RetrieveAlarmLog.Equals(Item))
+                return XmlTag.RetrieveAlarm;
+            Enum.TryParse<XmlTag>(Item.ToString(), true, out Rslt);
             return Rslt;
         }
 

@@ -19,6 +19,17 @@ namespace TelneTec
         }
 
         /// <summary>
+        /// The document's root element (Root in the host's XML).
+        /// </summary>
+        public XmlNode RootXmlNode
+        {
+            get
+            {
+                return DocumentElement;
+            }
+        }
+
+        /// <summary>
         /// Returns null when the string cannot be loaded as XML.
         /// </summary>
         public static XmlControl ReadXmlString(string XmlString)
@@ -129,8 +140,8 @@ namespace TelneTec
 
         public static ConnectInfoType PopConnectInfo(XmlNode Connection)
         {
-            // Defaults to a COM connection; with a null node this default is returned unchanged.
-            ConnectInfoType ConnectInfo = new ConnectInfoType(ConnectType.COM);
+            // Defaults to a serial-port connection; with a null node this default is returned unchanged.
+            ConnectInfoType ConnectInfo = new ConnectInfoType(ConnectType.SerialPort);
 
             if (Connection != null)
             {
@@ -142,7 +153,7 @@ namespace TelneTec
 
 		public static ConnectInfoType PopConnectInfo(XmlControl XmlCtrl)
         {
-            ConnectInfoType ConnectInfo = new ConnectInfoType(ConnectType.COM);
+            ConnectInfoType ConnectInfo = new ConnectInfoType(ConnectType.SerialPort);
 
             XmlNode DeviceNode = XmlCtrl.Search(null, XmlTag.Device, true);
             if (DeviceNode != null)
@@ -171,9 +182,9 @@ namespace TelneTec
                     Enum.TryParse<ConnectCategoryType>(GetItemValue(Node), out ConnectInfo.ConnectCategory);
                     // Choosing the cloud category also fixes CloudType, so a saved cloud
                     // connection always reloads with that cloud type.
-                    if (ConnectInfo.ConnectCategory == ConnectCategoryType.CLOUD)
+                    if (ConnectInfo.ConnectCategory == ConnectCategoryType.Cloud)
                     {
-                        ConnectInfo.CloudType = CloudType.PLANET;
+                        ConnectInfo.CloudType = CloudType.Gen5;
                     }
                     break;
                 case XmlTag.ApiKey:

@@ -28,6 +28,15 @@ namespace TelneTec
         public InterfaceCallBack CallBack { get; private set; }
        
         /// <summary>
+        /// XmlItem 初始化, with no value.
+        /// </summary>
+        /// <param name="XmlName">Xml名称</param>
+        public XmlItem(XmlTag XmlName)
+            : this(XmlName, null)
+        {
+        }
+
+        /// <summary>
         /// XmlItem 初始化.
         /// </summary>
         /// <param name="XmlName">Xml名称</param>

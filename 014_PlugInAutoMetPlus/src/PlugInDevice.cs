@@ -16,8 +16,8 @@ namespace PlugInAutoMetPlus
             InitializeComponent();
             Model = "AUTOMET 500 Series";
             LegacyModel = "AUTOMET 500 Series";
-            RemoteCtrlType = RemoteControlType.AutomationOut;
-            Category = CategoryTag.Meteorology;
+            RemoteCtrlType = RemoteControlType.LcdRemote;
+            Category = CategoryTag.MET;
         }
         #region Function: Common
 
@@ -46,13 +46,13 @@ namespace PlugInAutoMetPlus
         }
 
         /// <summary>
-        /// Builds the XML that tells the host which control pages and serial options this plug-in
-        /// shows.
+        /// Builds the XML that tells the host which control pages, serial options and retrievals
+        /// this plug-in offers.
         /// </summary>
         protected override string GetFuncXmlString()
         {
             //View Plugin Control
-            XmlControl xmlCtrl = new XmlControl(XmlTag.FuncCtrl);
+            XmlControl xmlCtrl = new XmlControl(XmlTag.Func);
             xmlCtrl.UpdateXmlElement(null, XmlTag.SetupCtrl, true);
             xmlCtrl.UpdateXmlElement(null, XmlTag.MonitorCtrl, true);
             xmlCtrl.UpdateXmlElement(null, XmlTag.AuditCtrl, true);
@@ -63,7 +63,20 @@ namespace PlugInAutoMetPlus
             xmlCtrl.UpdateXmlElement(nodeSerialCtrl, XmlTag.SerialCtrlPort, true);
             xmlCtrl.UpdateXmlElement(nodeSerialCtrl, XmlTag.SerialCtrlBaudRate, true);
             // Only 9600 baud is offered for the serial connection.
-            xmlCtrl.UpdateXmlElement(nodeSerialCtrl, XmlTag.SerialCtrlBaudRateAvailable, XmlTag.BaudRate9600);
+            xmlCtrl.UpdateXmlElement(nodeSerialCtrl, XmlTag.SerialCtrlBaudRateAvailable, XmlTag.Baudrate9600);
+
+            // The retrievals of the 7500 command set the terminal thread runs, each with All, New,
+            // Last and Since.
+            XmlNode nodeRetrieve = xmlCtrl.UpdateXmlElement(null, XmlTag.Retrieve, true);
+            xmlCtrl.UpdateXmlElement(nodeRetrieve, XmlTag.RetrieveSettings, true);
+            foreach (XmlTag Retrieval in new XmlTag[] { XmlTag.RetrieveData, XmlTag.RetrieveAlarm, XmlTag.RetrieveDiagnostic })
+            {
+                XmlNode nodeRange = xmlCtrl.UpdateXmlElement(nodeRetrieve, Retrieval, true);
+                xmlCtrl.UpdateXmlElement(nodeRange, XmlTag.All, true);
+                xmlCtrl.UpdateXmlElement(nodeRange, XmlTag.New, true);
+                xmlCtrl.UpdateXmlElement(nodeRange, XmlTag.Last, XmlTag.RecordCount);
+                xmlCtrl.UpdateXmlElement(nodeRange, XmlTag.Since, true);
+            }
             return xmlCtrl.ToString();
         }
 
@@ -130,19 +143,16 @@ namespace PlugInAutoMetPlus
         {
             switch (e.JobStatus)
             {
-                case ThreadJobStatusType.Cancelled:
-                    break;
-
-                case ThreadJobStatusType.Error:
+                case ThreadJobStatusType.Failed:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.SetConfig:
+                        case ThreadJobType.SetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("SCFG", "Set Config") + " " +
                                             UtilityFunc.GetResourceString("FAILED", "Failed") + ", " +
                                             UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
                             break;
 
-                        case ThreadJobType.GetConfig:
+                        case ThreadJobType.GetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("GCFG", "Get Config") + " " +
                                             UtilityFunc.GetResourceString("FAILED", "Failed") + ", " +
                                             UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
@@ -153,10 +163,10 @@ namespace PlugInAutoMetPlus
                     }
                     break;
 
-                case ThreadJobStatusType.Completed:
+                case ThreadJobStatusType.Done:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.GetConfig:
+                        case ThreadJobType.GetConfigJob:
                             if (e.JobCtrl.DataTag is XmlItem && (e.JobCtrl.DataTag as XmlItem).Value is DeviceParameterSet)
                             {
                                 DeviceParameterSet dataSet = (e.JobCtrl.DataTag as XmlItem).Value as DeviceParameterSet;

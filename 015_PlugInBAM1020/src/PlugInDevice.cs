@@ -23,21 +23,21 @@ namespace PlugInBAM1020
 		    Model = "BAM-1020";
 		    // Other model names this plug-in also accepts, separated by "|".
 		    LegacyModel = "BAM 1020|BAM 2.5";
-            Category = CategoryTag.BloodAlcoholTester;
+            Category = CategoryTag.BAM;
             // Starting value, kept until a firmware version can be parsed.
-            RemoteCtrlType = RemoteControlType.Unused;
+            RemoteCtrlType = RemoteControlType.None;
 
 
 		}
 		#endregion
 
 		/// <summary>
-		/// Builds the XML that lists the functions and limits this model supports. Each Default
-		/// element is given XmlTag.false1 instead of true.
+		/// Builds the XML that lists the downloads this model supports. Each Last element is given
+		/// XmlTag.HoursCount instead of true.
 		/// </summary>
 		protected override String GetFuncXmlString()
 		{
-			XmlControl xmlControl = new XmlControl(XmlTag.Device);
+			XmlControl xmlControl = new XmlControl(XmlTag.Func);
 
 			xmlControl.UpdateXmlElement(null, XmlTag.EmptyTest, true);
             xmlControl.UpdateXmlElement(null, XmlTag.Serial, true);
@@ -45,45 +45,45 @@ namespace PlugInBAM1020
             xmlControl.UpdateXmlElement(null, XmlTag.NumberOfMemory, true);
 
             XmlNode xmlNode1 = null;
-            // FirstMemory, CurrentMemory, BACMemory and SecondMemory are placed under
-            // AlcoholSensitivity, next to ResultValues, and each has the same Min, Max, Default
-            // and Step children.
-            xmlNode1 = xmlControl.UpdateXmlElement(null, XmlTag.AlcoholSensitivity, true);
-            xmlControl.UpdateXmlElement(xmlNode1, XmlTag.LimitMgL, true);
-            xmlControl.UpdateXmlElement(xmlNode1, XmlTag.LimitBAC, true);
-            XmlNode AlcoholSensitivityResultValuesNode = xmlControl.UpdateXmlElement(xmlNode1, XmlTag.ResultValues, true);
-            xmlControl.UpdateXmlElement(AlcoholSensitivityResultValuesNode, XmlTag.Min, true);
-            xmlControl.UpdateXmlElement(AlcoholSensitivityResultValuesNode, XmlTag.Max, true);
-            xmlControl.UpdateXmlElement(AlcoholSensitivityResultValuesNode, XmlTag.Default, XmlTag.false1);
-            xmlControl.UpdateXmlElement(AlcoholSensitivityResultValuesNode, XmlTag.Step, true);
+            // RetrieveAlarm, RetrieveFlowStatics, Retrieve5MinFlow and RetrieveDiagnostic are placed
+            // under Retrieve, next to RetrieveData, and each has the same All, New, Last and Since
+            // children.
+            xmlNode1 = xmlControl.UpdateXmlElement(null, XmlTag.Retrieve, true);
+            xmlControl.UpdateXmlElement(xmlNode1, XmlTag.RetrieveSettings, true);
+            xmlControl.UpdateXmlElement(xmlNode1, XmlTag.RetrieveHrConc, true);
+            XmlNode DataNode = xmlControl.UpdateXmlElement(xmlNode1, XmlTag.RetrieveData, true);
+            xmlControl.UpdateXmlElement(DataNode, XmlTag.All, true);
+            xmlControl.UpdateXmlElement(DataNode, XmlTag.New, true);
+            xmlControl.UpdateXmlElement(DataNode, XmlTag.Last, XmlTag.HoursCount);
+            xmlControl.UpdateXmlElement(DataNode, XmlTag.Since, true);
 
             XmlNode xmlNode2 = null;
-            xmlNode2 = xmlControl.UpdateXmlElement(xmlNode1, XmlTag.FirstMemory, true);
-            xmlControl.UpdateXmlElement(xmlNode2, XmlTag.Min, true);
-            xmlControl.UpdateXmlElement(xmlNode2, XmlTag.Max, true);
-            xmlControl.UpdateXmlElement(xmlNode2, XmlTag.Default, XmlTag.false1);
-            xmlControl.UpdateXmlElement(xmlNode2, XmlTag.Step, true);
+            xmlNode2 = xmlControl.UpdateXmlElement(xmlNode1, XmlTag.RetrieveAlarm, true);
+            xmlControl.UpdateXmlElement(xmlNode2, XmlTag.All, true);
+            xmlControl.UpdateXmlElement(xmlNode2, XmlTag.New, true);
+            xmlControl.UpdateXmlElement(xmlNode2, XmlTag.Last, XmlTag.HoursCount);
+            xmlControl.UpdateXmlElement(xmlNode2, XmlTag.Since, true);
 
 			XmlNode xmlNode3 = null;
-			xmlNode3 = xmlControl.UpdateXmlElement(xmlNode1, XmlTag.CurrentMemory, true);
-			xmlControl.UpdateXmlElement(xmlNode3, XmlTag.Min, true);
-			xmlControl.UpdateXmlElement(xmlNode3, XmlTag.Max, true);
-			xmlControl.UpdateXmlElement(xmlNode3, XmlTag.Default, XmlTag.false1);
-			xmlControl.UpdateXmlElement(xmlNode3, XmlTag.Step, true);
+			xmlNode3 = xmlControl.UpdateXmlElement(xmlNode1, XmlTag.RetrieveFlowStatics, true);
+			xmlControl.UpdateXmlElement(xmlNode3, XmlTag.All, true);
+			xmlControl.UpdateXmlElement(xmlNode3, XmlTag.New, true);
+			xmlControl.UpdateXmlElement(xmlNode3, XmlTag.Last, XmlTag.HoursCount);
+			xmlControl.UpdateXmlElement(xmlNode3, XmlTag.Since, true);
 
 			XmlNode xmlNode4 = null;
-			xmlNode4 = xmlControl.UpdateXmlElement(xmlNode1, XmlTag.BACMemory, true);
-			xmlControl.UpdateXmlElement(xmlNode4, XmlTag.Min, true);
-			xmlControl.UpdateXmlElement(xmlNode4, XmlTag.Max, true);
-			xmlControl.UpdateXmlElement(xmlNode4, XmlTag.Default, XmlTag.false1);
-			xmlControl.UpdateXmlElement(xmlNode4, XmlTag.Step, true);
+			xmlNode4 = xmlControl.UpdateXmlElement(xmlNode1, XmlTag.Retrieve5MinFlow, true);
+			xmlControl.UpdateXmlElement(xmlNode4, XmlTag.All, true);
+			xmlControl.UpdateXmlElement(xmlNode4, XmlTag.New, true);
+			xmlControl.UpdateXmlElement(xmlNode4, XmlTag.Last, XmlTag.HoursCount);
+			xmlControl.UpdateXmlElement(xmlNode4, XmlTag.Since, true);
 
             XmlNode xmlNode5 = null;
-            xmlNode5 = xmlControl.UpdateXmlElement(xmlNode1, XmlTag.SecondMemory, true);
-            xmlControl.UpdateXmlElement(xmlNode5, XmlTag.Min, true);
-            xmlControl.UpdateXmlElement(xmlNode5, XmlTag.Max, true);
-            xmlControl.UpdateXmlElement(xmlNode5, XmlTag.Default, XmlTag.false1);
-            xmlControl.UpdateXmlElement(xmlNode5, XmlTag.Step, true);
+            xmlNode5 = xmlControl.UpdateXmlElement(xmlNode1, XmlTag.RetrieveDiagnostic, true);
+            xmlControl.UpdateXmlElement(xmlNode5, XmlTag.All, true);
+            xmlControl.UpdateXmlElement(xmlNode5, XmlTag.New, true);
+            xmlControl.UpdateXmlElement(xmlNode5, XmlTag.Last, XmlTag.HoursCount);
+            xmlControl.UpdateXmlElement(xmlNode5, XmlTag.Since, true);
 
 			return xmlControl.ToString();
 		}
@@ -138,11 +138,11 @@ namespace PlugInBAM1020
                 Boolean success = ParsingUtility.IntTryParse(tokens[0].Replace("R", "").Replace("V", ""), out version);
                 if(success == true)
                 {
-                    // Major version 6 maps to Remote2, anything above 6 to Remote, and anything
-                    // below 6 to Unused.
-                    if (version == 6) { RemoteCtrlType = RemoteControlType.Remote2; }
-                    else if (version > 6) { RemoteCtrlType = RemoteControlType.Remote; }
-                    else { RemoteCtrlType = RemoteControlType.Unused; }
+                    // Major version 6 maps to LcdRemote, anything above 6 to GuiRemote, and
+                    // anything below 6 to None.
+                    if (version == 6) { RemoteCtrlType = RemoteControlType.LcdRemote; }
+                    else if (version > 6) { RemoteCtrlType = RemoteControlType.GuiRemote; }
+                    else { RemoteCtrlType = RemoteControlType.None; }
                 }
             }
         }
@@ -154,9 +154,9 @@ namespace PlugInBAM1020
 			base.TerminalDeviceCtrl_OnMessageAvailable(sender, e);
 
             ThreadJobStatusType status = e.JobCtrl.JobStatus;
-            // The firmware version is checked again on both connect and disconnect, using the same
+            // The firmware version is checked again whenever the wake-up reports an identity, using the same
             // rule as CheckRemoteCtrlType. A change to the mapping has to be made in both places.
-            if (status == ThreadJobStatusType.Connected || status == ThreadJobStatusType.Disconnected)
+            if (status == ThreadJobStatusType.JobFinishedWithPlugInInfoAvailable || status == ThreadJobStatusType.IdentificationConfirmed)
             {
                 String[] tokens = e.JobCtrl.FirmwareVersion.Split(UtilityFunc.SplitterDot, StringSplitOptions.RemoveEmptyEntries);
                 if (tokens.Length >= 1)
@@ -165,9 +165,9 @@ namespace PlugInBAM1020
                     Boolean success = ParsingUtility.IntTryParse(tokens[0].Replace("R", "").Replace("V", ""), out version);
                     if (success == true)
                     {
-                        if (version == 6) { RemoteCtrlType = RemoteControlType.Remote2; }
-                        else if (version > 6) { RemoteCtrlType = RemoteControlType.Remote; }
-                        else { RemoteCtrlType = RemoteControlType.Unused; }
+                        if (version == 6) { RemoteCtrlType = RemoteControlType.LcdRemote; }
+                        else if (version > 6) { RemoteCtrlType = RemoteControlType.GuiRemote; }
+                        else { RemoteCtrlType = RemoteControlType.None; }
                     }
                 }
             }

@@ -187,14 +187,14 @@ namespace PlugInBAM1020
             /// <summary>
             /// Builds the alarm request for the chosen range. Menu-based units cannot limit the
             /// range, so every range returns the same full-log commands. RangeValue must be an int
-            /// for Year and a DateTime for StartingDate, or the cast throws. Any other range
+            /// for Last and a DateTime for Since, or the cast throws. Any other range
             /// returns null.
             /// </summary>
             public string[] GetAlarms(XmlTag DataRange, object RangeValue)
             {
                 switch (DataRange)
                 {
-                    case XmlTag.Entire:
+                    case XmlTag.All:
                         switch (CmdSetID)
                         {
                             case CmdSet.Is7500:
@@ -208,7 +208,7 @@ namespace PlugInBAM1020
                                 return new string[] { CmdSetV323.Alarms };
                         }
                         break;
-                    case XmlTag.NEW:
+                    case XmlTag.New:
                         switch (CmdSetID)
                         {
                             case CmdSet.Is7500:
@@ -224,7 +224,7 @@ namespace PlugInBAM1020
                                 return new string[] { CmdSetV323.Alarms };
                         }
                         break;
-                    case XmlTag.Year:
+                    case XmlTag.Last:
                         {
                             int iRangeValue = (int)RangeValue;
                             switch (CmdSetID)
@@ -241,7 +241,7 @@ namespace PlugInBAM1020
                             }
                         }
                         break;
-                    case XmlTag.StartingDate:
+                    case XmlTag.Since:
                         {
                             DateTime dtRangeValue = (DateTime)RangeValue;
                             switch (CmdSetID)
@@ -264,7 +264,7 @@ namespace PlugInBAM1020
             #endregion
             #region Data
             /// <summary>
-            /// Builds the data request. For Year and StartingDate the menu-based units first send
+            /// Builds the data request. For Last and Since the menu-based units first send
             /// an escape command with the count, then wake the unit again (IdExecWakeUp), then
             /// switch to CSV and pick the "new" report. The count therefore has to be set before
             /// the menu read, and this order must be kept.
@@ -273,7 +273,7 @@ namespace PlugInBAM1020
             {
                 switch (DataRange)
                 {
-                    case XmlTag.Entire:
+                    case XmlTag.All:
                         switch (CmdSetID)
                         {
                             case CmdSet.Is7500:
@@ -286,7 +286,7 @@ namespace PlugInBAM1020
                                 return new string[] { CmdSetV323.SwitchToCSV, CmdSetV323.DataAll };
                         }
                         break;
-                    case XmlTag.NEW:
+                    case XmlTag.New:
                         switch (CmdSetID)
                         {
                             case CmdSet.Is7500:
@@ -299,7 +299,7 @@ namespace PlugInBAM1020
                                 return new string[] { CmdSetV323.SwitchToCSV, CmdSetV323.DataNew };
                         }
                         break;
-                    case XmlTag.Year:
+                    case XmlTag.Last:
                         {
                             // The year number is sent unchanged as the count argument of the
                             // escape command.
@@ -318,7 +318,7 @@ namespace PlugInBAM1020
                             }
                         }
                         break;
-                    case XmlTag.StartingDate:
+                    case XmlTag.Since:
                         {
                             DateTime dtRangeValue = (DateTime)RangeValue;
                             switch (CmdSetID)
@@ -355,7 +355,7 @@ namespace PlugInBAM1020
             {
                 switch (DataRange)
                 {
-                    case XmlTag.Entire:
+                    case XmlTag.All:
                         switch (CmdSetID)
                         {
                             case CmdSet.Is7500:
@@ -368,7 +368,7 @@ namespace PlugInBAM1020
                                 return new string[] { CmdSetV323.SwitchToCSV, CmdSetV323.FlowStatisticsAll };
                         }
                         break;
-                    case XmlTag.NEW:
+                    case XmlTag.New:
                         switch (CmdSetID)
                         {
                             case CmdSet.Is7500:
@@ -381,7 +381,7 @@ namespace PlugInBAM1020
                                 return new string[] { CmdSetV323.SwitchToCSV, CmdSetV323.FlowStatisticsNew };
                         }
                         break;
-                    case XmlTag.Year:
+                    case XmlTag.Last:
                         {
                             int iRangeValue = (int)RangeValue;
                             switch (CmdSetID)
@@ -398,7 +398,7 @@ namespace PlugInBAM1020
                             }
                         }
                         break;
-                    case XmlTag.StartingDate:
+                    case XmlTag.Since:
                         {
                             DateTime dtRangeValue = (DateTime)RangeValue;
                             switch (CmdSetID)
@@ -430,7 +430,7 @@ namespace PlugInBAM1020
             {
                 switch (DataRange)
                 {
-                    case XmlTag.Entire:
+                    case XmlTag.All:
                         switch (CmdSetID)
                         {
                             case CmdSet.Is7500:
@@ -444,7 +444,7 @@ namespace PlugInBAM1020
                                 return new string[] { CmdSetV323.SwitchToCSV, CmdSetV323.FiveMinFlowAll };
                         }
                         break;
-                    case XmlTag.NEW:
+                    case XmlTag.New:
                         switch (CmdSetID)
                         {
                             case CmdSet.Is7500:
@@ -458,7 +458,7 @@ namespace PlugInBAM1020
                                 return new string[] { CmdSetV323.SwitchToCSV, CmdSetV323.FiveMinFlowNew };
                         }
                         break;
-                    case XmlTag.Year:
+                    case XmlTag.Last:
                         {
                             int iRangeValue = (int)RangeValue;
                             switch (CmdSetID)
@@ -477,7 +477,7 @@ namespace PlugInBAM1020
                             }
                         }
                         break;
-                    case XmlTag.StartingDate:
+                    case XmlTag.Since:
                         {
                             DateTime dtRangeValue = (DateTime)RangeValue;
                             switch (CmdSetID)
@@ -511,14 +511,14 @@ namespace PlugInBAM1020
 
             #region Diagnostics
             /// <summary>
-            /// Diagnostics is always an escape command, even on menu-based units. For them, NEW
-            /// sends "-1" and StartingDate sends an hour count worked out as in GetData.
+            /// Diagnostics is always an escape command, even on menu-based units. For them, New
+            /// sends "-1" and Since sends an hour count worked out as in GetData.
             /// </summary>
             public string[] GetDiagnostics(XmlTag DataRange, object RangeValue)
             {
                 switch (DataRange)
                 {
-                    case XmlTag.Entire:
+                    case XmlTag.All:
                         switch (CmdSetID)
                         {
                             case CmdSet.Is7500:
@@ -531,7 +531,7 @@ namespace PlugInBAM1020
                                 return new string[] { ((char)ConsoleKey.Escape) + CmdSetV323.Diagnostics + "\r" };
                         }
                         break;
-                    case XmlTag.NEW:
+                    case XmlTag.New:
                         switch (CmdSetID)
                         {
                             case CmdSet.Is7500:
@@ -544,7 +544,7 @@ namespace PlugInBAM1020
                                 return new string[] { ((char)ConsoleKey.Escape) + CmdSetV323.Diagnostics + " " + CmdSetV323.New + "\r" };
                         }
                         break;
-                    case XmlTag.Year:
+                    case XmlTag.Last:
                         {
                             int iRangeValue = (int)RangeValue;
                             switch (CmdSetID)
@@ -560,7 +560,7 @@ namespace PlugInBAM1020
                             }
                         }
                         break;
-                    case XmlTag.StartingDate:
+                    case XmlTag.Since:
                         {
                             DateTime dtRangeValue = (DateTime)RangeValue;
                             switch (CmdSetID)
@@ -598,16 +598,16 @@ namespace PlugInBAM1020
         public TerminalThread(string Model, object ParentCtrl)
             : base(Model, ParentCtrl)
         {
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.WakeUp, WakeUpLogger));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearData, ClearData));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearAlarm, ClearAlarm));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.WakeUpLoggerJob, WakeUpLogger));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearDataJob, ClearData));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearAlarmJob, ClearAlarm));
             this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveSettings, RetrieveSettings));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveAlarm, RetrieveAlarm));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.Diagnostic, RetrieveDiagnostic));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveData, RetrieveData));            
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveAlarmLog, RetrieveAlarm));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveDiagnostic, RetrieveDiagnostic));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveRecords, RetrieveData));            
             this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveHrConc, RetrieveHrConc));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.Record5MinFlow, Retrieve5MinFlow));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.VolumeStat, RetrieveFlowStatics));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.Retrieve5MinFlow, Retrieve5MinFlow));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveFlowStatics, RetrieveFlowStatics));
         }
 
         #region ThreadJob
@@ -626,7 +626,7 @@ namespace PlugInBAM1020
                 return false;
             // The RV reply is required to detect anything. A unit that gives no answer keeps the
             // default V324 set, and the wake-up still counts as successful.
-            CmdSet.IsRVSupported = this.TerminalCtrl.TalkToLogger((char)ConsoleKey.Escape + "RV" + CtrlString.CR, base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.BuildIn);
+            CmdSet.IsRVSupported = this.TerminalCtrl.TalkToLogger((char)ConsoleKey.Escape + "RV" + CtrlString.CR, base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
             if (!CmdSet.IsRVSupported)
                 return bTemp;
             // The report processor is checked over all reply lines first. Only if it is not found
@@ -653,7 +653,7 @@ namespace PlugInBAM1020
                         // The ESC # probe runs only after the firmware has been parsed, and only
                         // for the first line ParseRV accepts. A reply containing "7500" switches
                         // the command set to Is7500.
-                        CmdSet.Is7500 = this.TerminalCtrl.TalkToLogger((char)ConsoleKey.Escape + "#\r", "7500", base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.BuildIn);
+                        CmdSet.Is7500 = this.TerminalCtrl.TalkToLogger((char)ConsoleKey.Escape + "#\r", "7500", base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
                         break;
                     }
                 }
@@ -674,9 +674,9 @@ namespace PlugInBAM1020
                 if (this.IsCancelThreadWorkerPending || this.IsInterruptJobPending)
                     return false;
             }
-            // A mismatch is raised only when both serial numbers are known. It is reported as an
-            // Alarm status through a result marked Succeeded, and the job then returns false so
-            // later steps do not run against the wrong station.
+            // A mismatch is raised only when both serial numbers are known. It is reported as a
+            // JobTerminatedUnexpectedly status through a Message result, and the job then returns
+            // false so later steps do not run against the wrong station.
             if (!string.IsNullOrEmpty(JobCtrl.SerialNumber) && !string.IsNullOrEmpty(sFirmware2)
                 && JobCtrl.SerialNumber != sFirmware2)
             {
@@ -684,8 +684,8 @@ namespace PlugInBAM1020
                 this.TerminalCtrl.SendToTerminal("Station Serial Number not matched");
                 this.TerminalCtrl.LineFeedTerminal();
 
-                JobCtrl.JobStatus = ThreadJobStatusType.Alarm;
-                base.ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Succeeded, JobCtrl));
+                JobCtrl.JobStatus = ThreadJobStatusType.JobTerminatedUnexpectedly;
+                base.ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
                 bTemp = false;
             }
             else
@@ -715,11 +715,11 @@ namespace PlugInBAM1020
                 }
                 if (bNewModel)
                 {
-                    JobCtrl.JobStatus = ThreadJobStatusType.IdentificationDetected;
+                    JobCtrl.JobStatus = ThreadJobStatusType.JobFinishedWithPlugInInfoAvailable;
                 }
                 else
                     JobCtrl.JobStatus = ThreadJobStatusType.IdentificationConfirmed;
-                base.ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Succeeded, JobCtrl));
+                base.ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
             }
             return bTemp;
         }
@@ -742,7 +742,7 @@ namespace PlugInBAM1020
                 if (bTemp)
                 {
                     string sToCmd = "C Y";
-                    bTemp = this.TerminalCtrl.TalkToLogger((char)ConsoleKey.Escape + sToCmd + "\r", sToCmd, base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.BuildIn);
+                    bTemp = this.TerminalCtrl.TalkToLogger((char)ConsoleKey.Escape + sToCmd + "\r", sToCmd, base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
                 }
             }
             else
@@ -758,12 +758,12 @@ namespace PlugInBAM1020
                     // (Y)/(N) confirmation, then Complete. Each step runs only if the one before
                     // succeeded. The final step waits with the long next-byte timeout because
                     // erasing can pause the output.
-                    bTemp = this.TerminalCtrl.TalkToLogger("c", "Enter Password", base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.BuildIn);
+                    bTemp = this.TerminalCtrl.TalkToLogger("c", "Enter Password", base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (bTemp)
-                    bTemp = this.TerminalCtrl.TalkToLogger(paraXmlItem.Value.ToString() + "\r", "(Y) or (N)?", base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.BuildIn);
+                    bTemp = this.TerminalCtrl.TalkToLogger(paraXmlItem.Value.ToString() + "\r", "(Y) or (N)?", base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
                 if (bTemp)
-                    bTemp = this.TerminalCtrl.TalkToLogger("Y\r", "Complete", base.LongWaitFirstByte, base.LongWaitNextByte, PortRecordingType.BuildIn);
+                    bTemp = this.TerminalCtrl.TalkToLogger("Y\r", "Complete", base.LongWaitFirstByte, base.LongWaitNextByte, PortRecordingType.Buffer);
                 this.TerminalCtrl.TerminalReceiveData = bState;
             }
             return bTemp;
@@ -791,7 +791,7 @@ namespace PlugInBAM1020
             if (bTemp)
             {
                 string sToCmd = "CA Y";
-                bTemp = this.TerminalCtrl.TalkToLogger((char)ConsoleKey.Escape + sToCmd + CtrlString.CR, sToCmd, base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.BuildIn);
+                bTemp = this.TerminalCtrl.TalkToLogger((char)ConsoleKey.Escape + sToCmd + CtrlString.CR, sToCmd, base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
             }
             return bTemp;
         }
@@ -827,7 +827,7 @@ namespace PlugInBAM1020
             if (bTemp)
             {
                 XmlItem paraXmlItem = JobCtrl.DataTag as XmlItem;
-                this.StartingID = IdCsvTitle.ToString();
+                this.StartingID = IdCsvTitle.Time.ToString();
                 // The CSV capture starts at the IdCsvTitle header line.
                 bTemp = base.ExecGetCSV(CmdSet.GetData(paraXmlItem.XmlName, paraXmlItem.Value), JobCtrl, 1);
             }
@@ -842,7 +842,7 @@ namespace PlugInBAM1020
         /// </summary>
         protected virtual bool RetrieveHrConc(ThreadJobControl JobCtrl)
         {
-            this.StartingID = IdCsvTitle.ToString();
+            this.StartingID = IdCsvTitle.Time.ToString();
             bool bTemp = false;
             bool RcvState = this.TerminalCtrl.TerminalReceiveData;
             if (JobCtrl.DataTag is XmlItem && this.ExecWakeUp())
@@ -887,8 +887,8 @@ namespace PlugInBAM1020
                     // diagnostics request. Their results are not checked, and echo is set back on
                     // afterwards rather than restored to its earlier state.
                     this.TerminalCtrl.TerminalReceiveData = false;
-                    this.TerminalCtrl.TalkToLogger("PW", "PW", base.ShortWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.BuildIn);
-                    this.TerminalCtrl.TalkToLogger(CtrlString.CR, base.ShortWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.BuildIn);
+                    this.TerminalCtrl.TalkToLogger("PW", "PW", base.ShortWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
+                    this.TerminalCtrl.TalkToLogger(CtrlString.CR, base.ShortWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
                     this.TerminalCtrl.TerminalReceiveData = true;
                 }
                 XmlItem paraXmlItem = JobCtrl.DataTag as XmlItem;
@@ -916,7 +916,7 @@ namespace PlugInBAM1020
         {
             if (string.IsNullOrEmpty(Data))
                 return string.Empty;
-            int istart = Data.IndexOf(IdCsvTitle.ToString(), StringComparison.OrdinalIgnoreCase);
+            int istart = Data.IndexOf(IdCsvTitle.Time.ToString(), StringComparison.OrdinalIgnoreCase);
             if (istart < 0)
                 return string.Empty;
             // Text before the first header is dropped, and blank lines are removed by the split.
@@ -976,7 +976,7 @@ namespace PlugInBAM1020
                         }
                     }
                 }
-                else if (str.IndexOf(IdCsvTitle.ToString(), StringComparison.OrdinalIgnoreCase) >= 0)
+                else if (str.IndexOf(IdCsvTitle.Time.ToString(), StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     string[] strTemps = str.Split(UtilityFunc.SplitterComma);
                     for (int i = 0; i < strTemps.Length; i++)
@@ -995,7 +995,7 @@ namespace PlugInBAM1020
                         return string.Empty;
                     // The header is written once. After it, every later line is treated as data,
                     // including any repeated header line.
-                    sb.Append(IdCsvTitle.ToString() + AccessoryLibrary.CsvSeparator);
+                    sb.Append(IdCsvTitle.Time.ToString() + AccessoryLibrary.CsvSeparator);
                     sb.Append("Conc (mg/m3)" + AccessoryLibrary.CsvSeparator);
                     if (iPosConc2S > 0)
                         sb.Append("Conc S (mg/m3)" + AccessoryLibrary.CsvSeparator);
@@ -1016,7 +1016,7 @@ namespace PlugInBAM1020
             if (bTemp)
             {
                 XmlItem paraXmlItem = JobCtrl.DataTag as XmlItem;
-                this.StartingID = IdCsvTitle.ToString();
+                this.StartingID = IdCsvTitle.Time.ToString();
                 bTemp = base.ExecGetCSV(CmdSet.GetFiveMinFlow(paraXmlItem.XmlName, paraXmlItem.Value), JobCtrl, 1);
             }
             return bTemp;
@@ -1030,7 +1030,7 @@ namespace PlugInBAM1020
             if (bTemp)
             {
                 XmlItem paraXmlItem = JobCtrl.DataTag as XmlItem;
-                this.StartingID = IdCsvTitle.ToString();
+                this.StartingID = IdCsvTitle.Time.ToString();
                 bTemp = base.ExecGetCSV(CmdSet.GetFlowStatistics(paraXmlItem.XmlName, paraXmlItem.Value), JobCtrl, 1);
             }
             return bTemp;

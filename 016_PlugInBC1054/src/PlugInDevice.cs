@@ -16,7 +16,7 @@ namespace PlugInBC1054
             InitializeComponent();
             this.Model = "BC 1054";        
             this.LegacyModel = "BC 1054";
-            this.Category = CategoryTag.Item050;
+            this.Category = CategoryTag.BlackCarbon;
         }
 
         protected override void GlobalizeText()
@@ -50,33 +50,33 @@ namespace PlugInBC1054
         }
 
         /// <summary>
-        /// Every parameter node gets the same four children, with DataFormat set to ClassDevice.
+        /// Every retrieval node gets the same four range children, with Last set to RecordCount.
         /// </summary>
         protected override string GetFuncXmlString()
         {
-            XmlControl xml = new XmlControl(XmlTag.Device);
+            XmlControl xml = new XmlControl(XmlTag.Func);
             xml.UpdateXmlElement(null, XmlTag.BCAlarmOn, true);
             xml.UpdateXmlElement(null, XmlTag.FlowAlarmOn, true);
             xml.UpdateXmlElement(null, XmlTag.GasAlarmOn, true);
             xml.UpdateXmlElement(null, XmlTag.KFactorAlarmOn, true);
             xml.UpdateXmlElement(null, XmlTag.TapeAlarmOn, true);
-            XmlNode param = xml.UpdateXmlElement(null, XmlTag.DataParameterSet, true);
-            xml.UpdateXmlElement(param, XmlTag.Location, true);
-            XmlNode spres = xml.UpdateXmlElement(param, XmlTag.DevieceFlow, true);
-            xml.UpdateXmlElement(spres, XmlTag.DataValues, true);
-            xml.UpdateXmlElement(spres, XmlTag.DataUnit, true);
-            xml.UpdateXmlElement(spres, XmlTag.DataFormat, XmlTag.ClassDevice);
-            xml.UpdateXmlElement(spres, XmlTag.PartID, true);
-            XmlNode temp = xml.UpdateXmlElement(param, XmlTag.DylosLocationID, true);
-            xml.UpdateXmlElement(temp, XmlTag.DataValues, true);
-            xml.UpdateXmlElement(temp, XmlTag.DataUnit, true);
-            xml.UpdateXmlElement(temp, XmlTag.DataFormat, XmlTag.ClassDevice);
-            xml.UpdateXmlElement(temp, XmlTag.PartID, true);
-            XmlNode rh = xml.UpdateXmlElement(param, XmlTag.DevieceBar, true);
-            xml.UpdateXmlElement(rh, XmlTag.DataValues, true);
-            xml.UpdateXmlElement(rh, XmlTag.DataUnit, true);
-            xml.UpdateXmlElement(rh, XmlTag.DataFormat, XmlTag.ClassDevice);
-            xml.UpdateXmlElement(rh, XmlTag.PartID, true);
+            XmlNode param = xml.UpdateXmlElement(null, XmlTag.Retrieve, true);
+            xml.UpdateXmlElement(param, XmlTag.RetrieveSettings, true);
+            XmlNode spres = xml.UpdateXmlElement(param, XmlTag.RetrieveData, true);
+            xml.UpdateXmlElement(spres, XmlTag.All, true);
+            xml.UpdateXmlElement(spres, XmlTag.New, true);
+            xml.UpdateXmlElement(spres, XmlTag.Last, XmlTag.RecordCount);
+            xml.UpdateXmlElement(spres, XmlTag.Since, true);
+            XmlNode temp = xml.UpdateXmlElement(param, XmlTag.RetrieveAlarm, true);
+            xml.UpdateXmlElement(temp, XmlTag.All, true);
+            xml.UpdateXmlElement(temp, XmlTag.New, true);
+            xml.UpdateXmlElement(temp, XmlTag.Last, XmlTag.RecordCount);
+            xml.UpdateXmlElement(temp, XmlTag.Since, true);
+            XmlNode rh = xml.UpdateXmlElement(param, XmlTag.RetrieveDiagnostic, true);
+            xml.UpdateXmlElement(rh, XmlTag.All, true);
+            xml.UpdateXmlElement(rh, XmlTag.New, true);
+            xml.UpdateXmlElement(rh, XmlTag.Last, XmlTag.RecordCount);
+            xml.UpdateXmlElement(rh, XmlTag.Since, true);
             return xml.ToString();
         }
 
@@ -152,12 +152,12 @@ namespace PlugInBC1054
         {
             switch (e.JobStatus)
             {
-                case ThreadJobStatusType.Completed:
+                case ThreadJobStatusType.Done:
                     switch (e.JobToDo)
                     {
                         // Only a completed read updates the controls. A completed send leaves them
                         // as they are.
-                        case ThreadJobType.GetApplicationProgeammingInterface:
+                        case ThreadJobType.GetConfigJob:
                             if (e.JobCtrl.DataTag is XmlItem xmlItem)
                             {
                                 if (xmlItem.Value is DeviceParameterSet setting)
@@ -210,14 +210,14 @@ namespace PlugInBC1054
                 case ThreadJobStatusType.Failed:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.SetApplicationProgeammingInterface:
+                        case ThreadJobType.SetConfigJob:
                             // With the fallback strings this reads "Set Config Failed, Please Try
                             // Again.".
                             MessageBox.Show((UtilityFunc.GetResourceString("SCFG", "Set Config")
                                 + " " + UtilityFunc.GetResourceString("FAILED", "Failed")) + ", " +
                                 UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
                             break;
-                        case ThreadJobType.GetApplicationProgeammingInterface:
+                        case ThreadJobType.GetConfigJob:
                             MessageBox.Show((UtilityFunc.GetResourceString("GCFG", "Get Config")
                                 + " " + UtilityFunc.GetResourceString("FAILED", "Failed")) + ", "
                                 + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");

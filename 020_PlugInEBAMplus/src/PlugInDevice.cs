@@ -18,8 +18,8 @@ namespace PlugInEBAMplus
 
             Model = "E-BAM Plus";
             LegacyModel = "E-BAM PLUS";
-            RemoteCtrlType = RemoteControlType.FTP;
-            base.Category = CategoryTag.Utility;
+            RemoteCtrlType = RemoteControlType.LcdRemote;
+            base.Category = CategoryTag.BAM;
         }
 
         protected override void GlobalizeText()
@@ -43,34 +43,34 @@ namespace PlugInEBAMplus
         }
 
         /// <summary>
-        /// Low, high-high and average each get enable, disable, value and delay entries. High gets
-        /// only its own node. Value entries carry AlarmRange instead of true.
+        /// Data, alarms and diagnostics each get All, New, Last and Since entries. Settings gets
+        /// only its own node. Last entries carry RecordCount instead of true.
         /// </summary>
         protected override String GetFuncXmlString()
         {
-            XmlControl config = new XmlControl(XmlTag.DeviceConfig);
+            XmlControl config = new XmlControl(XmlTag.Func);
             config.UpdateXmlElement(null, XmlTag.DeviceCalibration, true);
             config.UpdateXmlElement(null, XmlTag.QuickConfig, true);
             config.UpdateXmlElement(null, XmlTag.ReportFormat, true);
 
             config.UpdateXmlElement(null, XmlTag.Alarms, true);
-            XmlNode nodeAlam = config.UpdateXmlElement(null, XmlTag.Alarm, true);
-            XmlNode nodeAlamItem = config.UpdateXmlElement(nodeAlam, XmlTag.AlarmLow, true);
-            config.UpdateXmlElement(nodeAlamItem, XmlTag.AlarmEnable, true);
-            config.UpdateXmlElement(nodeAlamItem, XmlTag.AlarmDisable, true);
-            config.UpdateXmlElement(nodeAlamItem, XmlTag.AlarmValue, XmlTag.AlarmRange);
-            config.UpdateXmlElement(nodeAlamItem, XmlTag.AlarmDelay, true);
-            config.UpdateXmlElement(nodeAlam, XmlTag.AlarmHigh, true);
-            XmlNode nodeAlamItem1 = config.UpdateXmlElement(nodeAlam, XmlTag.AlarmHighHigh, true);
-            config.UpdateXmlElement(nodeAlamItem1, XmlTag.AlarmEnable, true);
-            config.UpdateXmlElement(nodeAlamItem1, XmlTag.AlarmDisable, true);
-            config.UpdateXmlElement(nodeAlamItem1, XmlTag.AlarmValue, XmlTag.AlarmRange);
-            config.UpdateXmlElement(nodeAlamItem1, XmlTag.AlarmDelay, true);
-            XmlNode nodeAlamItem2 = config.UpdateXmlElement(nodeAlam, XmlTag.AlarmAverage, true);
-            config.UpdateXmlElement(nodeAlamItem2, XmlTag.AlarmEnable, true);
-            config.UpdateXmlElement(nodeAlamItem2, XmlTag.AlarmDisable, true);
-            config.UpdateXmlElement(nodeAlamItem2, XmlTag.AlarmValue, XmlTag.AlarmRange);
-            config.UpdateXmlElement(nodeAlamItem2, XmlTag.AlarmDelay, true);
+            XmlNode nodeAlam = config.UpdateXmlElement(null, XmlTag.Retrieve, true);
+            XmlNode nodeAlamItem = config.UpdateXmlElement(nodeAlam, XmlTag.RetrieveData, true);
+            config.UpdateXmlElement(nodeAlamItem, XmlTag.All, true);
+            config.UpdateXmlElement(nodeAlamItem, XmlTag.New, true);
+            config.UpdateXmlElement(nodeAlamItem, XmlTag.Last, XmlTag.RecordCount);
+            config.UpdateXmlElement(nodeAlamItem, XmlTag.Since, true);
+            config.UpdateXmlElement(nodeAlam, XmlTag.RetrieveSettings, true);
+            XmlNode nodeAlamItem1 = config.UpdateXmlElement(nodeAlam, XmlTag.RetrieveAlarm, true);
+            config.UpdateXmlElement(nodeAlamItem1, XmlTag.All, true);
+            config.UpdateXmlElement(nodeAlamItem1, XmlTag.New, true);
+            config.UpdateXmlElement(nodeAlamItem1, XmlTag.Last, XmlTag.RecordCount);
+            config.UpdateXmlElement(nodeAlamItem1, XmlTag.Since, true);
+            XmlNode nodeAlamItem2 = config.UpdateXmlElement(nodeAlam, XmlTag.RetrieveDiagnostic, true);
+            config.UpdateXmlElement(nodeAlamItem2, XmlTag.All, true);
+            config.UpdateXmlElement(nodeAlamItem2, XmlTag.New, true);
+            config.UpdateXmlElement(nodeAlamItem2, XmlTag.Last, XmlTag.RecordCount);
+            config.UpdateXmlElement(nodeAlamItem2, XmlTag.Since, true);
             return config.ToString();
         }
 
@@ -132,10 +132,10 @@ namespace PlugInEBAMplus
         {
             switch (e.JobStatus)
             {
-                case ThreadJobStatusType.End:
+                case ThreadJobStatusType.Done:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.TerminalGetCfg:
+                        case ThreadJobType.GetConfigJob:
                             XmlItem itemSel = ((GenericThreadJobControl0000<ThreadJobType>)e.JobCtrl).DataTag as XmlItem;
                             // Only a DeviceParameterSet payload fills the form. Any other payload
                             // leaves every field as it was.
@@ -166,15 +166,15 @@ namespace PlugInEBAMplus
                     break;
                 // Only get and set failures show a message. Errors from other jobs reach only the
                 // base handler.
-                case ThreadJobStatusType.Error:
+                case ThreadJobStatusType.Failed:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.TerminalSetCfg:
+                        case ThreadJobType.SetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("SCFG", "Set Config") + " " +
                                             UtilityFunc.GetResourceString("FAILED", "Failed") + ", " +
                                             UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
                             break;
-                        case ThreadJobType.TerminalGetCfg:
+                        case ThreadJobType.GetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("GCFG", "Get Config") + " " +
                                             UtilityFunc.GetResourceString("FAILED", "Failed") + ", " +
                                             UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");

@@ -83,7 +83,7 @@ namespace PlugInES642
             //-> PlugInBase
             Model = "ES-642";
             LegacyModel = "ES-642";
-            Category = CategoryTag.WeatherStation;
+            Category = CategoryTag.Nephelometer;
             }
 
         protected override void GlobalizeText()
@@ -118,7 +118,7 @@ namespace PlugInES642
         protected override String GetFuncXmlString()
             {
             // Create a New Collection
-            XmlControl XmlCol = new XmlControl(XmlTag.TagCollection);
+            XmlControl XmlCol = new XmlControl(XmlTag.Func);
 
             // Add from default definition
             XmlCol.UpdateXmlElement(null, XmlTag.DefaultRows, true); // Rows
@@ -172,8 +172,8 @@ namespace PlugInES642
             // Go Base
             base.TerminalDeviceCtrl_OnMessageAvailable(sender, e);
 
-            // Only QueryData results refresh the monitor text. Other jobs leave it as it was.
-            if (e.JobToDo == ThreadJobType.QueryData && e.JobCtrl != null)
+            // Only RefreshInterface results refresh the monitor text. Other jobs leave it as it was.
+            if (e.JobToDo == ThreadJobType.RefreshInterface && e.JobCtrl != null)
                 {
                 MetRecDataSet RecDataSet = null;
                 // The data set may arrive directly or wrapped in an XmlItem. Any other tag leaves
@@ -235,16 +235,16 @@ namespace PlugInES642
         protected override void TerminalDeviceCtrl_OnJobStatusAvailable(object sender, ThreadResultControl e)
             {
             // Failures of SetConfig and GetConfig are reported here. The GetConfig branch below
-            // then skips the refill because the status is not Success.
+            // then skips the refill because the status is not Done.
             switch (e.JobStatus)
                 {
                 case ThreadJobStatusType.Failed:
                     switch (e.JobToDo)
                         {
-                        case ThreadJobType.SetConfig:
+                        case ThreadJobType.SetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("SCFG", "Set Config") + " " + UtilityFunc.GetResourceString("FAILED", "Failed") + ", " + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
                             break;
-                        case ThreadJobType.GetConfig:
+                        case ThreadJobType.GetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("GCFG", "Get Config") + " " + UtilityFunc.GetResourceString("FAILED", "Failed") + ", " + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
                             break;
                         }
@@ -254,8 +254,8 @@ namespace PlugInES642
 
             switch (e.JobToDo)
                 {
-                case ThreadJobType.GetConfig:
-                    if (e.JobStatus == ThreadJobStatusType.Success)
+                case ThreadJobType.GetConfigJob:
+                    if (e.JobStatus == ThreadJobStatusType.Done)
                         {
                         // The handlers are detached while the controls are filled from code, so
                         // the refill does not write values back into the data set or channels. The

@@ -25,7 +25,7 @@ namespace PlugInGT521
             InitializeComponent();
             Model = "GT-521";
             LegacyModel = "GT-521";
-            Category = CategoryTag.DataLogger;
+            Category = CategoryTag.ParticleCounter;
         }
 
         protected override void GlobalizeText()
@@ -66,11 +66,12 @@ namespace PlugInGT521
 
             switch (jobToDo)
             {
-                case ThreadJobType.DownloadData:
+                case ThreadJobType.RetrieveRecords:
                     // Raises the wait for the next byte to at least 400 for downloads only and
                     // never lowers a larger value: 250 becomes 400, while 600 stays 600. Other
-                    // jobs pass through unchanged.
-                    JobCtrl.ConnectInfo.TimeInfo.WaitNextByte = Math.Max(400, JobCtrl.ConnectInfo.TimeInfo.WaitNextByte);
+                    // jobs, and a download that carries no connection, pass through unchanged.
+                    if (JobCtrl.ConnectInfo != null)
+                        JobCtrl.ConnectInfo.TimeInfo.WaitNextByte = Math.Max(400, JobCtrl.ConnectInfo.TimeInfo.WaitNextByte);
                     break;
             }
 
@@ -79,8 +80,11 @@ namespace PlugInGT521
 
         protected override string GetFuncXmlString()
         {
-            XmlControl Func = new XmlControl(XmlTag.DataHolder);
-            Func.UpdateXmlElement(null, XmlTag.pgCommDownload, true);
+            XmlControl Func = new XmlControl(XmlTag.Func);
+            Func.UpdateXmlElement(null, XmlTag.RetrieveSettings, true);
+            XmlNode Download = Func.UpdateXmlElement(null, XmlTag.RetrieveData, true);
+            Func.UpdateXmlElement(Download, XmlTag.All, true);
+            Func.UpdateXmlElement(Download, XmlTag.New, true);
             Func.UpdateXmlElement(null, XmlTag.Communication, true);
             Func.UpdateXmlElement(null, XmlTag.cfg, true);
             Func.UpdateXmlElement(null, XmlTag.ClockSync, true);
@@ -146,7 +150,7 @@ namespace PlugInGT521
                 case ThreadJobStatusType.Done:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.GetConfig:
+                        case ThreadJobType.GetConfigJob:
                             // The panel changes only when the result is an XmlItem wrapping a
                             // DeviceParameterSet; any other payload leaves it as it was.
                             if (e.JobCtrl.DataTag is XmlItem)
@@ -190,18 +194,18 @@ namespace PlugInGT521
                     }
                     break;
 
-                case ThreadJobStatusType.Error:
+                case ThreadJobStatusType.Failed:
                     switch (e.JobToDo)
                     {
-                        // Only failed Config and GetConfig jobs show a message here; all statuses
-                        // still reach the base handler below.
-                        case ThreadJobType.Config:
+                        // Only failed SetConfigJob and GetConfigJob jobs show a message here; all
+                        // statuses still reach the base handler below.
+                        case ThreadJobType.SetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("SCFG", "Set Config") + " " +
                                 UtilityFunc.GetResourceString("FAILED", "Failed") + ", " +
                                 UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
                             break;
 
-                        case ThreadJobType.GetConfig:
+                        case ThreadJobType.GetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("GCFG", "Get Config") + " " +
                                 UtilityFunc.GetResourceString("FAILED", "Failed") + ", " +
                                 UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");

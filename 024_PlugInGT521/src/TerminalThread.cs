@@ -16,12 +16,12 @@ namespace PlugInGT521
 	{
 		public TerminalThread(string Model, object ParentCtrl) : base(Model, ParentCtrl)
 		{
-			this.RegisterThreadJob(new GenericThreadControl.JobRegisterControl(ThreadJobType.WAKEUP_LOGGER, new GenericThreadControl.DelegateThreadJobExec(WakeUpLogger)));
-			this.RegisterThreadJob(new GenericThreadControl.JobRegisterControl(ThreadJobType.CLEAR_DATA, new GenericThreadControl.DelegateThreadJobExec(ClearData)));
-			this.RegisterThreadJob(new GenericThreadControl.JobRegisterControl(ThreadJobType.RETRIEVE_SETTINGS, new GenericThreadControl.DelegateThreadJobExec(RetrieveSettings)));
-			this.RegisterThreadJob(new GenericThreadControl.JobRegisterControl(ThreadJobType.DUMP_DATA, new GenericThreadControl.DelegateThreadJobExec(RetrieveData)));
-			this.RegisterThreadJob(new GenericThreadControl.JobRegisterControl(ThreadJobType.GET_CONFIG, new GenericThreadControl.DelegateThreadJobExec(GetConfig)));
-			this.RegisterThreadJob(new GenericThreadControl.JobRegisterControl(ThreadJobType.SET_CONFIG, new GenericThreadControl.DelegateThreadJobExec(SetConfig)));
+			this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.WakeUpLoggerJob, new DelegateThreadJobExec(WakeUpLogger)));
+			this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearDataJob, new DelegateThreadJobExec(ClearData)));
+			this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveSettings, new DelegateThreadJobExec(RetrieveSettings)));
+			this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveRecords, new DelegateThreadJobExec(RetrieveData)));
+			this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.GetConfigJob, new DelegateThreadJobExec(GetConfig)));
+			this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.SetConfigJob, new DelegateThreadJobExec(SetConfig)));
 		}
 
 		/// <summary>
@@ -58,7 +58,8 @@ namespace PlugInGT521
 		protected virtual bool WakeUpLogger(ThreadJobControl JobCtrl)
 		{
 			// Set when either the firmware version or the station code differs from what JobCtrl
-			// held, and it decides between DATA_WRITTEN and DATA_UNCHANGED below.
+			// held, and it decides between JobFinishedWithPlugInInfoAvailable and
+			// IdentificationConfirmed below.
 			bool UpdatedStationCode = false;
 			bool result = this.ExecWakeUp();
 
@@ -81,7 +82,7 @@ namespace PlugInGT521
 						{
 							string NewFirmwareVersion = Signal.Substring(iFirmwareVersionPoint + "firmware ver:".Length).Trim();
 							// An equal version leaves the flag untouched, so a repeat wake-up with
-							// nothing new reports DATA_UNCHANGED.
+							// nothing new reports IdentificationConfirmed.
 							if (JobCtrl.FirmwareVersion == NewFirmwareVersion) break;
 
 							JobCtrl.FirmwareVersion = NewFirmwareVersion;
@@ -125,15 +126,15 @@ namespace PlugInGT521
 			if (UpdatedStationCode)
 			{
 				// The status is set even when result is false, so a failed exchange still reports
-				// COMPLETED; the caller must check the returned bool as well.
-				JobCtrl.JobStatus = ThreadJobStatusType.COMPLETED | ThreadJobStatusType.DATA_WRITTEN;	// Completed; Updated
+				// the identity; the caller must check the returned bool as well.
+				JobCtrl.JobStatus = ThreadJobStatusType.JobFinishedWithPlugInInfoAvailable;	// Completed; Updated
 			}
 			else
 			{
-				JobCtrl.JobStatus = ThreadJobStatusType.COMPLETED | ThreadJobStatusType.DATA_UNCHANGED;	// Completed; Unchanged
+				JobCtrl.JobStatus = ThreadJobStatusType.IdentificationConfirmed;	// Completed; Unchanged
 			}
 			// The report is sent before returning, whether or not the exchange succeeded.
-			base.ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.REPORTED, JobCtrl));
+			base.ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
 			return result;
 		}
 
@@ -409,9 +410,8 @@ namespace PlugInGT521
 				if (result && Configuration.Sync)
 				{
 					result = TerminalCtrl.TalkToLogger("J" + DateTime.Now.ToString("MM/dd/yyyy") + "\r", LongWaitFirstByte, ShortWaitNextByte);
-					// This overwrites the result of the date write, so only the time write decides
-					// what is returned.
-					result = TerminalCtrl.TalkToLogger("K" + DateTime.Now.ToString("HH:mm") + "\r", LongWaitFirstByte, ShortWaitNextByte);
+					// The time is written only after the date was.
+					result = result && TerminalCtrl.TalkToLogger("K" + DateTime.Now.ToString("HH:mm") + "\r", LongWaitFirstByte, ShortWaitNextByte);
 				}
 				#endregion
 			}
@@ -445,15 +445,15 @@ namespace PlugInGT521
 			if (result)
 			{
 				this.StartingID = null;
-				// Only BACKUP_FULL ("M") and BACKUP_VERIFY ("L") download anything; any other tag
-				// still returns true with nothing written.
+				// Only All ("M") and New ("L") download anything; any other tag still returns
+				// true with nothing written.
 				switch ((JobCtrl.DataTag as XmlItem).XmlName)
 				{
-					case XmlTag.BACKUP_FULL:
+					case XmlTag.All:
 						result = this.ExecGetCSV("M", JobCtrl, 1);
 						break;
 
-					case XmlTag.BACKUP_VERIFY:
+					case XmlTag.New:
 						result = this.ExecGetCSV("L", JobCtrl, 1);
 						break;
 

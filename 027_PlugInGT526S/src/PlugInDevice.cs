@@ -15,7 +15,7 @@ namespace PlugInGT526S
 			InitializeComponent();
 			Model = "GT-526S";
 			LegacyModel = "GT-526S";
-			Category = CategoryTag.LITERAL;
+			Category = CategoryTag.ParticleCounter;
 
 			// SM and SN share one slot in the sampling row and only one is shown at a time (see
 			// UseSN), so both are aligned to SN's position.
@@ -57,19 +57,19 @@ namespace PlugInGT526S
 
 		protected override string GetFuncXmlString()
 		{
-			XmlControl funcXml = new XmlControl(XmlTag.LITERAL);
+			XmlControl funcXml = new XmlControl(XmlTag.Func);
 
 			funcXml.UpdateXmlElement(null, XmlTag.SETCFG, true);
 			funcXml.UpdateXmlElement(null, XmlTag.SETLOC, true);
 			funcXml.UpdateXmlElement(null, XmlTag.DATUNT, true);
 			funcXml.UpdateXmlElement(null, XmlTag.TUNT, true);
 
-			XmlNode rootNode = funcXml.UpdateXmlElement(null, XmlTag.SAMPLE, true);
-			funcXml.UpdateXmlElement(rootNode, XmlTag.AVGSAMPLE, true);
-			XmlNode node = funcXml.UpdateXmlElement(rootNode, XmlTag.ITEMS, true);
-			funcXml.UpdateXmlElement(node, XmlTag.ITEM1, true);
-			funcXml.UpdateXmlElement(node, XmlTag.ITEM2, true);
-			funcXml.UpdateXmlElement(node, XmlTag.ITEM3, XmlTag.ITEM4);
+			XmlNode rootNode = funcXml.UpdateXmlElement(null, XmlTag.Retrieve, true);
+			funcXml.UpdateXmlElement(rootNode, XmlTag.RetrieveSettings, true);
+			XmlNode node = funcXml.UpdateXmlElement(rootNode, XmlTag.RetrieveData, true);
+			funcXml.UpdateXmlElement(node, XmlTag.All, true);
+			funcXml.UpdateXmlElement(node, XmlTag.New, true);
+			funcXml.UpdateXmlElement(node, XmlTag.Last, XmlTag.RecordCount);
 
 			return funcXml.ToString();
 		}
@@ -119,10 +119,10 @@ namespace PlugInGT526S
 		{
 			switch (e.JobStatus)
 			{
-				case ThreadJobStatusType.COMPLETED:
+				case ThreadJobStatusType.Done:
 					switch (e.JobToDo)
 					{
-						case ThreadJobType.GET_CONFIG:
+						case ThreadJobType.GetConfigJob:
 							// Completed reads whose DataTag is not an XmlItem holding a
 							// DeviceParameterSet leave the page unchanged.
 							if (e.JobCtrl.DataTag is XmlItem && (e.JobCtrl.DataTag as XmlItem).Value is DeviceParameterSet)
@@ -186,10 +186,10 @@ namespace PlugInGT526S
 
 					break;
 
-				case ThreadJobStatusType.FAILED:
+				case ThreadJobStatusType.Failed:
 					switch (e.JobToDo)
 					{
-						case ThreadJobType.GET_CONFIG:
+						case ThreadJobType.GetConfigJob:
 							MessageBox.Show(
 								UtilityFunc.GetResourceString("GCFG", "Get Config") +
 								" " +
@@ -200,7 +200,7 @@ namespace PlugInGT526S
 								);
 							break;
 
-						case ThreadJobType.SET_CONFIG:
+						case ThreadJobType.SetConfigJob:
 							MessageBox.Show(
 								UtilityFunc.GetResourceString("SCFG", "Set Config") +
 								" " +

@@ -22,15 +22,15 @@ namespace PlugInGT526S
         public TerminalThread(string Model, object ParentCtrl)
             : base(Model, ParentCtrl)
         {
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.WakeUpLogger, WakeUpLogger));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.WakeUpLoggerJob, WakeUpLogger));
 
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearData, ClearData));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearDataJob, ClearData));
 
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.GetConfig, GetConfig));
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.SetConfig, SetConfig));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.GetConfigJob, GetConfig));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.SetConfigJob, SetConfig));
 
             RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveSettings, RetrieveSettings));
-            RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveData, RetrieveData));
+            RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveRecords, RetrieveData));
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace PlugInGT526S
             {
                 // Each query must finish with B true before its reply is parsed. The first failure
                 // skips every later step.
-                B = TerminalCtrl.TalkToLogger("\x1BRV" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                B = TerminalCtrl.TalkToLogger("\x1BRV" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
             }
             if (B)
             {
@@ -62,7 +62,7 @@ namespace PlugInGT526S
 
             if (B)
             {
-                B = TerminalCtrl.TalkToLogger("\x1BID" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                B = TerminalCtrl.TalkToLogger("\x1BID" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
             }
             if (B)
             {
@@ -71,7 +71,7 @@ namespace PlugInGT526S
 
             if (B)
             {
-                B = TerminalCtrl.TalkToLogger("\x1BSS" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                B = TerminalCtrl.TalkToLogger("\x1BSS" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
             }
             if (B)
             {
@@ -97,12 +97,11 @@ namespace PlugInGT526S
                 TerminalCtrl.SendToTerminal("Station Serial Number not matched");
                 TerminalCtrl.LineFeedTerminal();
 
-                // The InValid status is reported right away. The identity fields below are still
-                // copied from the unit, and their report is sent afterwards, but the method
-                // returns false.
-                JobCtrl.JobStatus = ThreadJobStatusType.InValid;
-                ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.WorkDone, JobCtrl));
-                B = false;
+                // The mismatch is reported and the job stops here: the unit's identity must not
+                // replace the station's.
+                JobCtrl.JobStatus = ThreadJobStatusType.JobTerminatedUnexpectedly;
+                ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
+                return false;
             }
 
             // When the stored serial differs from the unit's, including when it is empty, the
@@ -133,11 +132,11 @@ namespace PlugInGT526S
                 C = true;
             }
 
-            // LoggerUIDReady tells the caller that at least one identity field was updated.
-            // LoggerIdle means nothing changed.
-            if (C) JobCtrl.JobStatus = ThreadJobStatusType.LoggerUIDReady;
-            else JobCtrl.JobStatus = ThreadJobStatusType.LoggerIdle;
-            ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.WorkDone, JobCtrl));
+            // JobFinishedWithPlugInInfoAvailable tells the caller that at least one identity field
+            // was updated. IdentificationConfirmed means nothing changed.
+            if (C) JobCtrl.JobStatus = ThreadJobStatusType.JobFinishedWithPlugInInfoAvailable;
+            else JobCtrl.JobStatus = ThreadJobStatusType.IdentificationConfirmed;
+            ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
 
             return B;
         }
@@ -160,14 +159,14 @@ namespace PlugInGT526S
                 {
                     // "C" has to produce the cancel prompt before anything else happens. The
                     // confirming "Y" is sent only after that prompt has been seen.
-                    B = TerminalCtrl.TalkToLogger("C" + CtrlString.CR, UtilityFunc.PhrasePressEnterToCancel, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("C" + CtrlString.CR, UtilityFunc.PhrasePressEnterToCancel, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
 
                 if (B)
                 {
                     // This confirmation waits with the long next-byte timeout, unlike the other
                     // commands, which use the short one.
-                    B = TerminalCtrl.TalkToLogger("Y" + CtrlString.CR, LongWaitFirstByte, LongWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("Y" + CtrlString.CR, LongWaitFirstByte, LongWaitNextByte, PortRecordingType.Buffer);
                 }
 
                 TerminalCtrl.TerminalReceiveData = A;
@@ -192,7 +191,7 @@ namespace PlugInGT526S
                 {
                     // RV is queried first because the UseSN flag it produces chooses between the
                     // SN and SM queries further down.
-                    B = TerminalCtrl.TalkToLogger("\x1BRV" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BRV" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 // UseSN is decided only when the RV reply parses. If it does not, UseSN keeps its
                 // default of false, and the SM query is used later.
@@ -217,7 +216,7 @@ namespace PlugInGT526S
 
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BSS" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BSS" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (B)
                 {
@@ -225,7 +224,7 @@ namespace PlugInGT526S
                 }
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BID" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BID" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (B)
                 {
@@ -234,7 +233,7 @@ namespace PlugInGT526S
                 //-------------------------------------------------------------------
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BRZ" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BRZ" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (B)
                 {
@@ -242,7 +241,7 @@ namespace PlugInGT526S
                 }
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BSF" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BSF" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (B)
                 {
@@ -250,7 +249,7 @@ namespace PlugInGT526S
                 }
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BFA1" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\u001BFA1" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (B)
                 {
@@ -258,7 +257,7 @@ namespace PlugInGT526S
                 }
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BFS1" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\u001BFS1" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (B)
                 {
@@ -266,7 +265,7 @@ namespace PlugInGT526S
                 }
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BFA2" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\u001BFA2" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (B)
                 {
@@ -274,7 +273,7 @@ namespace PlugInGT526S
                 }
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BFS2" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\u001BFS2" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (B)
                 {
@@ -282,7 +281,7 @@ namespace PlugInGT526S
                 }
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BSR" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BSR" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (B)
                 {
@@ -290,7 +289,7 @@ namespace PlugInGT526S
                 }
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BST" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BST" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (B)
                 {
@@ -298,7 +297,7 @@ namespace PlugInGT526S
                 }
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BSH" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BSH" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (B)
                 {
@@ -309,18 +308,18 @@ namespace PlugInGT526S
                     // Use SN or SM depending on the firmware version
                     if (P.UseSN)
                     {
-                        B = TerminalCtrl.TalkToLogger("\x1BSN" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                        B = TerminalCtrl.TalkToLogger("\x1BSN" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                         if (B) P.Push(TerminalCtrl.GetPortString());
                     }
                     else
                     {
-                        B = TerminalCtrl.TalkToLogger("\x1BSM" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                        B = TerminalCtrl.TalkToLogger("\x1BSM" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                         if (B) P.Push(TerminalCtrl.GetPortString());
                     }
                 }
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BCU" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\u001BCU" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (B)
                 {
@@ -328,7 +327,7 @@ namespace PlugInGT526S
                 }
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BTU" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BTU" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (B)
                 {
@@ -363,7 +362,7 @@ namespace PlugInGT526S
                 {
                     // ID is written first, and the remaining settings are written in a fixed
                     // order. The first failed command stops the rest.
-                    B = TerminalCtrl.TalkToLogger("\x1BID " + P.ID.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BID " + P.ID.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
 
                 //---------------------------------------------------------------
@@ -373,47 +372,47 @@ namespace PlugInGT526S
                     // The boolean SF is sent to the unit as 1 or 0.
                     if (P.SF)
                     {
-                        B = TerminalCtrl.TalkToLogger("\x1BSF 1" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                        B = TerminalCtrl.TalkToLogger("\x1BSF 1" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                     }
                     else
                     {
-                        B = TerminalCtrl.TalkToLogger("\x1BSF 0" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                        B = TerminalCtrl.TalkToLogger("\x1BSF 0" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                     }
                 }
 
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BFS1 " + P.FS1.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\u001BFS1 " + P.FS1.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
 
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BFA1 " + P.FA1.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\u001BFA1 " + P.FA1.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
 
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BFS2 " + P.FS2.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\u001BFS2 " + P.FS2.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
 
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BFA2 " + P.FA2.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\u001BFA2 " + P.FA2.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
 
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BSR " + P.SR.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BSR " + P.SR.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
 
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BST " + P.ST.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BST " + P.ST.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
 
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BSH " + P.SH.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BSH " + P.SH.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
 
                 if (B)
@@ -421,31 +420,31 @@ namespace PlugInGT526S
                     // Use SN or SM depending on the firmware version
                     if (P.UseSN)
                     {
-                        B = TerminalCtrl.TalkToLogger("\x1BSN " + P.SN.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                        B = TerminalCtrl.TalkToLogger("\x1BSN " + P.SN.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                     }
                     else
                     {
-                        B = TerminalCtrl.TalkToLogger("\x1BSM " + P.SM.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                        B = TerminalCtrl.TalkToLogger("\x1BSM " + P.SM.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                     }
                 }
 
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BCU " + P.CU.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\u001BCU " + P.CU.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
 
                 if (B)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BTU " + P.TU.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\x1BTU " + P.TU.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
 
                 // The clock is set only when Sync is requested. Date and time are sent as two
                 // commands from the local clock, with the date in MM/dd/yy form and the time in
-                // HH:mm:ss form.
+                // HH:mm:ss form; the time is sent only after the date was.
                 if (B && P.Sync)
                 {
-                    B = TerminalCtrl.TalkToLogger("\x1BD " + System.DateTime.Now.ToString("MM/dd/yy") + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
-                    B = TerminalCtrl.TalkToLogger("\x1BT " + System.DateTime.Now.ToString("HH:mm:ss") + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.EchoOff);
+                    B = TerminalCtrl.TalkToLogger("\u001BD " + System.DateTime.Now.ToString("MM/dd/yy") + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+                    B = B && TerminalCtrl.TalkToLogger("\x1BT " + System.DateTime.Now.ToString("HH:mm:ss") + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
             }
 
@@ -456,12 +455,12 @@ namespace PlugInGT526S
         {
             // StartingID must be set before the settings text is fetched into the output file.
             StartingID = "GT-526S";
-            return ExecGetTXT("\x1B1" + CtrlString.CR, JobCtrl.OutPutFile.FullFileName);
+            return ExecGetTXT("\u001B1" + CtrlString.CR, JobCtrl.OutPutFile.FullFileName);
         }
 
         /// <summary>
-        /// Downloads hourly, daily or interval records to CSV, depending on the XmlName of the
-        /// job's XmlItem.
+        /// Downloads all, new or the last N records to CSV, depending on the XmlName of the job's
+        /// XmlItem.
         /// </summary>
         protected virtual bool RetrieveData(ThreadJobControl JobCtrl)
         {
@@ -472,20 +471,20 @@ namespace PlugInGT526S
             {
                 // StartingID is set before the CSV transfer. An XmlName that is not one of the
                 // three cases sends nothing and still returns true.
-                StartingID = IdCsvTitle.CurrentTime.ToString();
+                StartingID = IdCsvTitle.Time.ToString();
                 XmlItem Xl = JobCtrl.DataTag as XmlItem;
                 switch (Xl.XmlName)
                 {
-                    case XmlTag.RetrieveHourly:
-                        B = base.ExecGetCSV("\x1B2" + CtrlString.CR, JobCtrl, 1);
+                    case XmlTag.All:
+                        B = base.ExecGetCSV("\u001B2" + CtrlString.CR, JobCtrl, 1);
                         break;
-                    case XmlTag.RetrieveDaily:
-                        B = base.ExecGetCSV("\x1B3" + CtrlString.CR, JobCtrl, 1);
+                    case XmlTag.New:
+                        B = base.ExecGetCSV("\u001B3" + CtrlString.CR, JobCtrl, 1);
                         break;
-                    case XmlTag.RetrieveEvery:
+                    case XmlTag.Last:
                         // The value must be a boxed int, or the cast throws. It is sent after a
                         // space, so 15 gives "4 15" after the escape character.
-                        B = base.ExecGetCSV("\x1B4 " + ((int)Xl.Value).ToString() + CtrlString.CR, JobCtrl, 1);
+                        B = base.ExecGetCSV("\u001B4 " + ((int)Xl.Value).ToString() + CtrlString.CR, JobCtrl, 1);
                         break;
                     default:
                         break;

@@ -43,7 +43,8 @@ namespace MQTTSend
         /// </summary>
         public DORTEVIK_MQTT()
         {
-            client = new MqttClient(MQTTServer);
+            // The system INI's [MQTT] Server points the client at a broker; MQTTServer is the default.
+            client = new MqttClient(AccessoryLibrary.SystemIniCtrl.GetValue("MQTT", "Server", MQTTServer));
         }
 
 

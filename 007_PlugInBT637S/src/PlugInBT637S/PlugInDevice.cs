@@ -20,7 +20,7 @@ namespace PlugInBT637S
 
             Model = "BT-637S";
             LegacyModel = "BT-637S";
-            Category = CategoryTag.INDUSTRY;
+            Category = CategoryTag.ParticleCounter;
         }
 
         #endregion
@@ -63,26 +63,26 @@ namespace PlugInBT637S
         }
 
         /// <summary>
-        /// Builds the function tree: four top-level tags, then DEVICE with DATE and ALARM beneath
-        /// it.
+        /// Builds the function tree: four top-level tags, then Retrieve with RetrieveSettings and
+        /// RetrieveData beneath it.
         /// </summary>
         protected override string GetFuncXmlString()
         {
-            XmlControl Ctrl = new XmlControl(XmlTag.FUNC_TREE);
-            Ctrl.UpdateXmlElement(null, XmlTag.LOCATION, true);
+            XmlControl Ctrl = new XmlControl(XmlTag.Func);
+            Ctrl.UpdateXmlElement(null, XmlTag.Location, true);
 
-            Ctrl.UpdateXmlElement(null, XmlTag.TEMPERATURE, true);
+            Ctrl.UpdateXmlElement(null, XmlTag.Temperature, true);
 
             Ctrl.UpdateXmlElement(null, XmlTag.COUNT, true);
             Ctrl.UpdateXmlElement(null, XmlTag.CONCENTRATION, true);
 
-            XmlNode GeneralNode = Ctrl.UpdateXmlElement(null, XmlTag.DEVICE,
+            XmlNode GeneralNode = Ctrl.UpdateXmlElement(null, XmlTag.Retrieve,
                 true);
-            Ctrl.UpdateXmlElement(GeneralNode, XmlTag.DATE, true);
-            XmlNode ChildNode = Ctrl.UpdateXmlElement(GeneralNode, XmlTag.ALARM, true);
-            Ctrl.UpdateXmlElement(ChildNode, XmlTag.HIGH, true);
-            Ctrl.UpdateXmlElement(ChildNode, XmlTag.LOW, true);
-            Ctrl.UpdateXmlElement(ChildNode, XmlTag.OCCURRENCE, XmlTag.STATUS);
+            Ctrl.UpdateXmlElement(GeneralNode, XmlTag.RetrieveSettings, true);
+            XmlNode ChildNode = Ctrl.UpdateXmlElement(GeneralNode, XmlTag.RetrieveData, true);
+            Ctrl.UpdateXmlElement(ChildNode, XmlTag.All, true);
+            Ctrl.UpdateXmlElement(ChildNode, XmlTag.New, true);
+            Ctrl.UpdateXmlElement(ChildNode, XmlTag.Last, XmlTag.RecordCount);
 
             return Ctrl.ToString();
         }
@@ -132,11 +132,11 @@ namespace PlugInBT637S
         {
             switch (e.JobStatus)
             {
-                case ThreadJobStatusType.DONE:
+                case ThreadJobStatusType.Done:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.GET_CFG:
-                            // Only a GET_CFG result whose DataTag is an XmlItem holding a
+                        case ThreadJobType.GetConfigJob:
+                            // Only a GetConfigJob result whose DataTag is an XmlItem holding a
                             // DeviceParameterSet updates the form. Anything else is ignored.
                             if ((e.JobCtrl.DataTag is XmlItem) == true)
                             {
@@ -199,16 +199,16 @@ namespace PlugInBT637S
                             break;
                     }
                     break;
-                case ThreadJobStatusType.ERROR:
+                case ThreadJobStatusType.Failed:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.SET_CFG:
+                        case ThreadJobType.SetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("SCFG", "Set Config")
                                 + " " + UtilityFunc.GetResourceString("FAILED", "Failed") + ", "
                                 + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") +
                                 ".");
                             break;
-                        case ThreadJobType.GET_CFG:
+                        case ThreadJobType.GetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("GCFG", "Get Config")
                                 + " " + UtilityFunc.GetResourceString("FAILED", "Failed") + ", "
                                 + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") +

@@ -17,12 +17,12 @@ namespace PlugInBT637S
         {
             // Maps each job type to its handler. A job type that is not registered here has no
             // handler in this class.
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.WakeUpLogger, WakeUpLogger));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearData, ClearData));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.GetConfig, GetConfig));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.SetConfig, SetConfig));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.WakeUpLoggerJob, WakeUpLogger));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearDataJob, ClearData));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.GetConfigJob, GetConfig));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.SetConfigJob, SetConfig));
             this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveSettings, RetrieveSettings));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveData, RetrieveData));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveRecords, RetrieveData));
         }
 
         #region thread jobs
@@ -41,19 +41,19 @@ namespace PlugInBT637S
             DeviceParameterSet Dps = new DeviceParameterSet();
 
             if (busPass)
-                busPass = TerminalCtrl.TalkToLogger("RV" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                busPass = TerminalCtrl.TalkToLogger("RV" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 
             if (busPass)
                 Dps.ParseRV(TerminalCtrl.GetPortString());
 
             if (busPass)
-                busPass = TerminalCtrl.TalkToLogger("ID" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                busPass = TerminalCtrl.TalkToLogger("ID" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 
             if (busPass)
                 Dps.Push(TerminalCtrl.GetPortString());
 
             if (busPass)
-                busPass = TerminalCtrl.TalkToLogger("SS" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                busPass = TerminalCtrl.TalkToLogger("SS" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 
             if (busPass)
                 Dps.Push(TerminalCtrl.GetPortString());
@@ -70,13 +70,11 @@ namespace PlugInBT637S
                 TerminalCtrl.LineFeedTerminal();
                 TerminalCtrl.SendToTerminal("Station Serial Number not matched");
                 TerminalCtrl.LineFeedTerminal();
-                JobCtrl.JobStatus = ThreadJobStatusType.NotSucceed;
-                ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.RequestUserInput, JobCtrl));
-                busPass = false;
+                JobCtrl.JobStatus = ThreadJobStatusType.JobTerminatedUnexpectedly;
+                ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
+                return false;
             }
 
-            // This also runs after a mismatch. The job then holds the connected unit's identity
-            // while the method still returns false.
             if (JobCtrl.SerialNumber != Dps.SS)
             {
                 JobCtrl.SerialNumber = Dps.SS;
@@ -100,14 +98,14 @@ namespace PlugInBT637S
                 CodeValueChanged = true;
             }
 
-            // PassDataReset tells the caller that at least one identity field changed.
-            // PassDataParsed means all of them already matched.
+            // JobFinishedWithPlugInInfoAvailable tells the caller that at least one identity field
+            // changed. IdentificationConfirmed means all of them already matched.
             if (CodeValueChanged)
-                JobCtrl.JobStatus = ThreadJobStatusType.PassDataReset;
+                JobCtrl.JobStatus = ThreadJobStatusType.JobFinishedWithPlugInInfoAvailable;
             else
-                JobCtrl.JobStatus = ThreadJobStatusType.PassDataParsed;
+                JobCtrl.JobStatus = ThreadJobStatusType.IdentificationConfirmed;
 
-            ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.RequestUserInput, JobCtrl));
+            ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
 
             return busPass;
         }
@@ -128,9 +126,9 @@ namespace PlugInBT637S
                 bool tempRcv = TerminalCtrl.TerminalReceiveData;
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("C\r", UtilityFunc.PhrasePressEnterToCancel, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("C\r", UtilityFunc.PhrasePressEnterToCancel, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("Y\r", LongWaitFirstByte, LongWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("Y\r", LongWaitFirstByte, LongWaitNextByte, PortRecordingType.Buffer);
 
                 TerminalCtrl.TerminalReceiveData = tempRcv;
             }
@@ -144,7 +142,7 @@ namespace PlugInBT637S
         /// </summary>
         protected virtual bool RetrieveSettings(ThreadJobControl JobCtrl)
         {
-            StartingID = "GT-526S";
+            StartingID = Model;
 
             return ExecGetTXT("1\r", JobCtrl.OutPutFile.FullFileName);
         }
@@ -155,7 +153,7 @@ namespace PlugInBT637S
 
             if (busPass)
             {
-                StartingID = IdCsvTitle.BT_637.ToString();
+                StartingID = IdCsvTitle.Time.ToString();
 
                 XmlItem xi = JobCtrl.DataTag as XmlItem;
 
@@ -163,15 +161,15 @@ namespace PlugInBT637S
                 // wake-up.
                 switch (xi.XmlName)
                 {
-                    case XmlTag.MR:
+                    case XmlTag.All:
                         busPass = ExecGetCSV("2\r", JobCtrl);
                         break;
 
-                    case XmlTag.MS:
+                    case XmlTag.New:
                         busPass = ExecGetCSV("3\r", JobCtrl);
                         break;
 
-                    case XmlTag.MX:
+                    case XmlTag.Last:
                         // Value must hold a boxed int, or the cast throws. A value of 25 sends "4
                         // 25\r".
                         busPass = ExecGetCSV("4 " + ((int)xi.Value).ToString() + "\r", JobCtrl);
@@ -195,87 +193,87 @@ namespace PlugInBT637S
                 DeviceParameterSet CURdps = new DeviceParameterSet();
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("RV" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("RV" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.ParseRV(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("SS" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("SS" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("ID" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("ID" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("RZ" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("RZ" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("ST" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("ST" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("SH" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("SH" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("SR" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("SR" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("CU" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("CU" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("TU" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("TU" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("SM" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("SM" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("SF" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("SF" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("FA1" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("FA1" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("FA2" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("FA2" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("FS1" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("FS1" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("FS2" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("FS2" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("FD1" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("FD1" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("FD2" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("FD2" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                     CURdps.Push(TerminalCtrl.GetPortString());
 
@@ -301,46 +299,47 @@ namespace PlugInBT637S
                 DeviceParameterSet Dps = (JobCtrl.DataTag as XmlItem).Value as DeviceParameterSet;
 
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("ID " + Dps.ID.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("ID " + Dps.ID.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("ST " + Dps.ST.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("ST " + Dps.ST.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("SH " + Dps.SH.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("SH " + Dps.SH.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("SR " + Dps.SR.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("SR " + Dps.SR.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("CU " + Dps.CU.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("CU " + Dps.CU.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("TU " + Dps.TU.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("TU " + Dps.TU.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("SM " + Dps.SM.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("SM " + Dps.SM.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
                 {
                     // The unit takes the flag as 1 or 0.
                     if (Dps.SF)
-                        busPass = TerminalCtrl.TalkToLogger("SF 1" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                        busPass = TerminalCtrl.TalkToLogger("SF 1" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                     else
-                        busPass = TerminalCtrl.TalkToLogger("SF 0" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                        busPass = TerminalCtrl.TalkToLogger("SF 0" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("FA1 " + Dps.FA1.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("FA1 " + Dps.FA1.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("FA2 " + Dps.FA2.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("FA2 " + Dps.FA2.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("FS1 " + Dps.FS1.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("FS1 " + Dps.FS1.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("FS2 " + Dps.FS2.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("FS2 " + Dps.FS2.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("FD1 " + Dps.FD1.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("FD1 " + Dps.FD1.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
-                    busPass = TerminalCtrl.TalkToLogger("FD2 " + Dps.FD2.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("FD2 " + Dps.FD2.ToString() + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 // The clock is set only when Sync is requested. It uses local time, read once for
                 // the date and again for the time. The '/' and ':' in these formats follow the
                 // current culture's separators.
                 if (busPass && Dps.Sync)
                 {
-                    busPass = TerminalCtrl.TalkToLogger("D " + DateTime.Now.ToString("MM/dd/yy") + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
-                    busPass = TerminalCtrl.TalkToLogger("T " + DateTime.Now.ToString("HH:mm:ss") + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Passive);
+                    busPass = TerminalCtrl.TalkToLogger("D " + DateTime.Now.ToString("MM/dd/yy") + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+                    if (busPass)
+                        busPass = TerminalCtrl.TalkToLogger("T " + DateTime.Now.ToString("HH:mm:ss") + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
             }
 

@@ -1,10 +1,8 @@
 using System;
 
-using MemoryTag = TelneTec.MemoryTag;
 using UtilityFunc = TelneTec.UtilityFunc;
 using PlugInMsgCarrier = TelneTec.PlugInMsgCarrier;
 using CategoryTag = TelneTec.CategoryTag;
-using CalTag = TelneTec.CalTag;
 using XmlControl = TelneTec.XmlControl;
 using XmlTag = TelneTec.XmlTag;
 using System.Windows.Forms;
@@ -80,7 +78,7 @@ namespace PlugInAEROCET532
 			// runs.
 			Model = "AEROCET 532";
 			LegacyModel = "AEROCET 532";
-			Category = TelneTec.CategoryTag.Particle;
+			Category = TelneTec.CategoryTag.ParticleCounter;
 		
 		}
 		
@@ -126,12 +124,12 @@ namespace PlugInAEROCET532
 
 		/// <summary>
 		/// Builds the capability document the host reads to decide which functions to offer for
-		/// this model, such as minimal output, stop, stream, handshake and memory operations.
-		/// Memory clearing is declared as clear-all only.
+		/// this model, such as minimal output, stop, stream, handshake and the retrievals: the
+		/// settings, and the data log by count, start time, all or new records.
 		/// </summary>
 		protected override string GetFuncXmlString()
 		{
-			XmlControl objXmlCtrl = new XmlControl(XmlTag.COMET);
+			XmlControl objXmlCtrl = new XmlControl(XmlTag.Func);
 			
 			objXmlCtrl.UpdateXmlElement(null, XmlTag.CAP_OUTPUT_MINIMAL, true);
 			objXmlCtrl.UpdateXmlElement(null, XmlTag.CAP_STOP, true);
@@ -139,13 +137,13 @@ namespace PlugInAEROCET532
             objXmlCtrl.UpdateXmlElement(null, XmlTag.CAP_HANDSHAKE, true);
 
 
-            XmlNode oMemory = objXmlCtrl.UpdateXmlElement(null, XmlTag.MEMORY, true);
-			objXmlCtrl.UpdateXmlElement(oMemory, XmlTag.MEMORY_MSG, true);
-			XmlNode oMemInfo = objXmlCtrl.UpdateXmlElement(oMemory, XmlTag.MEMORY_INFO, true);
-			objXmlCtrl.UpdateXmlElement(oMemInfo, XmlTag.MEMORY_COUNT, true);
-			objXmlCtrl.UpdateXmlElement(oMemInfo, XmlTag.MEMORY_SELECTED, true);
-			objXmlCtrl.UpdateXmlElement(oMemInfo, XmlTag.MEMORY_DOWNLOAD, true);
-			objXmlCtrl.UpdateXmlElement(oMemInfo, XmlTag.MEMORY_CLEAR, XmlTag.MEMORY_CLEAR_ALL);
+            XmlNode oMemory = objXmlCtrl.UpdateXmlElement(null, XmlTag.Retrieve, true);
+			objXmlCtrl.UpdateXmlElement(oMemory, XmlTag.RetrieveSettings, true);
+			XmlNode oMemInfo = objXmlCtrl.UpdateXmlElement(oMemory, XmlTag.RetrieveData, true);
+			objXmlCtrl.UpdateXmlElement(oMemInfo, XmlTag.Last, XmlTag.RecordCount);
+			objXmlCtrl.UpdateXmlElement(oMemInfo, XmlTag.Since, true);
+			objXmlCtrl.UpdateXmlElement(oMemInfo, XmlTag.All, true);
+			objXmlCtrl.UpdateXmlElement(oMemInfo, XmlTag.New, true);
 
 			return objXmlCtrl.ToString();
 		}
@@ -202,10 +200,10 @@ namespace PlugInAEROCET532
 		{
 			switch (e.JobStatus)
 			{
-				case ThreadJobStatusType.DONE:
+				case ThreadJobStatusType.Done:
 					switch (e.JobToDo)
 					{
-						case ThreadJobType.GET_CONFIG: // get device config job is done
+						case ThreadJobType.GetConfigJob: // get device config job is done
 							if (e.JobCtrl.DataTag is TelneTec.XmlItem)
 							{
 								TelneTec.XmlItem oXmlItem = e.JobCtrl.DataTag as TelneTec.XmlItem;
@@ -261,14 +259,14 @@ namespace PlugInAEROCET532
 							break;
 					}
 					break;
-				case ThreadJobStatusType.FAILED:
+				case ThreadJobStatusType.Failed:
 					switch (e.JobToDo)
 					{
-						case ThreadJobType.SET_CONFIG:
+						case ThreadJobType.SetConfigJob:
 							MessageBox.Show(UtilityFunc.GetResourceString("SCFG", "Set Config") + " " + UtilityFunc.GetResourceString("FAILED", "Failed") + 
 											", " + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
 							break;
-						case ThreadJobType.GET_CONFIG: // get device config job failed
+						case ThreadJobType.GetConfigJob: // get device config job failed
 							MessageBox.Show(UtilityFunc.GetResourceString("GCFG", "Get Config") + " " + UtilityFunc.GetResourceString("FAILED", "Failed") + 
 											", " + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
 							break;

@@ -38,14 +38,14 @@ namespace PlugInAEROCET532
 				// RV goes through ParseRV rather than Push because its reply is matched by model
 				// text, not by a leading command keyword.
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "RV" + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.ParseRV(base.TerminalCtrl.GetPortString());
 
 				// SS
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SS" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				// Every later reply is handed to Push, which picks the target field from the
 				// reply's first token, so the order of these queries does not decide where values
 				// land.
@@ -55,7 +55,7 @@ namespace PlugInAEROCET532
 				// 390-C37-Firmware Revision and Checksum 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "ID" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
@@ -63,61 +63,61 @@ namespace PlugInAEROCET532
 				// "LN n" before the label text.
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 1" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 2" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 3" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 4" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 5" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 6" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 7" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 8" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 9" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 10" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
@@ -125,73 +125,73 @@ namespace PlugInAEROCET532
 				// ExecPush.
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SK 1" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SK 2" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SK 3" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SK 4" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SK 5" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SK 6" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "MM" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SH" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SM" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "ST" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "CU" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
 				if (flag == true)
 					flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "TU" + CtrlString.CR, CtrlString.CR,
-						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+						base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
 					ps.Push(base.TerminalCtrl.GetPortString());
 
@@ -222,102 +222,102 @@ namespace PlugInAEROCET532
 			// space.
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 1 " + ps.LN1 + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 2 " + ps.LN2 + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 3 " + ps.LN3 + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 4 " + ps.LN4 + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 5 " + ps.LN5 + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 6 " + ps.LN6 + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 7 " + ps.LN7 + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 8 " + ps.LN8 + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 9 " + ps.LN9 + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "LN 10 " + ps.LN10 + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 
 			// Channel sizes use the US culture so the decimal separator is a point whatever the
 			// PC's regional settings, e.g. 2.5 is sent as "2.5", not "2,5".
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SK 1 " + ps.PM1.ToString(AccessoryLibrary.CultureUS) + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SK 2 " + ps.PM2_5.ToString(AccessoryLibrary.CultureUS) + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SK 3 " + ps.PM4.ToString(AccessoryLibrary.CultureUS) + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SK 4 " + ps.PM7.ToString(AccessoryLibrary.CultureUS) + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SK 5 " + ps.PM10.ToString(AccessoryLibrary.CultureUS) + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SK 6 " + ps.TSP.ToString(AccessoryLibrary.CultureUS) + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 
 			// Mode and unit values are sent as the plain integers that ExecPush read from the
 			// counter.
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "MM " + ps.MM.ToString() + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SH " + ps.SH.ToString() + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "SM " + ps.SM.ToString() + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "ST " + ps.ST.ToString() + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "CU " + ps.CU.ToString() + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			if (flag == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "TU " + ps.TU.ToString() + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			// syn
 			if (flag == true && ps.Sync == true)
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "DT " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + CtrlString.CR, CtrlString.CR,
-					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.NoLogging);
+					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			// False if the wake-up or any write failed, including the optional clock set.
 			return flag;

@@ -27,19 +27,14 @@ namespace PlugInDR528
         public int TU;
 
         /// <summary>
-        /// Accepts an identity reply only if it contains one of two model markers, the first
-        /// compared case-insensitively and the second as an exact substring; any other reply
-        /// returns false without calling the base parser.
+        /// Accepts an identity reply only if it names the model, compared case-insensitively; any
+        /// other reply returns false without calling the base parser.
         /// </summary>
         protected override bool ExecParseRV(string Line)
         {
             bool blnRet = false;
-            if (Line.IndexOf("Aerocet 532", StringComparison.OrdinalIgnoreCase) >= 0)
+            if (Line.IndexOf("DR-528", StringComparison.OrdinalIgnoreCase) >= 0)
             {               
-                blnRet = base.ExecParseRV(Line);                
-            }
-            else if (Line.IndexOf("83603") >= 0)
-            {
                 blnRet = base.ExecParseRV(Line);                
             }
 

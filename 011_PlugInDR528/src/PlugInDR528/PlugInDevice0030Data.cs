@@ -18,7 +18,7 @@ namespace PlugInDR528
 			// to that device protocol.
 			this.Model = "DR-528";
 			this.LegacyModel = "DR-528";
-			this.Category = CategoryTag.Data;
+			this.Category = CategoryTag.ParticleCounter;
 		}
 
 
@@ -86,13 +86,18 @@ namespace PlugInDR528
 		{
 			// describe function
 
-			XmlControl fnNodeCtrl = new XmlControl(XmlTag.Res);
+			XmlControl fnNodeCtrl = new XmlControl(XmlTag.Func);
 
-			fnNodeCtrl.UpdateXmlElement(null, XmlTag.GetStatus, true);
+			fnNodeCtrl.UpdateXmlElement(null, XmlTag.RetrieveSettings, true);
 
 			fnNodeCtrl.UpdateXmlElement(null, XmlTag.GetMonitorData, true);
 			fnNodeCtrl.UpdateXmlElement(null, XmlTag.LiveMonitorData, true);
-			fnNodeCtrl.UpdateXmlElement(null, XmlTag.HistoryMonitorData, true);
+			// The stored records, by all, new, the last count or a start time.
+			XmlNode xnData = fnNodeCtrl.UpdateXmlElement(null, XmlTag.RetrieveData, true);
+			fnNodeCtrl.UpdateXmlElement(xnData, XmlTag.All, true);
+			fnNodeCtrl.UpdateXmlElement(xnData, XmlTag.New, true);
+			fnNodeCtrl.UpdateXmlElement(xnData, XmlTag.Last, XmlTag.RecordCount);
+			fnNodeCtrl.UpdateXmlElement(xnData, XmlTag.Since, true);
 
 			XmlNode xnCfgGrp = fnNodeCtrl.UpdateXmlElement(null, XmlTag.CfgGrp, true);
 			fnNodeCtrl.UpdateXmlElement(xnCfgGrp, XmlTag.CfgGet, true);
@@ -182,7 +187,7 @@ namespace PlugInDR528
 
 					switch (e.JobToDo)
 					{
-						case ThreadJobType.GetConfig:
+						case ThreadJobType.GetConfigJob:
 
 							// update local cfg
 
@@ -259,7 +264,7 @@ namespace PlugInDR528
 
 					switch (e.JobToDo)
 					{
-						case ThreadJobType.SetConfig:
+						case ThreadJobType.SetConfigJob:
 
 							// Only the failure paths show a message. A successful SetConfig falls
 							// through to the base handler with no local action.
@@ -272,7 +277,7 @@ namespace PlugInDR528
 
 							break;
 
-						case ThreadJobType.GetConfig:
+						case ThreadJobType.GetConfigJob:
 
 							MessageBox.Show
 							(

@@ -23,8 +23,8 @@ namespace PlugInE705
             // value.
             Model = "E-705";
             LegacyModel = "E-705";
-            RemoteCtrlType = RemoteControlType.RCHostMasterSlaveSamePort;
-            Category = CategoryTag.Hydro;
+            RemoteCtrlType = RemoteControlType.LcdRemote;
+            Category = CategoryTag.MET;
         }
 
         protected override void GlobalizeText()
@@ -39,24 +39,24 @@ namespace PlugInE705
         #region Plug-In Standard Properties & Functions
 
         /// <summary>
-        /// Builds the settings XML that lists the functions this device offers. Diagnostic queries
-        /// sit under Data, and each entry matches a case handled in TerminalThread.RetrieveData.
+        /// Builds the Func XML that lists the functions this device offers. The data ranges sit under
+        /// RetrieveData, and each entry matches a case handled in TerminalThread.RetrieveData.
         /// </summary>
         protected override string GetFuncXmlString()
         {
-            XmlControl XmlCtrl = new XmlControl(XmlTag.Settings);
+            XmlControl XmlCtrl = new XmlControl(XmlTag.Func);
 
-            XmlCtrl.UpdateXmlElement(null, XmlTag.Log, true);
+            XmlCtrl.UpdateXmlElement(null, XmlTag.RetrieveAlarm, true);
             XmlCtrl.UpdateXmlElement(null, XmlTag.Monitor, true);
             XmlNode XmlNodeData = XmlCtrl.UpdateXmlElement(null, XmlTag.Data, true);
             XmlCtrl.UpdateXmlElement(XmlNodeData, XmlTag.SyncClk, true);
 
-            XmlNode XmlNodeDiag = XmlCtrl.UpdateXmlElement(XmlNodeData, XmlTag.Diag, true);
-            XmlCtrl.UpdateXmlElement(XmlNodeDiag, XmlTag.Health, true);
-            XmlCtrl.UpdateXmlElement(XmlNodeDiag, XmlTag.Noise, true);
-            // The by-ID query takes its input through the hour mask rather than a plain true flag.
-            XmlCtrl.UpdateXmlElement(XmlNodeDiag, XmlTag.DiagID, XmlTag.DiagStartTimeHourMask);
-            XmlCtrl.UpdateXmlElement(XmlNodeDiag, XmlTag.DiagStartTime, true);
+            XmlNode XmlNodeDiag = XmlCtrl.UpdateXmlElement(XmlNodeData, XmlTag.RetrieveData, true);
+            XmlCtrl.UpdateXmlElement(XmlNodeDiag, XmlTag.All, true);
+            XmlCtrl.UpdateXmlElement(XmlNodeDiag, XmlTag.New, true);
+            // The last-N query counts event records.
+            XmlCtrl.UpdateXmlElement(XmlNodeDiag, XmlTag.Last, XmlTag.RecordCount);
+            XmlCtrl.UpdateXmlElement(XmlNodeDiag, XmlTag.Since, true);
 
             return XmlCtrl.ToString();
         }

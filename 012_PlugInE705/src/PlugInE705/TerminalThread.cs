@@ -35,8 +35,8 @@ namespace PlugInE705
                 XmlItem CurXmlItem = JobCtrl.DataTag as XmlItem;
                 switch (CurXmlItem.XmlName)
                 {
-                    case XmlTag.Health:
-                        StartingID = (IdCsvTitle.N8).ToString();
+                    case XmlTag.All:
+                        StartingID = (IdCsvTitle.Start).ToString();
                         // Output index 2 receives the event list, which is later read from
                         // OutPutFile2; index 1 receives data rows into OutPutFile.
                         Result = ExecGetCSV(CmdSet7500PR.Diagnostics + "\r", JobCtrl, 2);
@@ -44,34 +44,34 @@ namespace PlugInE705
                         // The instrument is woken again before every second command.
                         ExecWakeUp();
 
-                        StartingID = (IdCsvTitle.N2).ToString();
-                        Result = ExecGetCSV(CmdSet7500PR.Data + "\r", JobCtrl, 1);
+                        StartingID = (IdCsvTitle.Time).ToString();
+                        Result &= ExecGetCSV(CmdSet7500PR.Data + "\r", JobCtrl, 1);
                         break;
 
-                    case XmlTag.Noise:
-                        StartingID = (IdCsvTitle.N8).ToString();
-                        Result = ExecGetCSV(CmdSet7500PR.Diagnostics + CmdSet7500PR.New + "\r", JobCtrl, 2);
+                    case XmlTag.New:
+                        StartingID = (IdCsvTitle.Start).ToString();
+                        Result = ExecGetCSV(CmdSet7500PR.Diagnostics + " " + CmdSet7500PR.New + "\r", JobCtrl, 2);
 
                         ExecWakeUp();
 
-                        StartingID = (IdCsvTitle.N2).ToString();
-                        Result = ExecGetCSV(CmdSet7500PR.Data + " " + CmdSet7500PR.New + "\r", JobCtrl, 1);
+                        StartingID = (IdCsvTitle.Time).ToString();
+                        Result &= ExecGetCSV(CmdSet7500PR.Data + " " + CmdSet7500PR.New + "\r", JobCtrl, 1);
                         break;
 
-                    case XmlTag.DiagStartTime:
-                        StartingID = (IdCsvTitle.N8).ToString();
+                    case XmlTag.Since:
+                        StartingID = (IdCsvTitle.Start).ToString();
                         Result = ExecGetCSV(CmdSet7500PR.Diagnostics + " "
                             + ((DateTime)(CurXmlItem.Value)).ToString(CmdSet7500PR.DateTimeFormat) + "\r", JobCtrl, 2);
 
                         ExecWakeUp();
 
-                        StartingID = (IdCsvTitle.N2).ToString();
-                        Result = ExecGetCSV(CmdSet7500PR.Data + " "
+                        StartingID = (IdCsvTitle.Time).ToString();
+                        Result &= ExecGetCSV(CmdSet7500PR.Data + " "
                             + ((DateTime)(CurXmlItem.Value)).ToString(CmdSet7500PR.DateTimeFormat) + "\r", JobCtrl, 1);
                         break;
 
-                    case XmlTag.DiagID:
-                        StartingID = (IdCsvTitle.N8).ToString();
+                    case XmlTag.Last:
+                        StartingID = (IdCsvTitle.Start).ToString();
                         Result = ExecGetCSV(CmdSet7500PR.Diagnostics + " "
                             + ((int)(CurXmlItem.Value)).ToString() + "\r", JobCtrl, 2);
 
@@ -87,7 +87,7 @@ namespace PlugInE705
                             Result = (StartTime != DateTime.MaxValue);
                             if (Result)
                             {
-                                StartingID = (IdCsvTitle.N2).ToString();
+                                StartingID = (IdCsvTitle.Time).ToString();
                                 // The data window runs from the earliest event start to the latest
                                 // event end, so one read covers every event returned.
                                 Result = ExecGetCSV(CmdSet7500PR.Data + " "
@@ -110,7 +110,7 @@ namespace PlugInE705
         #region Private Function      
         /// <summary>
         /// Returns the number of event files written. Rows in each list above the first line
-        /// containing the N2 title are ignored. If a list has no such line, its title stays empty
+        /// containing the Time title are ignored. If a list has no such line, its title stays empty
         /// and its index ends past the last row, so nothing is written for it.
         /// </summary>
         private int GenerateEventDatalog(string EventFileName, string DatalogFileName)
@@ -127,7 +127,7 @@ namespace PlugInE705
 
             for (; EventId < EventList.Count; EventId++)
             {
-                if (EventList[EventId].IndexOf((IdCsvTitle.N2).ToString(), StringComparison.OrdinalIgnoreCase) >= 0)
+                if (EventList[EventId].IndexOf((IdCsvTitle.Time).ToString(), StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     EventTitle = EventList[EventId];
                     EventId++;
@@ -137,7 +137,7 @@ namespace PlugInE705
 
             for (; DatalogId < DatalogList.Count; DatalogId++)
             {
-                if (DatalogList[DatalogId].IndexOf((IdCsvTitle.N2).ToString(), StringComparison.OrdinalIgnoreCase) >= 0)
+                if (DatalogList[DatalogId].IndexOf((IdCsvTitle.Time).ToString(), StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     DatalogTitle = DatalogList[DatalogId];
                     DatalogId++;

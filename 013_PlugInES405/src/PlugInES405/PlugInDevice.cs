@@ -39,8 +39,8 @@ namespace PlugInES405
             InitializeComponent();
             Model = "ES-405";
             LegacyModel = "ES-405";
-            Category = CategoryTag.CategorySensorParticulates;
-            RemoteCtrlType = RemoteControlType.RemoteControlTypePullDataFromDevice;
+            Category = CategoryTag.Nephelometer;
+            RemoteCtrlType = RemoteControlType.LcdRemote;
         }
 
         protected override void GlobalizeText()
@@ -67,11 +67,11 @@ namespace PlugInES405
                     Version = XmlControlBase.GetItemValue(UserItem, 2);
                     if (Version == 1)
                     {
-                        RemoteCtrlType = RemoteControlType.RemoteControlTypeNeverExpose;
+                        RemoteCtrlType = RemoteControlType.None;
                     }
                     else
                     {
-                        RemoteCtrlType = RemoteControlType.RemoteControlTypePullDataFromDevice;
+                        RemoteCtrlType = RemoteControlType.LcdRemote;
                     }
                 }
                 else
@@ -101,9 +101,22 @@ namespace PlugInES405
 
         protected override string GetFuncXmlString()
         {
-            XmlControl Xml = new XmlControl(XmlTag.XmlTagFunc);
+            XmlControl Xml = new XmlControl(XmlTag.Func);
 
-            Xml.UpdateXmlElement(null, XmlTag.XmlTagLegacyModel, true);
+            Xml.UpdateXmlElement(null, XmlTag.LegacyModel, true);
+
+            // What the Retrieve dialog offers: settings, alarms, the diagnostic CSV, and the data
+            // and RBAM records by all, new, the last count or a start time.
+            XmlNode Retrieve = Xml.UpdateXmlElement(null, XmlTag.Retrieve, true);
+            Xml.UpdateXmlElement(Retrieve, XmlTag.RetrieveSettings, true);
+            Xml.UpdateXmlElement(Retrieve, XmlTag.RetrieveAlarm, true);
+            Xml.UpdateXmlElement(Retrieve, XmlTag.RetrieveDiagnostic, true);
+            XmlNode Records = Xml.UpdateXmlElement(Retrieve, XmlTag.RetrieveData, true);
+            Xml.UpdateXmlElement(Records, XmlTag.All, true);
+            Xml.UpdateXmlElement(Records, XmlTag.New, true);
+            Xml.UpdateXmlElement(Records, XmlTag.Last, XmlTag.RecordCount);
+            Xml.UpdateXmlElement(Records, XmlTag.Since, true);
+            Xml.UpdateXmlElement(Retrieve, XmlTag.RetrieveRBAM, true);
 
             if (Version > 1)
             {
@@ -121,7 +134,7 @@ namespace PlugInES405
             Xml.UpdateXmlElement(serial, XmlTag.XmlTagDataBits, true);
             Xml.UpdateXmlElement(serial, XmlTag.XmlTagStopBits, true);
             Xml.UpdateXmlElement(serial, XmlTag.XmlTagParity, true);
-            Xml.UpdateXmlElement(serial, XmlTag.XmlTagBaudrate, XmlTag.Baudrate19200);
+            Xml.UpdateXmlElement(serial, XmlTag.BaudRate, XmlTag.Baudrate19200);
 
             if (Version == 1)
             {
@@ -129,12 +142,12 @@ namespace PlugInES405
                 Xml.UpdateXmlElement(V1, XmlTag.XmlTagDataBits, true);
                 Xml.UpdateXmlElement(V1, XmlTag.XmlTagStopBits, true);
                 Xml.UpdateXmlElement(V1, XmlTag.XmlTagParity, true);
-                Xml.UpdateXmlElement(V1, XmlTag.XmlTagBaudrate, XmlTag.Baudrate9600);
+                Xml.UpdateXmlElement(V1, XmlTag.BaudRate, XmlTag.Baudrate9600);
                 XmlNode V2 = Xml.UpdateXmlElement(root, XmlTag.XmlTagConfigToolBluetooth, true);
                 Xml.UpdateXmlElement(V2, XmlTag.XmlTagDataBits, true);
                 Xml.UpdateXmlElement(V2, XmlTag.XmlTagStopBits, true);
                 Xml.UpdateXmlElement(V2, XmlTag.XmlTagParity, true);
-                Xml.UpdateXmlElement(V2, XmlTag.XmlTagBaudrate, XmlTag.Baudrate19200);
+                Xml.UpdateXmlElement(V2, XmlTag.BaudRate, XmlTag.Baudrate19200);
             }
             else
              {
@@ -142,7 +155,7 @@ namespace PlugInES405
                 Xml.UpdateXmlElement(V1, XmlTag.XmlTagDataBits, true);
                 Xml.UpdateXmlElement(V1, XmlTag.XmlTagStopBits, true);
                 Xml.UpdateXmlElement(V1, XmlTag.XmlTagParity, true);
-                Xml.UpdateXmlElement(V1, XmlTag.XmlTagBaudrate, XmlTag.Baudrate19200);
+                Xml.UpdateXmlElement(V1, XmlTag.BaudRate, XmlTag.Baudrate19200);
              }
             return (Xml.ToString());
         }
@@ -163,14 +176,38 @@ namespace PlugInES405
             base.SetConfig(Carrier);
         }
 
+        /// <summary>
+        /// The thread unlocks the instrument with the password before clearing; cancelling the
+        /// prompt sends nothing.
+        /// </summary>
+        protected override void ClearData(PlugInMsgCarrier Carrier)
+        {
+            FrmPassword frmPassword = new FrmPassword();
+            if (frmPassword.ShowDialog() == DialogResult.OK)
+            {
+                Carrier.Password = frmPassword.Data;
+                base.ClearData(Carrier);
+            }
+        }
+
+        protected override void ClearAlarm(PlugInMsgCarrier Carrier)
+        {
+            FrmPassword frmPassword = new FrmPassword();
+            if (frmPassword.ShowDialog() == DialogResult.OK)
+            {
+                Carrier.Password = frmPassword.Data;
+                base.ClearAlarm(Carrier);
+            }
+        }
+
         protected override void TerminalDeviceCtrl_OnJobStatusAvailable(object sender, ThreadResultControl e)
         {
             switch (e.JobStatus)
             {
-                case ThreadJobStatusType.ThreadJobStatusSuccess:
+                case ThreadJobStatusType.Done:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.ThreadJobGetConfig:
+                        case ThreadJobType.GetConfigJob:
                             if (e.JobCtrl.DataTag is XmlItem)
                             {
                                 XmlItem item = e.JobCtrl.DataTag as XmlItem;
@@ -198,13 +235,13 @@ namespace PlugInES405
                             break;
                     }
                     break;
-                case ThreadJobStatusType.ThreadJobStatusFailed:
+                case ThreadJobStatusType.Failed:
                     switch(e.JobToDo)
                     {
-                        case ThreadJobType.ThreadJobSetConfig:
+                        case ThreadJobType.SetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("SCFG", "Set Config") + " " + UtilityFunc.GetResourceString("FAILED", "Failed") + ", " + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
                             break;
-                        case ThreadJobType.ThreadJobGetConfig:
+                        case ThreadJobType.GetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("GCFG", "Get Config") + " " + UtilityFunc.GetResourceString("FAILED", "Failed") + ", " + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
                             break;
                         default:

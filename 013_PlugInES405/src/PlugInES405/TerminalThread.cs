@@ -17,9 +17,9 @@ namespace PlugInES405
         public TerminalThread(string Model, object ParentCtrl)
             : base(Model, ParentCtrl)
         {
-            // Registration must happen in the constructor so GetRBAM jobs have a handler before
+            // Registration must happen in the constructor so RBAM jobs have a handler before
             // any job is queued.
-            RegisterThreadJob(new GenericThreadControl<ThreadJobType, ThreadJobControl>.JobRegisterControl(ThreadJobType.GetRBAM, RetrieveRBAM));
+            RegisterThreadJob(new GenericThreadControl<ThreadJobType, ThreadJobControl>.JobRegisterControl(ThreadJobType.RetrieveRbam, RetrieveRBAM));
         }
 
         /// <summary>
@@ -32,28 +32,28 @@ namespace PlugInES405
 
             if (R)
             {
-                // StartingID is set before the request so the reply is read against the
-                // record-number column.
-                StartingID = IdCsvTitle.RecordNum.ToString();
+                // StartingID is set before the request so the reply is read from its time
+                // column.
+                StartingID = IdCsvTitle.Time.ToString();
 
                 XmlItem TagData = JobCtrl.DataTag as XmlItem;
 
                 switch (TagData.XmlName)
                 {
-                    case XmlTag.RBAM:
+                    case XmlTag.All:
                         R = ExecGetCSV(TerminalThreadBase.CmdSet7500PR.RBAM1 + "\r", JobCtrl, 1);
                         break;
 
-                    case XmlTag.NextRBAM:
+                    case XmlTag.New:
                         R = ExecGetCSV(TerminalThreadBase.CmdSet7500PR.RBAM1 + " " + TerminalThreadBase.CmdSet7500PR.New + "\r", JobCtrl, 1);
                         break;
 
-                    case XmlTag.RBAMByRecordNum:
+                    case XmlTag.Last:
                         // Value must hold a boxed int here; any other type throws on the cast.
                         R = ExecGetCSV(TerminalThreadBase.CmdSet7500PR.RBAM1 + " " + ((int)TagData.Value).ToString() + "\r", JobCtrl, 1);
                         break;
 
-                    case XmlTag.RBAMByTag:
+                    case XmlTag.Since:
                         // Value must hold a DateTime, formatted in the instrument's date layout.
                         R = ExecGetCSV(TerminalThreadBase.CmdSet7500PR.RBAM1 + " " + ((DateTime)TagData.Value).ToString(TerminalThreadBase.CmdSet7500PR.DateTimeFormat) + "\r", JobCtrl, 1);
                         break;
@@ -130,7 +130,7 @@ namespace PlugInES405
             {
                 DeviceParameterSet ParamSet = new DeviceParameterSet();
 
-                R = TerminalCtrl.TalkToLogger("\u001BRV\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Recording);
+                R = TerminalCtrl.TalkToLogger("\u001BRV\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (R)
                 {
                     // The RV reply is parsed but not checked here, so a reply from another model
@@ -158,7 +158,7 @@ namespace PlugInES405
                         break;
                     }
 
-                    R = TerminalCtrl.TalkToLogger(QueryCommand, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Recording);
+                    R = TerminalCtrl.TalkToLogger(QueryCommand, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                     if (R)
                     {
                         ParamSet.Push(TerminalCtrl.GetPortString());
@@ -209,14 +209,14 @@ namespace PlugInES405
                         break;
                     }
 
-                    R = TerminalCtrl.TalkToLogger(SetCommand, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Recording);
+                    R = TerminalCtrl.TalkToLogger(SetCommand, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
 
                 // The clock is written last and takes the PC's local time at the moment of
                 // sending.
                 if (R && ParamSet.Sync)
                 {
-                    R = TerminalCtrl.TalkToLogger("\u001BDT " + DateTime.Now.ToString(TerminalThreadBase.CmdSet7500PR.DateTimeFormat) + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Recording);
+                    R = TerminalCtrl.TalkToLogger("\u001BDT " + DateTime.Now.ToString(TerminalThreadBase.CmdSet7500PR.DateTimeFormat) + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
             }
             return R;

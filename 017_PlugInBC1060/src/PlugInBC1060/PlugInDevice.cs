@@ -71,8 +71,8 @@ namespace PlugInBC1060
             // Init passes Model to the TerminalThread, so it has to be set here first.
             Model = "BC 1060";
             LegacyModel = "BC 1060";
-            RemoteCtrlType = RemoteControlType.All;
-            Category = CategoryTag.Particulate;
+            RemoteCtrlType = RemoteControlType.BC1060Remote;
+            Category = CategoryTag.BlackCarbon;
         }
 
         #endregion
@@ -110,12 +110,12 @@ namespace PlugInBC1060
         }
 
         /// <summary>
-        /// Under DevCfgSet, the TADV, K1, K2 and SP nodes each get the same children: Ch1, Ch2,
-        /// ChField and KFact.
+        /// Under Retrieve, the RetrieveData, RetrieveAlarm, RetrieveDiagnostic and SP nodes each
+        /// get the same children: All, New, Last and Since.
         /// </summary>
         protected override string GetFuncXmlString()
         {
-            XmlControl RootControl = new XmlControl(XmlTag.Root);
+            XmlControl RootControl = new XmlControl(XmlTag.Func);
 
             RootControl.UpdateXmlElement(null, XmlTag.Password, true);
             RootControl.UpdateXmlElement(null, XmlTag.FLSP, true);
@@ -123,28 +123,28 @@ namespace PlugInBC1060
             RootControl.UpdateXmlElement(null, XmlTag.ID, true);
             RootControl.UpdateXmlElement(null, XmlTag.SS, true);
             RootControl.UpdateXmlElement(null, XmlTag.TCARBON, true);
-            XmlNode NodeConfig = RootControl.UpdateXmlElement(null, XmlTag.DevCfgSet, true);
-            RootControl.UpdateXmlElement(NodeConfig, XmlTag.Sync, true);
-            XmlNode NodeTA = RootControl.UpdateXmlElement(NodeConfig, XmlTag.TADV, true);
-            RootControl.UpdateXmlElement(NodeTA, XmlTag.Ch1, true);
-            RootControl.UpdateXmlElement(NodeTA, XmlTag.Ch2, true);
-            RootControl.UpdateXmlElement(NodeTA, XmlTag.ChField, XmlTag.ChEnd);
-            RootControl.UpdateXmlElement(NodeTA, XmlTag.KFact, true);
-            XmlNode NodeK1 = RootControl.UpdateXmlElement(NodeConfig, XmlTag.K1, true);
-            RootControl.UpdateXmlElement(NodeK1, XmlTag.Ch1, true);
-            RootControl.UpdateXmlElement(NodeK1, XmlTag.Ch2, true);
-            RootControl.UpdateXmlElement(NodeK1, XmlTag.ChField, XmlTag.ChEnd);
-            RootControl.UpdateXmlElement(NodeK1, XmlTag.KFact, true);
-            XmlNode NodeK2 = RootControl.UpdateXmlElement(NodeConfig, XmlTag.K2, true);
-            RootControl.UpdateXmlElement(NodeK2, XmlTag.Ch1, true);
-            RootControl.UpdateXmlElement(NodeK2, XmlTag.Ch2, true);
-            RootControl.UpdateXmlElement(NodeK2, XmlTag.ChField, XmlTag.ChEnd);
-            RootControl.UpdateXmlElement(NodeK2, XmlTag.KFact, true);
+            XmlNode NodeConfig = RootControl.UpdateXmlElement(null, XmlTag.Retrieve, true);
+            RootControl.UpdateXmlElement(NodeConfig, XmlTag.RetrieveSettings, true);
+            XmlNode NodeTA = RootControl.UpdateXmlElement(NodeConfig, XmlTag.RetrieveData, true);
+            RootControl.UpdateXmlElement(NodeTA, XmlTag.All, true);
+            RootControl.UpdateXmlElement(NodeTA, XmlTag.New, true);
+            RootControl.UpdateXmlElement(NodeTA, XmlTag.Last, XmlTag.RecordCount);
+            RootControl.UpdateXmlElement(NodeTA, XmlTag.Since, true);
+            XmlNode NodeK1 = RootControl.UpdateXmlElement(NodeConfig, XmlTag.RetrieveAlarm, true);
+            RootControl.UpdateXmlElement(NodeK1, XmlTag.All, true);
+            RootControl.UpdateXmlElement(NodeK1, XmlTag.New, true);
+            RootControl.UpdateXmlElement(NodeK1, XmlTag.Last, XmlTag.RecordCount);
+            RootControl.UpdateXmlElement(NodeK1, XmlTag.Since, true);
+            XmlNode NodeK2 = RootControl.UpdateXmlElement(NodeConfig, XmlTag.RetrieveDiagnostic, true);
+            RootControl.UpdateXmlElement(NodeK2, XmlTag.All, true);
+            RootControl.UpdateXmlElement(NodeK2, XmlTag.New, true);
+            RootControl.UpdateXmlElement(NodeK2, XmlTag.Last, XmlTag.RecordCount);
+            RootControl.UpdateXmlElement(NodeK2, XmlTag.Since, true);
             XmlNode NodeSP = RootControl.UpdateXmlElement(NodeConfig, XmlTag.SP, true);
-            RootControl.UpdateXmlElement(NodeSP, XmlTag.Ch1, true);
-            RootControl.UpdateXmlElement(NodeSP, XmlTag.Ch2, true);
-            RootControl.UpdateXmlElement(NodeSP, XmlTag.ChField, XmlTag.ChEnd);
-            RootControl.UpdateXmlElement(NodeSP, XmlTag.KFact, true);
+            RootControl.UpdateXmlElement(NodeSP, XmlTag.All, true);
+            RootControl.UpdateXmlElement(NodeSP, XmlTag.New, true);
+            RootControl.UpdateXmlElement(NodeSP, XmlTag.Last, XmlTag.RecordCount);
+            RootControl.UpdateXmlElement(NodeSP, XmlTag.Since, true);
             return RootControl.ToString();
         }
 
@@ -226,10 +226,10 @@ namespace PlugInBC1060
         {
             switch (e.JobStatus)
             {
-                case ThreadJobStatusType.JobDone:
+                case ThreadJobStatusType.Done:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.GetConfig:
+                        case ThreadJobType.GetConfigJob:
                             // Only an XmlItem wrapping a DeviceParameterSet fills the controls;
                             // any other payload is ignored.
                             if (e.JobCtrl.DataTag is XmlItem)
@@ -269,16 +269,16 @@ namespace PlugInBC1060
                     }
                     break;
 
-                case ThreadJobStatusType.JobAbort:
+                case ThreadJobStatusType.Failed:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.SetConfig:
+                        case ThreadJobType.SetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("SCFG", "Set Config") + " "
                                 + UtilityFunc.GetResourceString("FAILED", "Failed") + ", "
                                 + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
                             break;
 
-                        case ThreadJobType.GetConfig:
+                        case ThreadJobType.GetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("GCFG", "Get Config") + " "
                                 + UtilityFunc.GetResourceString("FAILED", "Failed") + ", "
                                 + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");

@@ -79,12 +79,12 @@ namespace PlugInBC1060
 					// Version
 					PassOrFail = TerminalCtrl.TalkToLogger(
 							"\u001BRV\r", CtrlString.CR,
-							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 					// ParseRV hands the reply to ExecParseRV, which accepts only text containing
 					// "BC 1060".
 					if (PassOrFail)
 					{
-						(DeviceParameters as DeviceParameterSetBase)
+						PassOrFail = (DeviceParameters as DeviceParameterSetBase)
 								.ParseRV(TerminalCtrl.GetPortString());
 					}
 
@@ -93,7 +93,7 @@ namespace PlugInBC1060
 					{
 						PassOrFail = TerminalCtrl.TalkToLogger(
 								"\u001BSS\r", CtrlString.CR,
-								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 					}
 					if (PassOrFail)
 					{
@@ -107,7 +107,7 @@ namespace PlugInBC1060
 					{
 						PassOrFail = TerminalCtrl.TalkToLogger(
 								"\u001BID\r", CtrlString.CR,
-								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 					}
 					if (PassOrFail)
 					{
@@ -123,7 +123,7 @@ namespace PlugInBC1060
 							// sends "K 2". ExecPush subtracts 1 to map the reply back.
 							PassOrFail = TerminalCtrl.TalkToLogger(
 									"\u001BK " + ((int)(Index + 1)).ToString() + "\r", CtrlString.CR,
-									LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+									LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 						}
 						if (PassOrFail)
 						{
@@ -136,7 +136,7 @@ namespace PlugInBC1060
 					{
 						PassOrFail = TerminalCtrl.TalkToLogger(
 								"\u001BFLSP\r", CtrlString.CR,
-								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 					}
 					if (PassOrFail)
 					{
@@ -148,7 +148,7 @@ namespace PlugInBC1060
 					{
 						PassOrFail = TerminalCtrl.TalkToLogger(
 								"\u001BFTSP\r", CtrlString.CR,
-								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 					}
 					if (PassOrFail)
 					{
@@ -160,7 +160,7 @@ namespace PlugInBC1060
 					{
 						PassOrFail = TerminalCtrl.TalkToLogger(
 								"\u001BTPER\r", CtrlString.CR,
-								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 					}
 					if (PassOrFail)
 					{
@@ -172,7 +172,7 @@ namespace PlugInBC1060
 					{
 						PassOrFail = TerminalCtrl.TalkToLogger(
 								"\u001BTENA\r", CtrlString.CR,
-								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 					}
 					if (PassOrFail)
 					{
@@ -184,7 +184,7 @@ namespace PlugInBC1060
 					{
 						PassOrFail = TerminalCtrl.TalkToLogger(
 								"\u001BTLOAD\r", CtrlString.CR,
-								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 					}
 					if (PassOrFail)
 					{
@@ -196,7 +196,7 @@ namespace PlugInBC1060
 					{
 						PassOrFail = TerminalCtrl.TalkToLogger(
 								"\u001BSPOT\r", CtrlString.CR,
-								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 					}
 					if (PassOrFail)
 					{
@@ -208,7 +208,7 @@ namespace PlugInBC1060
 					{
 						PassOrFail = TerminalCtrl.TalkToLogger(
 								"\u001BTCARBON\r", CtrlString.CR,
-								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 					}
 					if (PassOrFail)
 					{
@@ -253,7 +253,7 @@ namespace PlugInBC1060
 				{
 					PassOrFail = TerminalCtrl.TalkToLogger(
 							"\u001BID " + SetConfig.ID.ToString() + "\r", CtrlString.CR,
-							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 				}
 
 				// Calibration constants
@@ -267,7 +267,7 @@ namespace PlugInBC1060
 						PassOrFail = TerminalCtrl.TalkToLogger(
 								"\u001BK " + ((int)(Index + 1)).ToString() + " "
 										+ SetConfig.K[Index].ToString(AccessoryLibrary.CultureUS) + "\r", CtrlString.CR,
-								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+								LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 					}
 					if (PassOrFail)
 					{
@@ -280,7 +280,7 @@ namespace PlugInBC1060
 				{
 					PassOrFail = TerminalCtrl.TalkToLogger(
 							"\u001BFLSP " + SetConfig.FLSP.ToString() + "\r", CtrlString.CR,
-							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 				}
 
 				// Nominal TSP flow rate
@@ -288,7 +288,7 @@ namespace PlugInBC1060
 				{
 					PassOrFail = TerminalCtrl.TalkToLogger(
 							"\u001BFTSP " + SetConfig.FTSP.ToString(AccessoryLibrary.CultureUS) + "\r", CtrlString.CR,
-							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 				}
 
 				// Set time interval
@@ -296,7 +296,7 @@ namespace PlugInBC1060
 				{
 					PassOrFail = TerminalCtrl.TalkToLogger(
 							"\u001BTPER " + SetConfig.TPER.ToString() + "\r", CtrlString.CR,
-							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 				}
 
 				// Flow alarm enabled
@@ -304,7 +304,7 @@ namespace PlugInBC1060
 				{
 					PassOrFail = TerminalCtrl.TalkToLogger(
 							"\u001BTENA " + SetConfig.TENA.ToString() + "\r", CtrlString.CR,
-							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 				}
 
 				// Flow alarm grace period
@@ -312,7 +312,7 @@ namespace PlugInBC1060
 				{
 					PassOrFail = TerminalCtrl.TalkToLogger(
 							"\u001BTLOAD " + SetConfig.TLOAD.ToString() + "\r", CtrlString.CR,
-							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 				}
 
 				// Start spot sampling on time step
@@ -320,7 +320,7 @@ namespace PlugInBC1060
 				{
 					PassOrFail = TerminalCtrl.TalkToLogger(
 							"\u001BSPOT " + SetConfig.SPOT.ToString() + "\r", CtrlString.CR,
-							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 				}
 
 				// Carbon tape advance
@@ -328,7 +328,7 @@ namespace PlugInBC1060
 				{
 					PassOrFail = TerminalCtrl.TalkToLogger(
 							"\u001BTCARBON " + SetConfig.TCARBON.ToString(AccessoryLibrary.CultureUS) + "\r", CtrlString.CR,
-							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+							LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 				}
 
 				// Sync Date and Time of device and computer
@@ -336,7 +336,7 @@ namespace PlugInBC1060
 				{
 					PassOrFail = TerminalCtrl.TalkToLogger(
 							  "\u001BDT " + DateTime.Now.ToString(CmdSet7500PR.DateTimeFormat) + "\r", CtrlString.CR,
-							  LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordOrg);
+							  LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 				}
 			}
 

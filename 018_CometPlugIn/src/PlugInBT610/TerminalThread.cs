@@ -35,7 +35,7 @@ namespace PlugInBT610
                 {
                     // Every command is ESC, a mnemonic and CR, and the reply is read up to CR. RV
                     // goes through ParseRV, which checks the model name, instead of Push.
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bRV\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bRV\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                     if (IsNoError)
                     {
                         paraSet.ParseRV(TerminalCtrl.GetPortString());
@@ -45,7 +45,7 @@ namespace PlugInBT610
                 {
                     // The remaining replies are handed to Push. In ExecPush, the first token of
                     // each reply decides which field it fills.
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSS\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSS\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -53,7 +53,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bID\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bID\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -63,7 +63,7 @@ namespace PlugInBT610
                 if (IsNoError)
                 {
                     // The RZ reply holds the six channel sizes, which are parsed into RZ[0..5].
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bRZ\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bRZ\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -71,7 +71,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bST\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bST\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -79,7 +79,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSH\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSH\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -87,7 +87,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSN\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSN\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -95,7 +95,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSR\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSR\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -103,7 +103,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bCU\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BCU\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -111,7 +111,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bTU\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bTU\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -119,7 +119,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bPRT\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bPRT\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -127,7 +127,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSF\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSF\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -136,7 +136,7 @@ namespace PlugInBT610
 
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bFA1\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BFA1\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -144,7 +144,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bFA2\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BFA2\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -152,7 +152,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bFS1\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BFS1\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -160,7 +160,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bFS2\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BFS2\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -168,7 +168,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bFD1\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BFD1\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -176,7 +176,7 @@ namespace PlugInBT610
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bFD2\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BFD2\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
@@ -213,78 +213,78 @@ namespace PlugInBT610
                 {
                     // Each value follows the mnemonic after a single space, for example "ESC ID 5
                     // CR" when ID is 5.
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bID " + paraSet.ID + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bID " + paraSet.ID + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bST " + paraSet.ST + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bST " + paraSet.ST + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSH " + paraSet.SH + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSH " + paraSet.SH + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSN " + paraSet.SN + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSN " + paraSet.SN + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSR " + paraSet.SR + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bSR " + paraSet.SR + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bCU " + paraSet.CU + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BCU " + paraSet.CU + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bTU " + paraSet.TU + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bTU " + paraSet.TU + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bPRT " + paraSet.PRT + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\x1bPRT " + paraSet.PRT + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
                     // SF is held as a bool, but the instrument takes 1 or 0.
                     if (paraSet.SF)
                     {
-                        IsNoError = TerminalCtrl.TalkToLogger("\x1bSF 1\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                        IsNoError = TerminalCtrl.TalkToLogger("\x1bSF 1\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                     }
                     else
                     {
-                        IsNoError = TerminalCtrl.TalkToLogger("\x1bSF 0\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                        IsNoError = TerminalCtrl.TalkToLogger("\x1bSF 0\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                     }
                 }
 
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bFA1 " + paraSet.FA1 + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BFA1 " + paraSet.FA1 + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bFA2 " + paraSet.FA2 + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BFA2 " + paraSet.FA2 + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bFS1 " + paraSet.FS1 + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BFS1 " + paraSet.FS1 + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bFS2 " + paraSet.FS2 + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BFS2 " + paraSet.FS2 + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bFD1 " + paraSet.FD1 + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BFD1 " + paraSet.FD1 + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (IsNoError)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bFD2 " + paraSet.FD2 + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BFD2 " + paraSet.FD2 + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 // The clock is set last, and only when Sync is requested. It uses the PC's local
                 // time at the moment of sending, in the 7500PR command set's date format.
                 if (IsNoError && paraSet.Sync)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\x1bDT " + DateTime.Now.ToString(TelneTec.TerminalThreadBase.CmdSet7500PR.DateTimeFormat) + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.CopyRead);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BDT " + DateTime.Now.ToString(TelneTec.TerminalThreadBase.CmdSet7500PR.DateTimeFormat) + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
             }
 

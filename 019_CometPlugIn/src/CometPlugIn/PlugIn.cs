@@ -2,13 +2,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using TelneTec;
-using ClassLibraryDevice = PlugInEBAM;
 using ClassLibraryBase;
 
 namespace CometPlugIn
 {
     [ToolboxItem(false)]
-    public class PlugIn : ClassLibraryDevice.PlugInDevice
+    public class PlugIn : PlugInEBAM.PlugInDevice
     {
         private System.ComponentModel.IContainer components;
 

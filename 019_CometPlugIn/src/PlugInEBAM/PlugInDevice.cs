@@ -6,7 +6,6 @@ using System.Xml;
 using TelneTec;
 using ClassLibraryGenericDevice;
 using ClassLibraryBase;
-using ClassLibraryDevice = PlugInEBAM;
 
 namespace PlugInEBAM
 {
@@ -28,7 +27,7 @@ namespace PlugInEBAM
             Model = "E-BAM";
             LegacyModel = "E-BAM";
 
-            RemoteCtrlType = PlugInBase0020Device.RemoteControlType.Lower;
+            RemoteCtrlType = PlugInBase0020Device.RemoteControlType.LcdRemote;
 
             Category = CategoryTag.BAM;
         }
@@ -37,35 +36,35 @@ namespace PlugInEBAM
 
         protected override string GetFuncXmlString()
         {
-            // Declares the supported functions. Setting, ConstantMode and Average each get the
-            // same four Running tags that RetrieveData switches on.
-            XmlControl Xml = new XmlControl(XmlTag.EBAMConfig);
+            // Declares the supported functions. RetrieveData, RetrieveAlarm and RetrieveDiagnostic
+            // each get the same four range tags that RetrieveData switches on.
+            XmlControl Xml = new XmlControl(XmlTag.Func);
             Xml.UpdateXmlElement(null, XmlTag.ExtDiagnosticMode, true);
             Xml.UpdateXmlElement(null, XmlTag.RunningMaxControl, true);
             Xml.UpdateXmlElement(null, XmlTag.Alert, true);
             Xml.UpdateXmlElement(null, XmlTag.ConfigUpgrade, true);
 
-            XmlNode xmlSensorStatus = Xml.UpdateXmlElement(null, XmlTag.SensorStatus, true);
-            Xml.UpdateXmlElement(xmlSensorStatus, XmlTag.Coarse, true);
+            XmlNode xmlSensorStatus = Xml.UpdateXmlElement(null, XmlTag.Retrieve, true);
+            Xml.UpdateXmlElement(xmlSensorStatus, XmlTag.RetrieveSettings, true);
 
-            XmlNode xmlSetting = Xml.UpdateXmlElement(xmlSensorStatus, XmlTag.Setting, true);
-            Xml.UpdateXmlElement(xmlSetting, XmlTag.RunningCoarse, true);
-            Xml.UpdateXmlElement(xmlSetting, XmlTag.RunningSensorStatus, true);
-            // RunningSetting is given AutoMode as its value instead of true.
-            Xml.UpdateXmlElement(xmlSetting, XmlTag.RunningSetting, XmlTag.AutoMode);
-            Xml.UpdateXmlElement(xmlSetting, XmlTag.RunningStatusParts, true);
+            XmlNode xmlSetting = Xml.UpdateXmlElement(xmlSensorStatus, XmlTag.RetrieveData, true);
+            Xml.UpdateXmlElement(xmlSetting, XmlTag.All, true);
+            Xml.UpdateXmlElement(xmlSetting, XmlTag.New, true);
+            // Last is given RecordCount as its value instead of true.
+            Xml.UpdateXmlElement(xmlSetting, XmlTag.Last, XmlTag.RecordCount);
+            Xml.UpdateXmlElement(xmlSetting, XmlTag.Since, true);
 
-            XmlNode xmlConstantMode = Xml.UpdateXmlElement(xmlSensorStatus, XmlTag.ConstantMode, true);
-            Xml.UpdateXmlElement(xmlConstantMode, XmlTag.RunningCoarse, true);
-            Xml.UpdateXmlElement(xmlConstantMode, XmlTag.RunningSensorStatus, true);
-            Xml.UpdateXmlElement(xmlConstantMode, XmlTag.RunningSetting, XmlTag.AutoMode);
-            Xml.UpdateXmlElement(xmlConstantMode, XmlTag.RunningStatusParts, true);
+            XmlNode xmlConstantMode = Xml.UpdateXmlElement(xmlSensorStatus, XmlTag.RetrieveAlarm, true);
+            Xml.UpdateXmlElement(xmlConstantMode, XmlTag.All, true);
+            Xml.UpdateXmlElement(xmlConstantMode, XmlTag.New, true);
+            Xml.UpdateXmlElement(xmlConstantMode, XmlTag.Last, XmlTag.RecordCount);
+            Xml.UpdateXmlElement(xmlConstantMode, XmlTag.Since, true);
 
-            XmlNode xmlAverageMode = Xml.UpdateXmlElement(xmlSensorStatus, XmlTag.Average, true);
-            Xml.UpdateXmlElement(xmlAverageMode, XmlTag.RunningCoarse, true);
-            Xml.UpdateXmlElement(xmlAverageMode, XmlTag.RunningSensorStatus, true);
-            Xml.UpdateXmlElement(xmlAverageMode, XmlTag.RunningSetting, XmlTag.AutoMode);
-            Xml.UpdateXmlElement(xmlAverageMode, XmlTag.RunningStatusParts, true);
+            XmlNode xmlAverageMode = Xml.UpdateXmlElement(xmlSensorStatus, XmlTag.RetrieveDiagnostic, true);
+            Xml.UpdateXmlElement(xmlAverageMode, XmlTag.All, true);
+            Xml.UpdateXmlElement(xmlAverageMode, XmlTag.New, true);
+            Xml.UpdateXmlElement(xmlAverageMode, XmlTag.Last, XmlTag.RecordCount);
+            Xml.UpdateXmlElement(xmlAverageMode, XmlTag.Since, true);
 
 
             return Xml.ToString();
@@ -122,7 +121,7 @@ namespace PlugInEBAM
         {
             // Probes for the newer model. Every Retrieve method below branches on this result, so
             // wake-up must run before them on this thread.
-            Is7500 = TerminalCtrl.TalkToLogger("\x1B#\r", "7500", ShortWaitFirstByte, ShortWaitNextByte, PortRecordingType.RecordingOFF);
+            Is7500 = TerminalCtrl.TalkToLogger("\x1B#\r", "7500", ShortWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
             if (Is7500)
             {
                 return base.WakeUpLogger(JobCtrl);
@@ -185,20 +184,19 @@ namespace PlugInEBAM
 
                 if (IsOperateOK)
                 {
-                    StartingID = IdCsvTitle.ID.ToString();
+                    StartingID = IdCsvTitle.Time.ToString();
 
                     // A tag not listed here leaves IsOperateOK true from the wake-up, so the call
                     // reports success without fetching anything.
                     switch ((JobCtrl.DataTag as XmlItem).XmlName)
                     {
-                        case XmlTag.RunningCoarse:
+                        case XmlTag.All:
                             IsOperateOK = ExecGetCSV("2", JobCtrl, 1);
                             break;
-                        // These three tags are read with the same command, "3"; RunningCoarse uses
-                        // "2".
-                        case XmlTag.RunningSensorStatus:
-                        case XmlTag.RunningStatusParts:
-                        case XmlTag.RunningSetting:
+                        // These three tags are read with the same command, "3"; All uses "2".
+                        case XmlTag.New:
+                        case XmlTag.Since:
+                        case XmlTag.Last:
                             IsOperateOK = ExecGetCSV("3", JobCtrl, 1);
                             break;
                     }

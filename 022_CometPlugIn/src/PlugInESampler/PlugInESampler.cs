@@ -29,36 +29,35 @@ namespace PlugInESampler
             // value when Init runs.
             base.Model = "E-Sampler";
             base.LegacyModel = "E-Sampler";
-            base.Category = CategoryTag.Chiller;
+            base.Category = CategoryTag.FilterSampler;
 
             return;
         }
 
         /// <summary>
         /// Builds the function tree for this model. It has three control functions, then under
-        /// OBDataRead the settings record and two branches, AlarmLog and DataRead, each offering
-        /// all values, temperature and humidity. These item names must match the XmlName cases
+        /// Retrieve the settings record and two branches, RetrieveAlarm (all and last records) and
+        /// RetrieveData (all, new and last records). These item names must match the XmlName cases
         /// switched on in RetrieveAlarm and RetrieveData.
         /// </summary>
         protected override string GetFuncXmlString()
         {
-            TelneTec.XmlControl FuncXml = new TelneTec.XmlControl(XmlTag.GlobalFunc);
+            TelneTec.XmlControl FuncXml = new TelneTec.XmlControl(XmlTag.Func);
             FuncXml.UpdateXmlElement(null, XmlTag.WakeUpLoggerCtrl, true);
             FuncXml.UpdateXmlElement(null, XmlTag.ClearDataCtrl, true);
             FuncXml.UpdateXmlElement(null, XmlTag.ClearAlarmCtrl, true);
 
-            XmlNode OBDataReadNode = FuncXml.UpdateXmlElement(null, XmlTag.OBDataRead, true);
-            FuncXml.UpdateXmlElement(OBDataReadNode, XmlTag.RetrieveSetting, true);
+            XmlNode OBDataReadNode = FuncXml.UpdateXmlElement(null, XmlTag.Retrieve, true);
+            FuncXml.UpdateXmlElement(OBDataReadNode, XmlTag.RetrieveSettings, true);
 
-            XmlNode AlarmLogNode = FuncXml.UpdateXmlElement(OBDataReadNode, XmlTag.AlarmLog, true);
-            FuncXml.UpdateXmlElement(AlarmLogNode, XmlTag.DataValue000, true);
-            FuncXml.UpdateXmlElement(AlarmLogNode, XmlTag.Temperature, true);
-            FuncXml.UpdateXmlElement(AlarmLogNode, XmlTag.Humidity, XmlTag.RH);
+            XmlNode AlarmLogNode = FuncXml.UpdateXmlElement(OBDataReadNode, XmlTag.RetrieveAlarm, true);
+            FuncXml.UpdateXmlElement(AlarmLogNode, XmlTag.All, true);
+            FuncXml.UpdateXmlElement(AlarmLogNode, XmlTag.Last, XmlTag.RecordCount);
 
-            XmlNode DataReadNode = FuncXml.UpdateXmlElement(OBDataReadNode, XmlTag.DataRead, true);
-            FuncXml.UpdateXmlElement(DataReadNode, XmlTag.DataValue000, true);
-            FuncXml.UpdateXmlElement(DataReadNode, XmlTag.Temperature, true);
-            FuncXml.UpdateXmlElement(DataReadNode, XmlTag.Humidity, XmlTag.RH);
+            XmlNode DataReadNode = FuncXml.UpdateXmlElement(OBDataReadNode, XmlTag.RetrieveData, true);
+            FuncXml.UpdateXmlElement(DataReadNode, XmlTag.All, true);
+            FuncXml.UpdateXmlElement(DataReadNode, XmlTag.New, true);
+            FuncXml.UpdateXmlElement(DataReadNode, XmlTag.Last, XmlTag.RecordCount);
             return FuncXml.ToString();
         }
 
@@ -117,28 +116,35 @@ namespace PlugInESampler
     public class TerminalThread : TerminalThreadBase
     {
         /// <summary>
+        /// The last wake-up job: only it carries the station's identity, which RetrieveSettings
+        /// checks the parameter file against.
+        /// </summary>
+        private ThreadJobControl WakeUpJobCtrl;
+
+        /// <summary>
         /// Initializes a new instance of the TerminalThread class.
         /// </summary>
         public TerminalThread(string Model, object ParentCtrl)
             : base(Model, ParentCtrl)
         {
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.GetModel, WakeUpLogger));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.DataClear, ClearData));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.AlarmStatusClear, ClearAlarm));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveSettingRecord, RetrieveSettings));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.WakeUpLoggerJob, WakeUpLogger));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearDataJob, ClearData));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.ClearAlarmJob, ClearAlarm));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveSettings, RetrieveSettings));
             this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveAlarmLog, RetrieveAlarm));
-            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveData, RetrieveData));
+            this.RegisterThreadJob(new JobRegisterControl(ThreadJobType.RetrieveRecords, RetrieveData));
 
             return;
         }
 
         /// <summary>
         /// Wakes the logger, sends "?" and takes the first reply line containing "E-Sampler" as the
-        /// identity. Status is Success only if the part number or firmware version changed,
-        /// otherwise SuccessNoAction.
+        /// identity. Status is JobFinishedWithPlugInInfoAvailable only if the part number or firmware
+        /// version changed, otherwise IdentificationConfirmed.
         /// </summary>
-        protected virtual bool WakeUpLogger(ThreadJobControl JobCtrl)        // ThreadJobType.GetModel
+        protected virtual bool WakeUpLogger(ThreadJobControl JobCtrl)        // ThreadJobType.WakeUpLoggerJob
         {
+            WakeUpJobCtrl = JobCtrl;
             bool IsSuccess = this.ExecWakeUp();
 
             // A failed wake-up or a pending cancel or interrupt returns before anything is
@@ -151,7 +157,7 @@ namespace PlugInESampler
             if (IsSuccess)
             {
                 IsSuccess = TerminalCtrl.TalkToLogger("?",                                                              // Request signal to response Logger Sensor Information (for E-Sampler Only)
-                    base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.RecordBackground);
+                    base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
                 if (IsSuccess)
                     foreach (string Response in TerminalCtrl.GetPortString().Split(UtilityFunc.SplitterCRLF))
@@ -182,17 +188,17 @@ namespace PlugInESampler
             }
 
             // Also reached when the "?" request failed or no line matched. The job then reports
-            // SuccessNoAction, and the return value tells the two cases apart.
+            // IdentificationConfirmed, and the return value tells the two cases apart.
             if (IsModelChange)
-                JobCtrl.JobStatus = ThreadJobStatusType.Success;
+                JobCtrl.JobStatus = ThreadJobStatusType.JobFinishedWithPlugInInfoAvailable;
             else
-                JobCtrl.JobStatus = ThreadJobStatusType.SuccessNoAction;
+                JobCtrl.JobStatus = ThreadJobStatusType.IdentificationConfirmed;
 
-            base.ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Report, JobCtrl));
+            base.ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
             return IsSuccess;
         }
 
-        protected virtual bool ClearData(ThreadJobControl JobCtrl)                  // ThreadJobType.DataClear
+        protected virtual bool ClearData(ThreadJobControl JobCtrl)                  // ThreadJobType.ClearDataJob
         {
             // The DataTag check runs before ExecWakeUp, so a job without an XmlItem never wakes
             // the logger or sends the command.
@@ -200,19 +206,19 @@ namespace PlugInESampler
 
             if (IsSuccess)
                 IsSuccess = TerminalCtrl.TalkToLogger("\x1BWF2 C\r", "F2 C",     // E-Sampler delete Event Log file command
-                    base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.RecordBackground);
+                    base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
             return IsSuccess;
         }
 
-        protected virtual bool ClearAlarm(ThreadJobControl JobCtrl)                 // ThreadJobType.AlarmStatusClear
+        protected virtual bool ClearAlarm(ThreadJobControl JobCtrl)                 // ThreadJobType.ClearAlarmJob
         {
             // Same guard as ClearData.
             bool IsSuccess = JobCtrl.DataTag is XmlItem && this.ExecWakeUp();
 
             if (IsSuccess)
                 IsSuccess = TerminalCtrl.TalkToLogger("\x1BWF3 C\r", "F3 C",     // E-Sampler delete Logger Sensor Information file command
-                    base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.RecordBackground);
+                    base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
             return IsSuccess;
         }
 
@@ -220,15 +226,19 @@ namespace PlugInESampler
         /// Reads the parameter file and checks or updates the serial number and station ID. It
         /// reports the result, then writes the reply to the output file.
         /// </summary>
-        protected virtual bool RetrieveSettings(ThreadJobControl JobCtrl)           // ThreadJobType.RetrieveSettingRecord
+        protected virtual bool RetrieveSettings(ThreadJobControl JobCtrl)           // ThreadJobType.RetrieveSettings
         {
+            JobCtrl.SerialNumber = WakeUpJobCtrl.SerialNumber;
+            JobCtrl.StationCode = WakeUpJobCtrl.StationCode;
+            JobCtrl.FirmwareVersion = WakeUpJobCtrl.FirmwareVersion;
+            JobCtrl.PartNumber = WakeUpJobCtrl.PartNumber;
             bool IsSuccess = this.ExecWakeUp();
 
             // Uses LongWaitNextByte rather than ShortWaitNextByte, allowing longer gaps between
             // bytes of the multi-line reply.
             if (IsSuccess)
                 IsSuccess = TerminalCtrl.TalkToLogger("\x1BPFE\r",                  // E-Sampler request parameter/firmware information file command
-                    base.LongWaitFirstByte, base.LongWaitNextByte, PortRecordingType.RecordBackground);
+                    base.LongWaitFirstByte, base.LongWaitNextByte, PortRecordingType.Buffer);
 
             if (IsSuccess)
             {
@@ -257,8 +267,8 @@ namespace PlugInESampler
                                 TerminalCtrl.SendToTerminal("Serial Number not matched");
                                 TerminalCtrl.LineFeedTerminal();
 
-                                JobCtrl.JobStatus = ThreadJobStatusType.Failure;
-                                base.ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Report, JobCtrl));
+                                JobCtrl.JobStatus = ThreadJobStatusType.JobTerminatedUnexpectedly;
+                                base.ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
                                 return false;
                             }
                     }
@@ -277,12 +287,12 @@ namespace PlugInESampler
                 }
 
                 if (IsSettingChange)
-                    JobCtrl.JobStatus = ThreadJobStatusType.Success;
+                    JobCtrl.JobStatus = ThreadJobStatusType.JobFinishedWithPlugInInfoAvailable;
                 else
-                    JobCtrl.JobStatus = ThreadJobStatusType.SuccessNoAction;
-                // Reported before the file is written, so a failed write returns false after
-                // Success or SuccessNoAction has already been reported.
-                base.ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Report, JobCtrl));
+                    JobCtrl.JobStatus = ThreadJobStatusType.IdentificationConfirmed;
+                // Reported before the file is written, so a failed write returns false after the
+                // identity status has already been reported.
+                base.ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
 
                 // Drops any text before the first "E-Sampler". If it is absent, the whole reply is
                 // written.
@@ -300,7 +310,7 @@ namespace PlugInESampler
         /// </summary>
         protected virtual bool RetrieveAlarm(ThreadJobControl JobCtrl)                  // ThreadJobType.RetrieveAlarmLog
         {
-            // An XmlName outside the three cases below leaves IsSuccess true with nothing read.
+            // An XmlName outside the two cases below leaves IsSuccess true with nothing read.
             bool IsSuccess = JobCtrl.DataTag is XmlItem && this.ExecWakeUp();
 
             if (IsSuccess)
@@ -311,15 +321,11 @@ namespace PlugInESampler
                 XmlItem XmlCtrl = JobCtrl.DataTag as XmlItem;
                 switch (XmlCtrl.XmlName)
                 {
-                    case XmlTag.DataValue000:
+                    case XmlTag.All:
                         IsSuccess = this.ExecGetTXT("\x1BPF3 -999999\r", JobCtrl.OutPutFile.FullFileName);                  // E-Sampler Logger Sensor Information File
                         break;
 
-                    case XmlTag.Temperature:
-                        IsSuccess = this.ExecGetTXT("\x1BPF3 -999999\r", JobCtrl.OutPutFile.FullFileName);                  // E-Sampler Logger Sensor Information File
-                        break;
-
-                    case XmlTag.Humidity:
+                    case XmlTag.Last:
                         IsSuccess = this.ExecGetTXT("\x1BPF3 -" + ((int)XmlCtrl.Value).ToString() + "\r", JobCtrl.OutPutFile.FullFileName);  // E-Sampler Logger Sensor Information File
                         break;
                 }
@@ -328,7 +334,7 @@ namespace PlugInESampler
             return IsSuccess;
         }
 
-        protected virtual bool RetrieveData(ThreadJobControl JobCtrl)                   // ThreadJobType.RetrieveData
+        protected virtual bool RetrieveData(ThreadJobControl JobCtrl)                   // ThreadJobType.RetrieveRecords
         {
             bool IsSuccess = JobCtrl.DataTag is XmlItem && this.ExecWakeUp();
 
@@ -337,19 +343,19 @@ namespace PlugInESampler
                 // Set on every call because RetrieveAlarm assigns a different value to the same
                 // member. An XmlName outside the cases below leaves IsSuccess true with nothing
                 // read.
-                StartingID = IdCsvTitle.IndicatorNumber.ToString();
+                StartingID = IdCsvTitle.Time.ToString();
                 XmlItem XmlCtrl = JobCtrl.DataTag as XmlItem;
                 switch (XmlCtrl.XmlName)
                 {
-                    case XmlTag.DataValue000:                                                   // All                   2 displayed as column 1
+                    case XmlTag.All:                                                            // All                   2 displayed as column 1
                         IsSuccess = this.ExecGetCSV("2", JobCtrl, 1);
                         break;
 
-                    case XmlTag.Temperature:                                                    // Temperature           3 displayed as column 1
+                    case XmlTag.New:                                                            // New                   3 displayed as column 1
                         IsSuccess = this.ExecGetCSV("3", JobCtrl, 1);
                         break;
 
-                    case XmlTag.Humidity:                                                       // Relative Humidity
+                    case XmlTag.Last:                                                           // Last N records
                         IsSuccess = this.ExecGetCSV("\x1BPF2 -" + ((int)XmlCtrl.Value).ToString() + "\r", JobCtrl, 1);
                         break;
                 }

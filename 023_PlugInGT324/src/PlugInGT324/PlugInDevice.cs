@@ -72,7 +72,7 @@ namespace PlugInGT324
             this.InitializeComponent();
             this.Model = "GT-324";
             this.LegacyModel = "GT-324";
-            this.Category = (TelneTec.CategoryTag)2;
+            this.Category = TelneTec.CategoryTag.ParticleCounter;
         }
 
         protected override void GlobalizeText()
@@ -100,17 +100,18 @@ namespace PlugInGT324
 
         protected override string GetFuncXmlString()
         {
-            XmlControl xmlControl = new XmlControl((XmlTag)38);
-            xmlControl.UpdateXmlElement(null, (XmlTag)100, true);
-            xmlControl.UpdateXmlElement(null, (XmlTag)69, true);
-            xmlControl.UpdateXmlElement(null, (XmlTag)77, true);
-            xmlControl.UpdateXmlElement(null, (XmlTag)78, true);
-            System.Xml.XmlNode xmlNode = xmlControl.UpdateXmlElement(null, (XmlTag)60, true);
-            xmlControl.UpdateXmlElement(xmlNode, (XmlTag)70, true);
-            System.Xml.XmlNode xmlNode2 = xmlControl.UpdateXmlElement(xmlNode, (XmlTag)68, true);
-            xmlControl.UpdateXmlElement(xmlNode2, (XmlTag)83, true);
-            xmlControl.UpdateXmlElement(xmlNode2, (XmlTag)84, true);
-            xmlControl.UpdateXmlElement(xmlNode2, (XmlTag)86, (XmlTag)87);
+            XmlControl xmlControl = new XmlControl(XmlTag.Func);
+            xmlControl.UpdateXmlElement(null, XmlTag.Location, true);
+            xmlControl.UpdateXmlElement(null, XmlTag.Temperature, true);
+            xmlControl.UpdateXmlElement(null, XmlTag.COUNT, true);
+            xmlControl.UpdateXmlElement(null, XmlTag.CONCENTRATION, true);
+            System.Xml.XmlNode xmlNode = xmlControl.UpdateXmlElement(null, XmlTag.Retrieve, true);
+            xmlControl.UpdateXmlElement(xmlNode, XmlTag.RetrieveSettings, true);
+            System.Xml.XmlNode xmlNode2 = xmlControl.UpdateXmlElement(xmlNode, XmlTag.RetrieveData, true);
+            xmlControl.UpdateXmlElement(xmlNode2, XmlTag.All, true);
+            xmlControl.UpdateXmlElement(xmlNode2, XmlTag.New, true);
+            xmlControl.UpdateXmlElement(xmlNode2, XmlTag.Last, XmlTag.RecordCount);
+            xmlControl.UpdateXmlElement(xmlNode, XmlTag.RetrieveAlarm, true);
             return xmlControl.ToString();
         }
 
@@ -144,7 +145,7 @@ namespace PlugInGT324
             deviceParameterSet.CU = this.CU.SelectedIndex;
             deviceParameterSet.TU = this.TU.SelectedIndex;
             deviceParameterSet.Sync = this.CheckBoxSyncClock.Checked;
-            deviceParameterSet.AvailableSizes = DeviceParameterSet.DefaultAvailableSizes;
+            deviceParameterSet.AvailableSizes = new double[this.CS1.Items.Count];
             // CS1's list stands for all four channels, because all four lists are filled with the
             // same values when the settings are read.
             for (int i = 0; i < this.CS1.Items.Count; i++)
@@ -167,23 +168,22 @@ namespace PlugInGT324
         {
             switch (e.JobStatus)
             {
-                // Job4 is reported as Set Config and Job7 as Get Config. A failure of any other
-                // job shows no message here.
+                // Only a failed Set Config or Get Config shows a message here.
                 case ThreadJobStatusType.Failed:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.Job4:
+                        case ThreadJobType.SetConfigJob:
                             MessageBox.Show(TelneTec.UtilityFunc.GetResourceString("SCFG", "Set Config") + " " + TelneTec.UtilityFunc.GetResourceString("FAILED", "Failed") + ", " + TelneTec.UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
                             break;
-                        case ThreadJobType.Job7:
+                        case ThreadJobType.GetConfigJob:
                             MessageBox.Show(TelneTec.UtilityFunc.GetResourceString("GCFG", "Get Config") + " " + TelneTec.UtilityFunc.GetResourceString("FAILED", "Failed") + ", " + TelneTec.UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
                             break;
                     }
                     break;
-                case ThreadJobStatusType.Complete:
-                    // Only a completed Job7 whose result is an XmlItem holding a
+                case ThreadJobStatusType.Done:
+                    // Only a completed GetConfigJob whose result is an XmlItem holding a
                     // DeviceParameterSet refreshes the panel.
-                    if (e.JobToDo == ThreadJobType.Job7 && e.JobCtrl.DataTag is XmlItem)
+                    if (e.JobToDo == ThreadJobType.GetConfigJob && e.JobCtrl.DataTag is XmlItem)
                     {
                         XmlItem xmlItem = e.JobCtrl.DataTag as XmlItem;
                         if (xmlItem.Value is DeviceParameterSet)

@@ -25,7 +25,7 @@ namespace PlugInGT521S
             // Init passes base.Model to the TerminalThread, so the model string must be set here.
             base.Model = "GT-521S";
             base.LegacyModel = "GT-521S";
-            base.Category = TelneTec.CategoryTag.Sensor;
+            base.Category = TelneTec.CategoryTag.ParticleCounter;
         }
 
         /// <summary>
@@ -74,26 +74,27 @@ namespace PlugInGT521S
         }
 
         /// <summary>
-        /// Builds the tag list for the config set. StorDurSec and ReportDurSec sit under Sampling,
-        /// and Day, Hour and Min under ReportDurSec. The trailing numbers count the elements in
-        /// order.
+        /// Builds the function tree. RetrieveSettings, RetrieveData and RetrieveAlarm sit under
+        /// Retrieve, and All, New and Last under RetrieveData. The trailing numbers count the
+        /// elements in order.
         /// </summary>
         protected override string GetFuncXmlString()
         {
-            XmlControl xout = new XmlControl(XmlTag.ConfigSet);
+            XmlControl xout = new XmlControl(XmlTag.Func);
 
             xout.UpdateXmlElement(null, XmlTag.IDSN, true);//0 
             xout.UpdateXmlElement(null, XmlTag.ChlSN, true);//1            
             xout.UpdateXmlElement(null, XmlTag.Ch1FA, true);//2 
             xout.UpdateXmlElement(null, XmlTag.Ch2FA, true);//3 
 
-            XmlNode nRecordSet = xout.UpdateXmlElement(null, XmlTag.Sampling, true);//4 
-            xout.UpdateXmlElement(nRecordSet, XmlTag.StorDurSec, true);//5 
+            XmlNode nRecordSet = xout.UpdateXmlElement(null, XmlTag.Retrieve, true);//4 
+            xout.UpdateXmlElement(nRecordSet, XmlTag.RetrieveSettings, true);//5 
 
-            XmlNode nInterval = xout.UpdateXmlElement(nRecordSet, XmlTag.ReportDurSec, true);//6 
-            xout.UpdateXmlElement(nInterval, XmlTag.Day, true);//7 
-            xout.UpdateXmlElement(nInterval, XmlTag.Hour, true);//8 
-            xout.UpdateXmlElement(nInterval, XmlTag.Min, XmlTag.Second);//9 
+            XmlNode nInterval = xout.UpdateXmlElement(nRecordSet, XmlTag.RetrieveData, true);//6 
+            xout.UpdateXmlElement(nInterval, XmlTag.All, true);//7 
+            xout.UpdateXmlElement(nInterval, XmlTag.New, true);//8 
+            xout.UpdateXmlElement(nInterval, XmlTag.Last, XmlTag.RecordCount);//9 
+            xout.UpdateXmlElement(nRecordSet, XmlTag.RetrieveAlarm, true);//10 
 
             return xout.ToString();
         }
@@ -146,10 +147,10 @@ namespace PlugInGT521S
         {
             switch (e.JobStatus)
             {
-                case ThreadJobStatusType.Succeed:
+                case ThreadJobStatusType.Done:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.GetConfigure:
+                        case ThreadJobType.GetConfigJob:
 
                             //has come from a Get action.
                             if (e.JobCtrl.DataTag is XmlItem)
@@ -206,7 +207,7 @@ namespace PlugInGT521S
                 case ThreadJobStatusType.Failed:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.SetConfigure:
+                        case ThreadJobType.SetConfigJob:
 
                             // Builds, for example, "Set Config Failed, Please Try Again." from the
                             // three resource strings.
@@ -217,7 +218,7 @@ namespace PlugInGT521S
                                            + ".");
                             break;
 
-                        case ThreadJobType.GetConfigure:
+                        case ThreadJobType.GetConfigJob:
 
                             MessageBox.Show(
                                UtilityFunc.GetResourceString("GCFG", "Get Config")

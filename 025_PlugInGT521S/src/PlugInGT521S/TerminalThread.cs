@@ -40,7 +40,7 @@ namespace PlugInGT521S
                 {
                     // RV goes first and is parsed through ParseRV, which for this plug-in rejects
                     // replies that do not name the GT-521S model.
-                    Result = TerminalCtrl.TalkToLogger(ESC + "RV" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "RV" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -48,7 +48,7 @@ namespace PlugInGT521S
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "SS" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "SS" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -59,7 +59,7 @@ namespace PlugInGT521S
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "ID" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "ID" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -68,7 +68,7 @@ namespace PlugInGT521S
                 if (Result)
                 {
                     // CS is only queried. SetConfig never sends CS1 or CS2 back.
-                    Result = TerminalCtrl.TalkToLogger(ESC + "CS" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "CS" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -76,7 +76,7 @@ namespace PlugInGT521S
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "FA1" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "FA1" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -84,7 +84,7 @@ namespace PlugInGT521S
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "FA2" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "FA2" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -92,7 +92,7 @@ namespace PlugInGT521S
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "ST" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "ST" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -100,7 +100,7 @@ namespace PlugInGT521S
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "SH" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "SH" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -108,7 +108,7 @@ namespace PlugInGT521S
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "SN" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "SN" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -116,7 +116,7 @@ namespace PlugInGT521S
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "SR" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "SR" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -124,7 +124,7 @@ namespace PlugInGT521S
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "CU" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "CU" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -132,7 +132,7 @@ namespace PlugInGT521S
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "TU" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "TU" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -140,7 +140,7 @@ namespace PlugInGT521S
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "SF" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "SF" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -177,40 +177,40 @@ namespace PlugInGT521S
                     // read up to CR. Only the success flag is checked, not the reply text. A
                     // failure stops the sequence, but settings written before it stay on the
                     // device.
-                    Result = TerminalCtrl.TalkToLogger(ESC + "ID " + DevProp.ID.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "ID " + DevProp.ID.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "FA1 " + DevProp.FA1.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "FA1 " + DevProp.FA1.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "FA2 " + DevProp.FA2.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "FA2 " + DevProp.FA2.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "ST " + DevProp.ST.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "ST " + DevProp.ST.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "SH " + DevProp.SH.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "SH " + DevProp.SH.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "SN " + DevProp.SN.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "SN " + DevProp.SN.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
                     // SR, CU and TU are sent as plain integers, the same form ExecPush reads back.
-                    Result = TerminalCtrl.TalkToLogger(ESC + "SR " + DevProp.SR.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "SR " + DevProp.SR.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "CU " + DevProp.CU.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "CU " + DevProp.CU.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "TU " + DevProp.TU.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "TU " + DevProp.TU.ToString() + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
                 if (Result)
                 {
@@ -218,11 +218,11 @@ namespace PlugInGT521S
                     // round trip is preserved.
                     if (DevProp.SF)
                     {
-                        Result = TerminalCtrl.TalkToLogger(ESC + "SF 1" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                        Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "SF 1" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                     }
                     else
                     {
-                        Result = TerminalCtrl.TalkToLogger(ESC + "SF 0" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                        Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "SF 0" + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                     }
                 }
                 // The clock is set last and only when Sync is requested, so it is sent only after
@@ -230,7 +230,7 @@ namespace PlugInGT521S
                 // sending.
                 if (Result && DevProp.Sync)
                 {
-                    Result = TerminalCtrl.TalkToLogger(ESC + "DT " + DateTime.Now.ToString(TerminalThreadBase.CmdSet7500PR.DateTimeFormat) + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.PushToBuffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "DT " + DateTime.Now.ToString(TerminalThreadBase.CmdSet7500PR.DateTimeFormat) + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
             }
             return Result;

@@ -22,7 +22,7 @@ namespace PlugInGT526
             Model = "GT-526";
             // LegacyModel is set to the same string as Model.
             LegacyModel = "GT-526";
-            Category = TelneTec.CategoryTag.Cat03CommData;
+            Category = TelneTec.CategoryTag.ParticleCounter;
         }
 
         #endregion
@@ -35,20 +35,21 @@ namespace PlugInGT526
         /// </summary>
         protected override string GetFuncXmlString()
         {
-            TelneTec.XmlControl FuncXml = new TelneTec.XmlControl(TelneTec.XmlTag.Function);
+            TelneTec.XmlControl FuncXml = new TelneTec.XmlControl(TelneTec.XmlTag.Func);
 
             FuncXml.UpdateXmlElement(null, TelneTec.XmlTag.Legacy, true);
             FuncXml.UpdateXmlElement(null, TelneTec.XmlTag.Info, true);
 
-            // Command holds ConnectOnly and DevGet. The three DevGet entries must match the cases
-            // in TerminalThread.RetrieveData; a tag with no case there only wakes the device.
-            System.Xml.XmlNode XmlCommandRoot = FuncXml.UpdateXmlElement(null, TelneTec.XmlTag.Command, true);
+            // Retrieve holds RetrieveSettings and RetrieveData. The three RetrieveData entries must
+            // match the cases in TerminalThread.RetrieveData; a tag with no case there only wakes
+            // the device.
+            System.Xml.XmlNode XmlCommandRoot = FuncXml.UpdateXmlElement(null, TelneTec.XmlTag.Retrieve, true);
 
-            FuncXml.UpdateXmlElement(XmlCommandRoot, TelneTec.XmlTag.ConnectOnly, true);
-            System.Xml.XmlNode XmlGetRoot = FuncXml.UpdateXmlElement(XmlCommandRoot, TelneTec.XmlTag.DevGet, true);
-            FuncXml.UpdateXmlElement(XmlGetRoot, TelneTec.XmlTag.LinkSample1, true);
-            FuncXml.UpdateXmlElement(XmlGetRoot, TelneTec.XmlTag.LinkSample2, true);
-            FuncXml.UpdateXmlElement(XmlGetRoot, TelneTec.XmlTag.LinkSampleSelect, TelneTec.XmlTag.DataVolt);
+            FuncXml.UpdateXmlElement(XmlCommandRoot, TelneTec.XmlTag.RetrieveSettings, true);
+            System.Xml.XmlNode XmlGetRoot = FuncXml.UpdateXmlElement(XmlCommandRoot, TelneTec.XmlTag.RetrieveData, true);
+            FuncXml.UpdateXmlElement(XmlGetRoot, TelneTec.XmlTag.All, true);
+            FuncXml.UpdateXmlElement(XmlGetRoot, TelneTec.XmlTag.New, true);
+            FuncXml.UpdateXmlElement(XmlGetRoot, TelneTec.XmlTag.Last, TelneTec.XmlTag.RecordCount);
 
             return FuncXml.ToString();
         }

@@ -24,10 +24,10 @@ namespace PlugInGT526
         {
             // Each job type is bound to exactly one handler; a job type not registered here has no
             // handler in this class.
-            RegisterThreadJob(new GenericThreadControl0000<ThreadJobType, ThreadJobControl>.JobRegisterControl(ThreadJobType.TechWakeUp, WakeUpLogger));
-            RegisterThreadJob(new GenericThreadControl0000<ThreadJobType, ThreadJobControl>.JobRegisterControl(ThreadJobType.TechClearData, ClearData));
-            RegisterThreadJob(new GenericThreadControl0000<ThreadJobType, ThreadJobControl>.JobRegisterControl(ThreadJobType.TechRetrieveSetting, RetrieveSettings));
-            RegisterThreadJob(new GenericThreadControl0000<ThreadJobType, ThreadJobControl>.JobRegisterControl(ThreadJobType.TechRetrieveLogger, RetrieveData));
+            RegisterThreadJob(new GenericThreadControl0000<ThreadJobType, ThreadJobControl>.JobRegisterControl(ThreadJobType.WakeUpLoggerJob, WakeUpLogger));
+            RegisterThreadJob(new GenericThreadControl0000<ThreadJobType, ThreadJobControl>.JobRegisterControl(ThreadJobType.ClearDataJob, ClearData));
+            RegisterThreadJob(new GenericThreadControl0000<ThreadJobType, ThreadJobControl>.JobRegisterControl(ThreadJobType.RetrieveSettings, RetrieveSettings));
+            RegisterThreadJob(new GenericThreadControl0000<ThreadJobType, ThreadJobControl>.JobRegisterControl(ThreadJobType.RetrieveRecords, RetrieveData));
         }
 
         #endregion
@@ -61,7 +61,7 @@ namespace PlugInGT526
                                                       CtrlString.CR,
                                                       LongWaitFirstByte,
                                                       ShortWaitNextByte,
-                                                      PortRecordingType.StringSplit);
+                                                      PortRecordingType.Buffer);
 
             if (blnResult)
             {
@@ -81,7 +81,7 @@ namespace PlugInGT526
                                                       CtrlString.CR,
                                                       LongWaitFirstByte,
                                                       ShortWaitNextByte,
-                                                      PortRecordingType.StringSplit);
+                                                      PortRecordingType.Buffer);
 
             if (blnResult)
             {
@@ -118,10 +118,10 @@ namespace PlugInGT526
                 TerminalCtrl.LineFeedTerminal();
                 TerminalCtrl.SendToTerminal("Station Serial Number not matched");
                 TerminalCtrl.LineFeedTerminal();
-                JobCtrl.JobStatus = ThreadJobStatusType.Error;
-                ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Done, JobCtrl));
-                // Makes the job return false, but the read values are still copied below.
-                blnResult = false;
+                JobCtrl.JobStatus = ThreadJobStatusType.JobTerminatedUnexpectedly;
+                ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
+                // The job stops here: the mismatching values must not replace the station's.
+                return false;
             }
             //////////////////////////////////////////////////////////////////////////
             // Update Job Control from communication result
@@ -144,13 +144,13 @@ namespace PlugInGT526
             }
 
             if (IfJobDone)
-                JobCtrl.JobStatus = ThreadJobStatusType.Updated;
+                JobCtrl.JobStatus = ThreadJobStatusType.JobFinishedWithPlugInInfoAvailable;
             else
-                JobCtrl.JobStatus = ThreadJobStatusType.NotUpdated;
+                JobCtrl.JobStatus = ThreadJobStatusType.IdentificationConfirmed;
 
             ////////////////////////////////////////////////////////////////////////// 
             // Update the job result
-            ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Done, JobCtrl));
+            ReportProgressAndWait(0, new ThreadResultControl(JobCtrl.JobToDo, ThreadJobStatusType.Message, JobCtrl));
             return blnResult;
         }
 
@@ -173,7 +173,7 @@ namespace PlugInGT526
                                                       UtilityFunc.PhrasePressEnterToCancel,
                                                       LongWaitFirstByte,
                                                       ShortWaitNextByte,
-                                                      PortRecordingType.StringSplit);
+                                                      PortRecordingType.Buffer);
 
             ////////////////////////////////////////////////////////////////////////// 
             // Clear the memory
@@ -181,7 +181,7 @@ namespace PlugInGT526
                 blnResult = TerminalCtrl.TalkToLogger("Y\r",
                                                       LongWaitFirstByte,
                                                       LongWaitNextByte,
-                                                      PortRecordingType.StringSplit);
+                                                      PortRecordingType.Buffer);
             // Without an XmlItem DataTag this returns false before any wake-up or command. Y is
             // sent only after the C exchange succeeded, and its reply uses the long wait for
             // following bytes as well.
@@ -224,7 +224,7 @@ namespace PlugInGT526
 
             if (blnResult)
             {
-                StartingID = IdCsvTitle.ID80_Sample.ToString();
+                StartingID = IdCsvTitle.Time.ToString();
 
                 // Cannot be null here, because blnResult is true only when DataTag is an XmlItem.
                 XmlItem RetrieveType = JobCtrl.DataTag as XmlItem;
@@ -235,19 +235,19 @@ namespace PlugInGT526
                 {
                     ////////////////////////////////////////////////////////////////////////// 
                     // Do data sample download
-                    case XmlTag.LinkSample1:
+                    case XmlTag.All:
                         blnResult = ExecGetCSV("2\r",
                                                JobCtrl,
                                                1);
                         break;
-                    case XmlTag.LinkSample2:
+                    case XmlTag.New:
                         blnResult = ExecGetCSV("3\r",
                                                JobCtrl,
                                                1);
                         break;
-                    case XmlTag.LinkSampleSelect:
-                        // The sample series number comes from the item's Value; for example, Value
-                        // 3 sends "4 3\r".
+                    case XmlTag.Last:
+                        // The record count comes from the item's Value; for example, Value 3
+                        // sends "4 3\r".
                         blnResult = ExecGetCSV("4 " + ((int)RetrieveType.Value).ToString() + "\r", // Get the Individual Sample Series Download
                                                JobCtrl,
                                                1);

@@ -69,8 +69,8 @@ namespace PlugInModel831
             // model strings used to identify this device type for backwards compatibility
             LegacyModel = "831|AEROCET 831";
 
-            // set the category of this plugin to optical.
-			Category = CategoryTag.Optical;
+            // set the category of this plugin to particle counter.
+			Category = CategoryTag.ParticleCounter;
 
 		}
 
@@ -90,15 +90,18 @@ namespace PlugInModel831
 		/// </summary>
 		protected override string GetFuncXmlString()
 		{
-			XmlControl xmlDeviceControl = new XmlControl(XmlTag.PlugInModel);
+			XmlControl xmlDeviceControl = new XmlControl(XmlTag.Func);
 		
 			xmlDeviceControl.UpdateXmlElement(null, XmlTag.Monitor, true);				//Aerocet has standard real time monitoring
-			xmlDeviceControl.UpdateXmlElement(null, XmlTag.Setup, true);				// Aerocet has standard setup
-			xmlDeviceControl.UpdateXmlElement(null, XmlTag.FileList, true);				// Aerocet defines the file listing function
-			xmlDeviceControl.UpdateXmlElement(null, XmlTag.FileDownload, true);			// Aerocet defines the file download function
+			xmlDeviceControl.UpdateXmlElement(null, XmlTag.SetUp, true);				// Aerocet has standard setup
+			xmlDeviceControl.UpdateXmlElement(null, XmlTag.RetrieveSettings, true);		// Aerocet defines the settings listing function
+			XmlNode download = xmlDeviceControl.UpdateXmlElement(null, XmlTag.RetrieveData, true);	// Aerocet defines the file download function
+			xmlDeviceControl.UpdateXmlElement(download, XmlTag.All, true);
+			xmlDeviceControl.UpdateXmlElement(download, XmlTag.New, true);
+			xmlDeviceControl.UpdateXmlElement(download, XmlTag.Last, XmlTag.RecordCount);
 
 			// Aerocet has a user defined function - in this case it is to synchronize the device clock and the computer clock
-			XmlNode userFunction = xmlDeviceControl.UpdateXmlElement(null, XmlTag.Function, true);
+			XmlNode userFunction = xmlDeviceControl.UpdateXmlElement(null, XmlTag.Func, true);
 			xmlDeviceControl.UpdateXmlElement(userFunction, XmlTag.Description, true);
 			XmlNode userButton = xmlDeviceControl.UpdateXmlElement(userFunction, XmlTag.Button, true);
 			xmlDeviceControl.UpdateXmlElement(userButton, XmlTag.Value, true);
@@ -149,10 +152,10 @@ namespace PlugInModel831
 		{
 			switch (e.JobStatus)
 			{
-				case ThreadJobStatusType.Completed:		// a task was completed - need to check if it was GetConfig, because this is the one whose result updates the plugin
+				case ThreadJobStatusType.Done:		// a task was completed - need to check if it was GetConfig, because this is the one whose result updates the plugin
 					switch(e.JobToDo)
 					{
-						case ThreadJobType.GetConfig:
+						case ThreadJobType.GetConfigJob:
 		
                             // if this is the result of a GetConfig method then e.JobCtrl.DataTag should be an instance of XmlItem otherwise no configurable parameters were returned
                             if (e.JobCtrl.DataTag != null && e.JobCtrl.DataTag is XmlItem)
@@ -197,20 +200,19 @@ namespace PlugInModel831
                 case ThreadJobStatusType.Failed:
                     switch (e.JobToDo)
                     {
-                        case ThreadJobType.SetConfig:
+                        case ThreadJobType.SetConfigJob:
                             // With the English defaults this reads "Set Config Failed, Please Try
                             // Again."
                             MessageBox.Show(UtilityFunc.GetResourceString("SCFG", "Set Config") + " " + UtilityFunc.GetResourceString("FAILED", "Failed") + ", " + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
                             break;
 
-                        case ThreadJobType.GetConfig:
+                        case ThreadJobType.GetConfigJob:
                             MessageBox.Show(UtilityFunc.GetResourceString("GCFG", "Get Config") + " " + UtilityFunc.GetResourceString("FAILED", "Failed") + ", " + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
                             break;
                     }
                     break;
 
-				case ThreadJobStatusType.Ready:
-				case ThreadJobStatusType.Started:
+				case ThreadJobStatusType.Processing:
 				default:
 				break;
 			}

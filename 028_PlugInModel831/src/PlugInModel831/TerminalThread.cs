@@ -15,16 +15,16 @@ namespace PlugInModel831
     public TerminalThread ( string Model , Object ParentCtrl )
       : base ( Model , ParentCtrl )
     {
-      RegisterThreadJob ( new JobRegisterControl ( ThreadJobType.Wakeup , WakeUpLogger ) ) ;
-      RegisterThreadJob ( new JobRegisterControl ( ThreadJobType.ClearMemory , ClearData ) ) ;
-      RegisterThreadJob ( new JobRegisterControl ( ThreadJobType.GetSetting , RetrieveSettings ) ) ;
-      RegisterThreadJob ( new JobRegisterControl ( ThreadJobType.RetrieveData , RetrieveData ) ) ;
-      RegisterThreadJob ( new JobRegisterControl ( ThreadJobType.GetConfiguration , GetConfig ) ) ;
-      RegisterThreadJob ( new JobRegisterControl ( ThreadJobType.SetConfiguration , SetConfig ) ) ;
+      RegisterThreadJob ( new JobRegisterControl ( ThreadJobType.WakeUpLoggerJob , WakeUpLogger ) ) ;
+      RegisterThreadJob ( new JobRegisterControl ( ThreadJobType.ClearDataJob , ClearData ) ) ;
+      RegisterThreadJob ( new JobRegisterControl ( ThreadJobType.RetrieveSettings , RetrieveSettings ) ) ;
+      RegisterThreadJob ( new JobRegisterControl ( ThreadJobType.RetrieveRecords , RetrieveData ) ) ;
+      RegisterThreadJob ( new JobRegisterControl ( ThreadJobType.GetConfigJob , GetConfig ) ) ;
+      RegisterThreadJob ( new JobRegisterControl ( ThreadJobType.SetConfigJob , SetConfig ) ) ;
     }
 
 
-    #region For ThreadJobType.Wakeup
+    #region For ThreadJobType.WakeUpLoggerJob
 
     protected virtual Boolean WakeUpLogger ( ThreadJobControl JobCtrl )
     {
@@ -39,19 +39,19 @@ namespace PlugInModel831
       // The replies to RV, ID and SS are parsed into PS in the order sent. A reply is parsed only
       // if its command succeeded, and the first failure skips the rest.
       if ( Result )
-        Result = TerminalCtrl.TalkToLogger ( "RV" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        Result = TerminalCtrl.TalkToLogger ( "RV" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( Result )
         PS.ParseRV ( TerminalCtrl.GetPortString ( ) ) ;
 
       if ( Result )
-        Result = TerminalCtrl.TalkToLogger ( "ID" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        Result = TerminalCtrl.TalkToLogger ( "ID" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( Result )
         PS.Push ( TerminalCtrl.GetPortString ( ) ) ;
 
       if ( Result )
-        Result = TerminalCtrl.TalkToLogger ( "SS" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        Result = TerminalCtrl.TalkToLogger ( "SS" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( Result )
         PS.Push ( TerminalCtrl.GetPortString ( ) ) ;
@@ -68,14 +68,13 @@ namespace PlugInModel831
         TerminalCtrl.LineFeedTerminal ( ) ;
         TerminalCtrl.SendToTerminal ( "Station Serial Number not matched" ) ;
         TerminalCtrl.LineFeedTerminal ( ) ;
-        JobCtrl.JobStatus = ThreadJobStatusType.Error ;
-        ReportProgressAndWait ( 0 , new ThreadResultControl ( JobCtrl.JobToDo , ThreadJobStatusType.NotInvolved , JobCtrl ) ) ;
+        JobCtrl.JobStatus = ThreadJobStatusType.JobTerminatedUnexpectedly ;
+        ReportProgressAndWait ( 0 , new ThreadResultControl ( JobCtrl.JobToDo , ThreadJobStatusType.Message , JobCtrl ) ) ;
 
-        Result = false ;
+        // The job stops here: the mismatching values must not replace the station's.
+        return false ;
       }
 
-      // This runs even after a mismatch, so the stored values still take the device's values while
-      // Result stays false.
       if ( JobCtrl.SerialNumber != PS.SS )
       {
         JobCtrl.SerialNumber = PS.SS ;
@@ -102,14 +101,14 @@ namespace PlugInModel831
         IfUpdate = true ;
       }
 
-      // Success means at least one stored field changed. Failure here means everything already
-      // matched, not that the link failed.
+      // JobFinishedWithPlugInInfoAvailable means at least one stored field changed;
+      // IdentificationConfirmed means everything already matched.
       if ( IfUpdate )
-        JobCtrl.JobStatus = ThreadJobStatusType.Success ;
+        JobCtrl.JobStatus = ThreadJobStatusType.JobFinishedWithPlugInInfoAvailable ;
       else
-        JobCtrl.JobStatus = ThreadJobStatusType.Failure ;
+        JobCtrl.JobStatus = ThreadJobStatusType.IdentificationConfirmed ;
 
-      ReportProgressAndWait ( 0 , new ThreadResultControl ( JobCtrl.JobToDo , ThreadJobStatusType.NotInvolved , JobCtrl ) ) ;
+      ReportProgressAndWait ( 0 , new ThreadResultControl ( JobCtrl.JobToDo , ThreadJobStatusType.Message , JobCtrl ) ) ;
 
       return Result ;
     }
@@ -129,10 +128,10 @@ namespace PlugInModel831
 
       // "Y" is sent only after "C" gets a reply. Both wait the long first-byte time, and the final
       // reply also waits the long next-byte time.
-      Boolean IfSucceed = TerminalCtrl.TalkToLogger ( "C\r" , LongWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+      Boolean IfSucceed = TerminalCtrl.TalkToLogger ( "C\r" , LongWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
       
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "Y\r" , LongWaitFirstByte , LongWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "Y\r" , LongWaitFirstByte , LongWaitNextByte , PortRecordingType.Buffer ) ;
 
       TerminalCtrl.TerminalReceiveData = IfTerminalEcho ;
 
@@ -154,49 +153,49 @@ namespace PlugInModel831
       Boolean IfSucceed = true ;
 
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "RV" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "RV" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( IfSucceed )
         PS.ParseRV ( TerminalCtrl.GetPortString ( ) ) ;
 
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "SS" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "SS" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( IfSucceed )
         PS.Push ( TerminalCtrl.GetPortString ( ) ) ;
 
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "ID" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "ID" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( IfSucceed )
         PS.Push ( TerminalCtrl.GetPortString ( ) ) ;
 
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "SK1" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "SK1" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( IfSucceed )
         PS.Push ( TerminalCtrl.GetPortString ( ) ) ;
 
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "SK2" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "SK2" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( IfSucceed )
         PS.Push ( TerminalCtrl.GetPortString ( ) ) ;
 
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "SK3" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "SK3" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( IfSucceed )
         PS.Push ( TerminalCtrl.GetPortString ( ) ) ;
 
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "SK4" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "SK4" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( IfSucceed )
         PS.Push ( TerminalCtrl.GetPortString ( ) ) ;
 
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "SK5" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "SK5" + CtrlString.CR , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( IfSucceed )
         PS.Push ( TerminalCtrl.GetPortString ( ) ) ;
@@ -222,27 +221,27 @@ namespace PlugInModel831
       Boolean IfSucceed = true ;
 
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "ID " + PS.ID.ToString ( ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "ID " + PS.ID.ToString ( ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
-      // The numbers use the current culture's decimal separator.
+      // The numbers use a point as the decimal separator, whatever the PC's culture.
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "SK1 " + PS.SK1.ToString ( ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
-
-      if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "SK2 " + PS.SK2.ToString ( ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "SK1 " + PS.SK1.ToString ( AccessoryLibrary.CultureUS ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "SK3 " + PS.SK3.ToString ( ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "SK2 " + PS.SK2.ToString ( AccessoryLibrary.CultureUS ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "SK4 " + PS.SK4.ToString ( ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "SK3 " + PS.SK3.ToString ( AccessoryLibrary.CultureUS ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       if ( IfSucceed )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "SK5 " + PS.SK5.ToString ( ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "SK4 " + PS.SK4.ToString ( AccessoryLibrary.CultureUS ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
+
+      if ( IfSucceed )
+        IfSucceed = TerminalCtrl.TalkToLogger ( "SK5 " + PS.SK5.ToString ( AccessoryLibrary.CultureUS ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       // Sends local PC time as 14 digits on a 24-hour clock.
       if ( IfSucceed && PS.Sync )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "DT " + DateTime.Now.ToString ( "yyyyMMddHHmmss" ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Controling ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "DT " + DateTime.Now.ToString ( "yyyyMMddHHmmss" ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       return IfSucceed ;
     }
@@ -269,19 +268,19 @@ namespace PlugInModel831
       if ( ! ( ( JobCtrl.DataTag is XmlItem ) && ExecWakeUp ( ) ) )
         return false ;
 
-      StartingID = IdCsvTitle.Station.ToString ( ) ;
+      StartingID = IdCsvTitle.Time.ToString ( ) ;
 
       XmlItem DataSet = JobCtrl.DataTag as XmlItem ;
 
       switch ( DataSet.XmlName )
       {
-        case XmlTag.ES :
+        case XmlTag.All :
           return ExecGetCSV ( "2\r" , JobCtrl , 1 ) ;
 
-        case XmlTag.MaxMin :
+        case XmlTag.New :
           return ExecGetCSV ( "3\r" , JobCtrl , 1 ) ;
 
-        case XmlTag.TriggerValue :
+        case XmlTag.Last :
           // Value must be a boxed int, or the cast throws. For example, a value of 3 sends "4 3".
           return ExecGetCSV ( "4 " + ( ( int ) DataSet.Value ).ToString ( ) + "\r" , JobCtrl , 1 ) ;
       }
