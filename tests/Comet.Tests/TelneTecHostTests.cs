@@ -96,6 +96,14 @@ namespace Comet.Tests
         }
 
         [Fact]
+        public void ToXmlTag_AnswersTheDataAndAlarmDownloadsUnderTheirRetrieveTags()
+        {
+            Assert.Equal(XmlTag.RetrieveData, UtilityFunc.ToXmlTag(ClassLibraryGenericDevice.ThreadJobType.RetrieveRecords));
+            Assert.Equal(XmlTag.RetrieveAlarm, UtilityFunc.ToXmlTag(ClassLibraryGenericDevice.ThreadJobType.RetrieveAlarmLog));
+            Assert.Equal(XmlTag.RetrieveRBAM, UtilityFunc.ToXmlTag(ClassLibraryGenericDevice.ThreadJobType.RetrieveRbam));
+        }
+
+        [Fact]
         public void ExecCallBack_SavesNewDeviceInfoAndResponseIntoDeviceXml()
         {
             TreeNode Node;
