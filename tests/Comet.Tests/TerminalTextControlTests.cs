@@ -137,16 +137,17 @@ namespace Comet.Tests
                 File.WriteAllBytes(FileName, Original);
             else
                 File.Delete(FileName);
-            AccessoryLibrary.SystemIniCtrl.LoadFromFile();
         }
 
         [Fact]
         public void SavedValueIsReadAtTheNextStart()
         {
             string Value = Guid.NewGuid().ToString("N");
-            AccessoryLibrary.SystemIniCtrl.LoadFromFile();
-            AccessoryLibrary.SystemIniCtrl.SetValue("Comet.Tests", "Saved", Value);
-            AccessoryLibrary.SystemIniCtrl.SaveToFile();
+            // A second instance, so the program's own settings in memory stay as the tests set them.
+            SystemIniControl Quit = new SystemIniControl();
+            Quit.LoadFromFile();
+            Quit.SetValue("Comet.Tests", "Saved", Value);
+            Quit.SaveToFile();
 
             SystemIniControl NextStart = new SystemIniControl();
             NextStart.LoadFromFile();
