@@ -572,6 +572,10 @@ namespace TelneTec
                 if (!SkipSyncSlaveTree)
                     SyncSlaveTree();
 
+                // The focus leaves the plug-in before its pages are cleared; Mono's TabControl
+                // fails when the focused control goes with its page.
+                if ((PlugInContainer != null) && PlugInContainer.ContainsFocus)
+                    SetFocus();
                 ExecMasterTreeViewAfterSelect(SelectedNodeCtrl);
             }
             catch (Exception ex)

@@ -45,7 +45,8 @@ namespace TelneTec
       this.ConnectInfo = XmlControl.PopConnectInfo(XmlCtrl);
 
       this.Find<MaskedTextBox>("MaskedTextBoxSN").Text = this.GetDeviceItem(XmlTag.SerialNumber);
-      this.Find<MaskedTextBox>("MaskedTextBoxApiKey").Text = this.ConnectInfo.CloudInfo.ApiKey;
+      // The key is stored as the box's text, dashes included; the mask puts its own dashes back.
+      this.Find<MaskedTextBox>("MaskedTextBoxApiKey").Text = this.ConnectInfo.CloudInfo.ApiKey.Replace("-", string.Empty);
 
       ComboBox ComboBoxCommPort = this.Find<ComboBox>("ComboBoxCommPort");
       ComboBoxCommPort.Items.AddRange(SerialPort.GetPortNames());

@@ -31,8 +31,8 @@ namespace TelneTec
         }
         protected RemoteControlType RemoteCtrlType = RemoteControlType.None;
 
-        private string StrClearDataLog = "Clear Data Log?";
-        private string StrClearAlarmLog = "Clear Alarm Log?";
+        private string StrClearDataLog = "Clear Data Log";
+        private string StrClearAlarmLog = "Clear Alarm Log";
         private string StrCaution = "Caution";
         private string StrGetConfig = "Get Config";
         private string StrGetConfigWarning = "Previously retrieved Configuration Parameters will be overwritten!!";

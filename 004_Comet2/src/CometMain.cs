@@ -72,6 +72,9 @@ namespace Comet2
 
             GlobalizeText();
             UpdateActions();
+            // The progress window's Cancel stops the selected station's job, as Stop does.
+            DeviceProgress.OnCancel += ButtonStop_Click;
+            ReportMQTT.ReportVersion();
         }
 
         private void GlobalizeText()
@@ -132,7 +135,7 @@ namespace Comet2
             ButtonRetrieve.Enabled = Station && !Busy;
             ButtonMonitor.Enabled = Device && !JobRunning && !RemoteOn;
             ButtonTerminal.Enabled = Device && !Busy;
-            ButtonRemote.Enabled = Device && !Busy;
+            ButtonRemote.Enabled = Device && !JobRunning && !MonitorOn;
             ButtonGetConfig.Enabled = Device && !Busy;
             ButtonSetConfig.Enabled = Device && !Busy;
             ButtonClearData.Enabled = Device && !Busy;
@@ -181,7 +184,10 @@ namespace Comet2
                     PortOpened = (e.Argument.ItemValue != XmlTag.Failed);
                     break;
                 case XmlTag.ClosePort:
+                    // A failed or stopped job drops its end marker with the queue, but it always
+                    // ends with the port closed.
                     PortOpened = false;
+                    JobRunning = false;
                     break;
                 case XmlTag.MonitorON:
                     MonitorOn = true;
@@ -216,6 +222,9 @@ namespace Comet2
         private void ButtonImportStation_Click(object sender, EventArgs e)
         {
             SystemTree.ImportStation();
+            // An import rebuilds the tree and selects nothing; the root is selected as after Refresh.
+            if ((SystemTree.SelectedNode == null) || (SystemTree.SelectedNode.TreeView == null))
+                SystemTree.SearchMasterTree(RootDataFolder);
         }
 
         private void ButtonModifyStation_Click(object sender, EventArgs e)
@@ -336,6 +345,8 @@ namespace Comet2
         private void CometMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             SystemTree.Clear();
+            DeviceProgress.OnCancel -= ButtonStop_Click;
+            ReportMQTT.Close();
         }
         #endregion
     }

@@ -29,7 +29,24 @@ namespace uPLibrary.Networking.M2Mqtt
             this.brokerHostName = brokerHostName;
         }
 
-        public bool IsConnected { get; private set; }
+        private bool connected;
+
+        /// <summary>
+        /// False once the broker has closed the link (e.g. for another client with the same id):
+        /// the socket then reads as ready with nothing to read.
+        /// </summary>
+        public bool IsConnected
+        {
+            get
+            {
+                lock (sync)
+                {
+                    if (connected && tcpClient.Client.Poll(0, SelectMode.SelectRead) && (tcpClient.Client.Available == 0))
+                        Close();
+                    return connected;
+                }
+            }
+        }
 
         /// <summary>
         /// Opens the TCP link and logs in. Returns the CONNACK return code (0 = accepted); any other
@@ -77,7 +94,7 @@ namespace uPLibrary.Networking.M2Mqtt
                         Close();
                         throw new IOException("Broker refused the connection, CONNACK return code " + returnCode);
                     }
-                    IsConnected = true;
+                    connected = true;
                     return returnCode;
                 }
                 catch (IOException)
@@ -95,7 +112,7 @@ namespace uPLibrary.Networking.M2Mqtt
         {
             lock (sync)
             {
-                if (!IsConnected)
+                if (!connected)
                     throw new IOException("Not connected to the broker");
 
                 ushort messageId = 0;
@@ -132,7 +149,7 @@ namespace uPLibrary.Networking.M2Mqtt
             {
                 try
                 {
-                    if (IsConnected)
+                    if (connected)
                         SendPacket(0xE0, new byte[0]);
                 }
                 catch (IOException)
@@ -165,7 +182,7 @@ namespace uPLibrary.Networking.M2Mqtt
 
         private void Close()
         {
-            IsConnected = false;
+            connected = false;
             if (tcpClient != null)
             {
                 tcpClient.Close();
