@@ -134,7 +134,7 @@ namespace Comet.Tests
         /// is the runner's own folder. The plug-ins beside the tests (or in the repository's bin/)
         /// are put on that list here, with the Model/LegacyModel/Category query the host sends.
         /// </summary>
-        private static void RegisterPlugIns()
+        internal static void RegisterPlugIns()
         {
             lock (typeof(CometSystemTreeTests))
             {
