@@ -1,0 +1,33 @@
+using ClassLibraryLanguage;
+using TelneTec;
+using Xunit;
+
+namespace Comet.Tests
+{
+    /// <summary>
+    /// The Language menu (CometMain.MenuItemLanguage_Click) sets the language with
+    /// LanguageUtility.SetLanguageName; the tool strip then reads its texts with
+    /// UtilityFunc.GetResourceString, e.g. "ADDSTN" for Add Station.
+    /// </summary>
+    public class LanguageTests
+    {
+        [Fact]
+        public void SetLanguageName_ToolStripTextIsTranslated()
+        {
+            LanguageUtility.ThreeLetterWindowsLanguageType Before = LanguageUtility.LanguageType;
+            try
+            {
+                LanguageUtility.SetLanguageName(LanguageUtility.ThreeLetterWindowsLanguageType.CHT);
+                Assert.Equal("新增測站", UtilityFunc.GetResourceString("ADDSTN", "Add Station"));
+                LanguageUtility.SetLanguageName(LanguageUtility.ThreeLetterWindowsLanguageType.CHS);
+                Assert.Equal("添加站点", UtilityFunc.GetResourceString("ADDSTN", "Add Station"));
+                LanguageUtility.SetLanguageName(LanguageUtility.ThreeLetterWindowsLanguageType.ENU);
+                Assert.Equal("Add Station", UtilityFunc.GetResourceString("ADDSTN", "Add Station"));
+            }
+            finally
+            {
+                LanguageUtility.SetLanguageName(Before);
+            }
+        }
+    }
+}
