@@ -37,7 +37,7 @@ namespace PlugInGT526
         {
             TelneTec.XmlControl FuncXml = new TelneTec.XmlControl(TelneTec.XmlTag.Func);
 
-            FuncXml.UpdateXmlElement(null, TelneTec.XmlTag.Legacy, true);
+            FuncXml.UpdateXmlElement(null, TelneTec.XmlTag.LegacyModel, true);
             FuncXml.UpdateXmlElement(null, TelneTec.XmlTag.Info, true);
 
             // Retrieve holds RetrieveSettings and RetrieveData. The three RetrieveData entries must
