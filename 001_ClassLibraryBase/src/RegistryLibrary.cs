@@ -18,15 +18,11 @@ namespace ClassLibraryBase
     {
         public static string CompanyName { get; private set; } = string.Empty;
         public static string ProjectName { get; private set; } = string.Empty;
-        public static ProjectDataBase DataBase { get; private set; } = ProjectDataBase.None;
-        public static string[] Arguments { get; private set; } = new string[0];
 
         public static void RegisterProject(string CompanyName, string ProjectName, ProjectDataBase DataBase, string[] Args)
         {
             RegistryLibrary.CompanyName = CompanyName;
             RegistryLibrary.ProjectName = ProjectName;
-            RegistryLibrary.DataBase = DataBase;
-            RegistryLibrary.Arguments = Args;
         }
     }
 }

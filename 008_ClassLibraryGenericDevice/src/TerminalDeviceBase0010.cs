@@ -83,8 +83,6 @@ namespace ClassLibraryGenericDevice
                 BackgroundWorkerCtrl.RunWorkerAsync(BackGroundWorkerArgument());
             }
 
-            JobCtrl.TimeAddInQueue = DateTime.Now;
-
             ThreadCtrl.AddQueue(JobCtrl);
         }
 

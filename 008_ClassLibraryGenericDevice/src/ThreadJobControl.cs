@@ -21,8 +21,6 @@ namespace ClassLibraryGenericDevice
         /// The caller's own data (an XmlItem in the plug-ins); the thread passes it back untouched.
         /// </summary>
         public object DataTag { get; set; }
-
-        public DateTime TimeAddInQueue { get; set; }
     }
 
     /// <summary>
@@ -45,7 +43,6 @@ namespace ClassLibraryGenericDevice
         {
             public DateTime StartDateTime;
             public DateTime EndDateTime;
-            public bool IsRetrieveAll = false;
         }
 
         public class SequentialJobInfo

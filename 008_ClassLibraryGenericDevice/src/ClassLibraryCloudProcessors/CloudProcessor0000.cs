@@ -28,15 +28,6 @@ namespace ClassLibraryCloudProcessors
             return DateTime.SpecifyKind(StandardTime - Zone.BaseUtcOffset, DateTimeKind.Utc);
         }
 
-        /// <summary>
-        /// Reads the time as the zone's clock time, daylight saving included, and gives it in UTC.
-        /// </summary>
-        public static DateTime ConvertDayLightSavingTimeToUtcTime(DateTime LocalTime, string TimeZoneID)
-        {
-            TimeZoneInfo Zone = FindTimeZone(TimeZoneID);
-            return TimeZoneInfo.ConvertTimeToUtc(DateTime.SpecifyKind(LocalTime, DateTimeKind.Unspecified), Zone);
-        }
-
         private static TimeZoneInfo FindTimeZone(string TimeZoneID)
         {
             if (string.IsNullOrEmpty(TimeZoneID))
