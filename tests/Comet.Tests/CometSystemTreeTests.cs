@@ -13,7 +13,7 @@ using Xunit;
 namespace Comet.Tests
 {
     /// <summary>
-    /// The station-tree jobs of the main window (issue 6), through TelneTec.CometSystemTree as
+    /// The station-tree jobs of the main window, through TelneTec.CometSystemTree as
     /// Comet2.CometMain joins it: a shown window holding the tree and a plug-in panel, a temporary
     /// root data folder, and the plug-ins (PlugIn*.dll) beside the test assembly. Dialogs the
     /// tree opens are driven by DialogDriver as a user would; message boxes are answered OK.
