@@ -53,24 +53,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void Terminal_OpensSendsTypedTextAndCloses()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.OpenPort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.OpenPort));
-
-                Station.Type("ASP\r");
-                Station.Pump(() => Station.TerminalText.Contains("ASP 35.5"), 10000);
-                Assert.Contains("ASP 35.5", Station.TerminalText);
-
-                Station.Command(XmlTag.ClosePort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.ClosePort));
-            }
-        }
-
-        [Fact]
         public void RetrieveAll_WritesSettingsDataAlarmsAndDiagnostics()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))

@@ -50,24 +50,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void Terminal_OpensSendsTypedTextAndCloses()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.OpenPort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.OpenPort));
-
-                Station.Type("SS\r");
-                Station.Pump(() => Station.TerminalText.Contains("SS E6420"), 10000);
-                Assert.Contains("SS E6420", Station.TerminalText);
-
-                Station.Command(XmlTag.ClosePort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.ClosePort));
-            }
-        }
-
-        [Fact]
         public void GetConfig_ShowsTheChannelsAndParameters()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))

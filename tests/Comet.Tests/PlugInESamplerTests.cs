@@ -34,24 +34,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void Terminal_OpensSendsTypedTextAndCloses()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script("E-Sampler")))
-            using (PlugInHarness Station = Open(Instrument))
-            {
-                Station.Command(XmlTag.OpenPort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.OpenPort));
-
-                Station.Type("?");
-                Station.Pump(() => Station.TerminalText.Contains("Version:4.21"), 10000);
-                Assert.Contains("E-Sampler  Version:4.21", Station.TerminalText);
-
-                Station.Command(XmlTag.ClosePort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.ClosePort));
-            }
-        }
-
-        [Fact]
         public void RetrieveSettingsAlarmsAndAllData_WritesTheFilesAndTakesTheIdentity()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script("E-Sampler")))

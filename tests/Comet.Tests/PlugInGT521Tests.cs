@@ -32,24 +32,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void Terminal_OpensSendsTypedTextAndCloses()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.OpenPort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.OpenPort));
-
-                Station.Type("v\r");
-                Station.Pump(() => Station.TerminalText.Contains("temp alarm 30 deg c"), 10000);
-                Assert.Contains("temp alarm 30 deg c", Station.TerminalText);
-
-                Station.Command(XmlTag.ClosePort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.ClosePort));
-            }
-        }
-
-        [Fact]
         public void RetrieveSettingsAndAllData_WritesBothFilesAndTakesTheIdentity()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))

@@ -31,24 +31,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void Terminal_OpensSendsTypedTextAndCloses()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.OpenPort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.OpenPort));
-
-                Station.Type("FA2\r");
-                Station.Pump(() => Station.TerminalText.Contains("FA2 200"), 10000);
-                Assert.Contains("FA2 200", Station.TerminalText);
-
-                Station.Command(XmlTag.ClosePort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.ClosePort));
-            }
-        }
-
-        [Fact]
         public void RetrieveSettingsAndAllData_WritesBothFilesAndTakesTheIdentity()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))

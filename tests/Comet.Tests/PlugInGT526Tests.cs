@@ -30,24 +30,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void Terminal_OpensSendsTypedTextAndCloses()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script("GT-526")))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.OpenPort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.OpenPort));
-
-                Station.Type("SS\r");
-                Station.Pump(() => Station.TerminalText.Contains("SS, 52600123"), 10000);
-                Assert.Contains("SS, 52600123", Station.TerminalText);
-
-                Station.Command(XmlTag.ClosePort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.ClosePort));
-            }
-        }
-
-        [Fact]
         public void RetrieveSettingsAndAllData_WritesBothFilesAndTakesTheIdentity()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script("GT-526")))

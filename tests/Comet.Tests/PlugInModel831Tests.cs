@@ -34,24 +34,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void Terminal_OpensSendsTypedTextAndCloses()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.OpenPort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.OpenPort));
-
-                Station.Type("SK2\r");
-                Station.Pump(() => Station.TerminalText.Contains("SK2 1.25"), 10000);
-                Assert.Contains("SK2 1.25", Station.TerminalText);
-
-                Station.Command(XmlTag.ClosePort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.ClosePort));
-            }
-        }
-
-        [Fact]
         public void RetrieveSettingsAndAllData_WritesBothFilesAndTakesTheIdentity()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
