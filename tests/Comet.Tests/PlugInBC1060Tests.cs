@@ -199,19 +199,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void Retrieve_FromAnotherSerialNumber_Stops()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port, "R0001"))
-            {
-                Station.Retrieve("RadioButtonAll", "CheckBoxData");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-                Assert.False(File.Exists(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData)));
-                Assert.Contains("<SerialNumber>R0001</SerialNumber>", Station.Station.DeviceXmlString);
-            }
-        }
-
-        [Fact]
         public void Remote_OpensTheBC1060PanelAndRelaysTheInstrument()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))

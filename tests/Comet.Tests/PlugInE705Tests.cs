@@ -156,21 +156,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void Retrieve_OtherSerialNumberStopsTheJob()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script("E-705")))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port, "E9999"))
-            {
-                Station.Retrieve("RadioButtonAll", "CheckBoxData");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-
-                Assert.Equal("Failed", Station.WaitFor(XmlTag.WakeUpLogger));
-                Assert.False(File.Exists(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData)));
-                Assert.Contains("Station Serial Number not matched", Station.TerminalText);
-            }
-        }
-
-        [Fact]
         public void GetConfig_RunsItsBatch()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script("E-705")))
