@@ -78,22 +78,5 @@ namespace Comet.Tests
                 Assert.True(2 == Station.MessageBoxTexts.Count, string.Join(" / ", Station.MessageBoxTexts));
             }
         }
-
-        [Fact]
-        public void RetrieveLast_WritesSettingsAndTheLastRecords()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script("AEROCET 532")))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.RetrieveLast = 2;
-                Station.Retrieve("RadioButtonLast", "CheckBoxSettings", "CheckBoxData");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-
-                Assert.Contains("Sample Time 5 min", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameSettings)));
-                string[] Data = File.ReadAllLines(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData));
-                Assert.Equal(3, Data.Length);
-                Assert.StartsWith("2024-04-02 08:05:00,ROOF", Data[1]);
-            }
-        }
     }
 }

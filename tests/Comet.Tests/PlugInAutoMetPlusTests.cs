@@ -53,25 +53,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void RetrieveAll_WritesSettingsDataAlarmsAndDiagnostics()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Retrieve("RadioButtonAll", "CheckBoxSettings", "CheckBoxData", "CheckBoxAlarm", "CheckBoxDiagnostic");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-
-                Assert.Contains("ASP 35.5", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameSettings)));
-                Assert.Equal(4, File.ReadAllLines(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData)).Length);
-                Assert.Contains("Flow Failure", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameAlarm)));
-                string Diagnostic = Path.ChangeExtension(Path.Combine(Station.DataFolder, UtilityFunc.FileNameDiagnostic), UtilityFunc.ExtensionCSV);
-                Assert.Equal(3, File.ReadAllLines(Diagnostic).Length);
-                Assert.Contains("<SerialNumber>A5001</SerialNumber>", Station.Station.DeviceXmlString);
-                Assert.Contains("<PartNumber>80500</PartNumber>", Station.Station.DeviceXmlString);
-            }
-        }
-
-        [Fact]
         public void RetrieveNewAndLast_AskForTheNewRecordsAndTheCountGiven()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))

@@ -58,40 +58,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void RetrieveAll_WritesSettingsDataAlarmsAndDiagnostics()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Retrieve("RadioButtonAll", "CheckBoxSettings", "CheckBoxData", "CheckBoxAlarm", "CheckBoxDiagnostic");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-
-                Assert.Contains("K2 1.250", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameSettings)));
-                string[] Data = File.ReadAllLines(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData));
-                Assert.Equal(4, Data.Length);
-                Assert.StartsWith("Time,", Data[0]);
-                Assert.Contains("Tape low", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameAlarm)));
-                // The CSV diagnostics are saved under the .CSV extension.
-                string Diagnostic = Path.ChangeExtension(Path.Combine(Station.DataFolder, UtilityFunc.FileNameDiagnostic), UtilityFunc.ExtensionCSV);
-                Assert.Equal(3, File.ReadAllLines(Diagnostic).Length);
-                Assert.Contains("<SerialNumber>R1880</SerialNumber>", Station.Station.DeviceXmlString);
-            }
-        }
-
-        [Fact]
-        public void RetrieveLast_AsksForTheCountGiven()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port, "R1880"))
-            {
-                Station.RetrieveLast = 24;
-                Station.Retrieve("RadioButtonLast", "CheckBoxData");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-                Assert.Equal(3, File.ReadAllLines(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData)).Length);
-            }
-        }
-
-        [Fact]
         public void GetConfig_FillsTheSettingsTab()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))

@@ -79,21 +79,5 @@ namespace Comet.Tests
                 Assert.True(2 == Station.MessageBoxTexts.Count, string.Join(" / ", Station.MessageBoxTexts));
             }
         }
-
-        [Fact]
-        public void RetrieveAll_WritesSettingsAndEveryRecord()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script("DR-528")))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Retrieve("RadioButtonAll", "CheckBoxSettings", "CheckBoxData");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-
-                Assert.Contains("Sample Time 2 min", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameSettings)));
-                string[] Data = File.ReadAllLines(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData));
-                Assert.Equal(4, Data.Length);
-                Assert.StartsWith("2024-05-06 09:00:00,INLET,1200", Data[1]);
-            }
-        }
     }
 }

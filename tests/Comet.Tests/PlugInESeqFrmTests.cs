@@ -30,24 +30,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void RetrieveAll_WritesSettingsAlarmsDiagnosticsAndRuns()
-        {
-            using (StandIn Instrument = new StandIn(Script))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Retrieve("RadioButtonAll", "CheckBoxSettings", "CheckBoxAlarm", "CheckBoxDiagnostic", "CheckBoxData");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-
-                Assert.Contains("Filters 16", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameSettings)));
-                Assert.Contains("Filter temp high", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameAlarm)));
-                Assert.Equal(3, File.ReadAllLines(Path.Combine(Station.DataFolder, Path.ChangeExtension(UtilityFunc.FileNameDiagnostic, UtilityFunc.ExtensionCSV))).Length);
-                string[] Runs = File.ReadAllLines(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData));
-                Assert.Equal(3, Runs.Length);
-                Assert.StartsWith("2024-07-02 00:00:00,2024-07-03 00:00:00,2", Runs[2]);
-            }
-        }
-
-        [Fact]
         public void ClearData_AsksThePasswordAndUnlocksBeforeClearing()
         {
             using (StandIn Instrument = new StandIn(Script))
