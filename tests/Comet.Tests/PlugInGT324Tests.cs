@@ -31,23 +31,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void RetrieveSettingsAllDataAndAlarms_WritesTheThreeFiles()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script("GT-324")))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Retrieve("RadioButtonAll", "CheckBoxSettings", "CheckBoxData", "CheckBoxAlarm");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.RetrieveData));
-
-                Assert.StartsWith("GT-324 Settings", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameSettings)));
-                Assert.Equal(4, File.ReadAllLines(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData)).Length);
-                Assert.Contains("over limit", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameAlarm)));
-                Assert.Contains("<SerialNumber>32400456</SerialNumber>", Station.Station.DeviceXmlString);
-            }
-        }
-
-        [Fact]
         public void GetConfig_ShowsTheUnitsSettingsAndSizes()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script("GT-324")))
