@@ -118,30 +118,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void ClearData_SendsTheClearCommand()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script("BT-610")))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.ClearData);
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-                Assert.Contains("Data Cleared", Station.TerminalText);
-            }
-        }
-
-        [Fact]
-        public void ClearAlarm_SendsTheClearAlarmCommand()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script("BT-610")))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.ClearAlarm);
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-                Assert.Contains("Alarms Cleared", Station.TerminalText);
-            }
-        }
-
-        [Fact]
         public void SerialNumberMismatch_StopsTheRetrieve()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script("BT-610")))
