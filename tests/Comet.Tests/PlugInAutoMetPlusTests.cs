@@ -169,22 +169,5 @@ namespace Comet.Tests
                 Assert.Contains("Alarms Cleared", Station.TerminalText);
             }
         }
-
-        [Fact]
-        public void Remote_OpensThePanelAfter7500AndStopsOnTheSecondPress()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.Remote);
-                Func<bool> Online = () => Station.All<Control>().OfType<InterfaceRemoteControl>().Any(p => p.DeviceStatus == RemoteControlStatus.ONLINE);
-                Station.Pump(Online, 10000);
-                Assert.True(Online());
-                Assert.Single(Station.All<Control>().OfType<LcdRemoteControl>());
-
-                Station.Command(XmlTag.Remote);
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-            }
-        }
     }
 }

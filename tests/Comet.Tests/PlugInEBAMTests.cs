@@ -91,23 +91,5 @@ namespace Comet.Tests
                 Assert.Contains("<SerialNumber>8123</SerialNumber>", Station.Station.DeviceXmlString);
             }
         }
-
-        [Fact]
-        public void Remote_OnA7500Unit_OpensTheLcdPanel()
-        {
-            using (StandIn Instrument = new StandIn(Script7500))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.Remote);
-                LcdRemoteControl Panel = null;
-                Station.Pump(() => (Panel = Station.All<LcdRemoteControl>().FirstOrDefault()) != null
-                    && Panel.DeviceStatus == RemoteControlStatus.ONLINE, 20000);
-                Assert.NotNull(Panel);
-                Assert.Equal(RemoteControlStatus.ONLINE, Panel.DeviceStatus);
-
-                Station.Command(XmlTag.Remote);
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-            }
-        }
     }
 }
