@@ -54,32 +54,7 @@ namespace Comet.Tests
         [Fact]
         public void SetConfig_SendsTheEditedValuesAndTheClock()
         {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script("GT-324")))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.GetConfig);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.GetConfig));
-                Assert.True(Station.WaitForEnd());
-
-                Station.Find<NumericUpDown>("ST").Value = 30;
-                Station.Find<ComboBox>("SM").SelectedIndex = 0;
-                Station.Find<CheckBox>("CheckBoxSyncClock").Checked = true;
-                Station.Command(XmlTag.SetConfig);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.SetConfig));
-                Assert.True(Station.WaitForEnd());
-                Assert.Contains("CS 1 2 4 6", Station.TerminalText);
-                Assert.Matches(new Regex(@"DT \d{14}"), Station.TerminalText);
-
-                Station.Command(XmlTag.GetConfig);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.GetConfig));
-                Assert.Equal(30m, Station.Find<NumericUpDown>("ST").Value);
-                Assert.Equal(0, Station.Find<ComboBox>("SM").SelectedIndex);
-            }
-        }
-
-        [Fact]
-        public void SetConfig_WithMoreSizesThanTheDefaultList_IsSent()
-        {
+            // A unit with eight sizes, more than the default list.
             string Script = PlugInHarness.Script("GT-324")
                 + "\nRZ 1 0.3 2 0.5 3 0.7 4 1.0 5 2.5 6 5.0 7 10.0 8 25.0\nCS 1 0.3 2 0.5 4 1.0 8 25.0\n";
             using (StandIn Instrument = new StandIn(Script))
@@ -90,9 +65,19 @@ namespace Comet.Tests
                 Assert.True(Station.WaitForEnd());
                 Assert.Equal("25.0u", Station.Find<ComboBox>("CS4").Text);
 
+                Station.Find<NumericUpDown>("ST").Value = 30;
+                Station.Find<ComboBox>("SM").SelectedIndex = 0;
+                Station.Find<CheckBox>("CheckBoxSyncClock").Checked = true;
                 Station.Command(XmlTag.SetConfig);
                 Assert.Equal("Done", Station.WaitFor(XmlTag.SetConfig));
+                Assert.True(Station.WaitForEnd());
                 Assert.Contains("CS 1 2 4 8", Station.TerminalText);
+                Assert.Matches(new Regex(@"DT \d{14}"), Station.TerminalText);
+
+                Station.Command(XmlTag.GetConfig);
+                Assert.Equal("Done", Station.WaitFor(XmlTag.GetConfig));
+                Assert.Equal(30m, Station.Find<NumericUpDown>("ST").Value);
+                Assert.Equal(0, Station.Find<ComboBox>("SM").SelectedIndex);
             }
         }
 
