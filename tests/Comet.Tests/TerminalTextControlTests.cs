@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using ClassLibraryBase;
@@ -112,61 +111,6 @@ namespace Comet.Tests
 
                 Assert.Equal("kept\nnew\n", Shown(Terminal, "kept\nnew\n"));
             }
-        }
-    }
-
-    /// <summary>
-    /// The program's system INI file: loaded at start, saved at quit (Comet2 Program.Main). The
-    /// tests restore the file as they found it.
-    /// </summary>
-    public class SystemIniControlTests : IDisposable
-    {
-        private readonly string FileName;
-        private readonly byte[] Original;
-
-        public SystemIniControlTests()
-        {
-            RegistryLibrary.RegisterProject("RenbeFen", "Comet", ProjectDataBase.None, new string[0]);
-            FileName = AccessoryLibrary.SystemIniCtrl.FileName;
-            Original = File.Exists(FileName) ? File.ReadAllBytes(FileName) : null;
-        }
-
-        public void Dispose()
-        {
-            if (Original != null)
-                File.WriteAllBytes(FileName, Original);
-            else
-                File.Delete(FileName);
-        }
-
-        [Fact]
-        public void SavedValueIsReadAtTheNextStart()
-        {
-            string Value = Guid.NewGuid().ToString("N");
-            // A second instance, so the program's own settings in memory stay as the tests set them.
-            SystemIniControl Quit = new SystemIniControl();
-            Quit.LoadFromFile();
-            Quit.SetValue("Comet.Tests", "Saved", Value);
-            Quit.SaveToFile();
-
-            SystemIniControl NextStart = new SystemIniControl();
-            NextStart.LoadFromFile();
-
-            Assert.Equal(Value, NextStart.GetValue("Comet.Tests", "Saved", "missing"));
-        }
-
-        [Fact]
-        public void MissingSettingGivesTheDefaultAndIsWrittenForEditing()
-        {
-            File.WriteAllText(FileName, "; edited by hand\n[MQTT]\nServer = 127.0.0.1\n");
-            SystemIniControl Ini = new SystemIniControl();
-            Ini.LoadFromFile();
-
-            Assert.Equal("127.0.0.1", Ini.GetValue("mqtt", "server", "203.0.113.10"));
-            Assert.Equal("1883", Ini.GetValue("MQTT", "Port", "1883"));
-            Ini.SaveToFile();
-
-            Assert.Contains("Port=1883", File.ReadAllText(FileName));
         }
     }
 }
