@@ -1,4 +1,3 @@
-using System.IO;
 using System.Windows.Forms;
 using TelneTec;
 using Xunit;
