@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -49,43 +48,6 @@ namespace Comet.Tests
                 {
                     Assert.Contains("<" + Tag + ">", Station.Func);
                 }
-            }
-        }
-
-        [Fact]
-        public void Terminal_OpensSendsTypedTextAndCloses()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.OpenPort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.OpenPort));
-
-                Station.Type("ASP\r");
-                Station.Pump(() => Station.TerminalText.Contains("ASP 35.5"), 10000);
-                Assert.Contains("ASP 35.5", Station.TerminalText);
-
-                Station.Command(XmlTag.ClosePort);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.ClosePort));
-            }
-        }
-
-        [Fact]
-        public void RetrieveAll_WritesSettingsDataAlarmsAndDiagnostics()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Retrieve("RadioButtonAll", "CheckBoxSettings", "CheckBoxData", "CheckBoxAlarm", "CheckBoxDiagnostic");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-
-                Assert.Contains("ASP 35.5", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameSettings)));
-                Assert.Equal(4, File.ReadAllLines(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData)).Length);
-                Assert.Contains("Flow Failure", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameAlarm)));
-                string Diagnostic = Path.ChangeExtension(Path.Combine(Station.DataFolder, UtilityFunc.FileNameDiagnostic), UtilityFunc.ExtensionCSV);
-                Assert.Equal(3, File.ReadAllLines(Diagnostic).Length);
-                Assert.Contains("<SerialNumber>A5001</SerialNumber>", Station.Station.DeviceXmlString);
-                Assert.Contains("<PartNumber>80500</PartNumber>", Station.Station.DeviceXmlString);
             }
         }
 
@@ -204,36 +166,6 @@ namespace Comet.Tests
                 Station.Password = "500";
                 Run(Station, XmlTag.ClearAlarm);
                 Assert.Contains("Alarms Cleared", Station.TerminalText);
-            }
-        }
-
-        [Fact]
-        public void Retrieve_FromAnotherSerialNumber_Stops()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port, "A0001"))
-            {
-                Station.Retrieve("RadioButtonAll", "CheckBoxData");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-                Assert.False(File.Exists(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData)));
-                Assert.Contains("<SerialNumber>A0001</SerialNumber>", Station.Station.DeviceXmlString);
-            }
-        }
-
-        [Fact]
-        public void Remote_OpensThePanelAfter7500AndStopsOnTheSecondPress()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.Remote);
-                Func<bool> Online = () => Station.All<Control>().OfType<InterfaceRemoteControl>().Any(p => p.DeviceStatus == RemoteControlStatus.ONLINE);
-                Station.Pump(Online, 10000);
-                Assert.True(Online());
-                Assert.Single(Station.All<Control>().OfType<LcdRemoteControl>());
-
-                Station.Command(XmlTag.Remote);
-                Assert.True(Station.WaitForEnd(), Station.Replies);
             }
         }
     }

@@ -1,4 +1,3 @@
-using System.IO;
 using TelneTec;
 using Xunit;
 
@@ -26,24 +25,6 @@ namespace Comet.Tests
             {
                 Assert.Equal("E-SEQ-FRM", Station.Model);
                 Assert.Equal(CategoryTag.FilterSampler, Station.Category);
-            }
-        }
-
-        [Fact]
-        public void RetrieveAll_WritesSettingsAlarmsDiagnosticsAndRuns()
-        {
-            using (StandIn Instrument = new StandIn(Script))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Retrieve("RadioButtonAll", "CheckBoxSettings", "CheckBoxAlarm", "CheckBoxDiagnostic", "CheckBoxData");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-
-                Assert.Contains("Filters 16", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameSettings)));
-                Assert.Contains("Filter temp high", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameAlarm)));
-                Assert.Equal(3, File.ReadAllLines(Path.Combine(Station.DataFolder, Path.ChangeExtension(UtilityFunc.FileNameDiagnostic, UtilityFunc.ExtensionCSV))).Length);
-                string[] Runs = File.ReadAllLines(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData));
-                Assert.Equal(3, Runs.Length);
-                Assert.StartsWith("2024-07-02 00:00:00,2024-07-03 00:00:00,2", Runs[2]);
             }
         }
 

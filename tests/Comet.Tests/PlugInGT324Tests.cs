@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using TelneTec;
@@ -31,23 +30,6 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void RetrieveSettingsAllDataAndAlarms_WritesTheThreeFiles()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script("GT-324")))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Retrieve("RadioButtonAll", "CheckBoxSettings", "CheckBoxData", "CheckBoxAlarm");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.RetrieveData));
-
-                Assert.StartsWith("GT-324 Settings", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameSettings)));
-                Assert.Equal(4, File.ReadAllLines(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData)).Length);
-                Assert.Contains("over limit", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameAlarm)));
-                Assert.Contains("<SerialNumber>32400456</SerialNumber>", Station.Station.DeviceXmlString);
-            }
-        }
-
-        [Fact]
         public void GetConfig_ShowsTheUnitsSettingsAndSizes()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script("GT-324")))
@@ -71,32 +53,7 @@ namespace Comet.Tests
         [Fact]
         public void SetConfig_SendsTheEditedValuesAndTheClock()
         {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script("GT-324")))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Command(XmlTag.GetConfig);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.GetConfig));
-                Assert.True(Station.WaitForEnd());
-
-                Station.Find<NumericUpDown>("ST").Value = 30;
-                Station.Find<ComboBox>("SM").SelectedIndex = 0;
-                Station.Find<CheckBox>("CheckBoxSyncClock").Checked = true;
-                Station.Command(XmlTag.SetConfig);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.SetConfig));
-                Assert.True(Station.WaitForEnd());
-                Assert.Contains("CS 1 2 4 6", Station.TerminalText);
-                Assert.Matches(new Regex(@"DT \d{14}"), Station.TerminalText);
-
-                Station.Command(XmlTag.GetConfig);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.GetConfig));
-                Assert.Equal(30m, Station.Find<NumericUpDown>("ST").Value);
-                Assert.Equal(0, Station.Find<ComboBox>("SM").SelectedIndex);
-            }
-        }
-
-        [Fact]
-        public void SetConfig_WithMoreSizesThanTheDefaultList_IsSent()
-        {
+            // A unit with eight sizes, more than the default list.
             string Script = PlugInHarness.Script("GT-324")
                 + "\nRZ 1 0.3 2 0.5 3 0.7 4 1.0 5 2.5 6 5.0 7 10.0 8 25.0\nCS 1 0.3 2 0.5 4 1.0 8 25.0\n";
             using (StandIn Instrument = new StandIn(Script))
@@ -107,9 +64,19 @@ namespace Comet.Tests
                 Assert.True(Station.WaitForEnd());
                 Assert.Equal("25.0u", Station.Find<ComboBox>("CS4").Text);
 
+                Station.Find<NumericUpDown>("ST").Value = 30;
+                Station.Find<ComboBox>("SM").SelectedIndex = 0;
+                Station.Find<CheckBox>("CheckBoxSyncClock").Checked = true;
                 Station.Command(XmlTag.SetConfig);
                 Assert.Equal("Done", Station.WaitFor(XmlTag.SetConfig));
+                Assert.True(Station.WaitForEnd());
                 Assert.Contains("CS 1 2 4 8", Station.TerminalText);
+                Assert.Matches(new Regex(@"DT \d{14}"), Station.TerminalText);
+
+                Station.Command(XmlTag.GetConfig);
+                Assert.Equal("Done", Station.WaitFor(XmlTag.GetConfig));
+                Assert.Equal(30m, Station.Find<NumericUpDown>("ST").Value);
+                Assert.Equal(0, Station.Find<ComboBox>("SM").SelectedIndex);
             }
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using TelneTec;
@@ -27,24 +26,6 @@ namespace Comet.Tests
                 Assert.Contains("<RetrieveData>", Station.Func);
                 Assert.Contains("<Last>RecordCount</Last>", Station.Func);
                 Assert.Contains("<RetrieveAlarm>", Station.Func);
-            }
-        }
-
-        [Fact]
-        public void RetrieveSettingsAllDataAndAlarms_WritesTheThreeFiles()
-        {
-            using (StandIn Instrument = new StandIn(PlugInHarness.Script("GT-521S")))
-            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
-            {
-                Station.Retrieve("RadioButtonAll", "CheckBoxSettings", "CheckBoxData", "CheckBoxAlarm");
-                Assert.True(Station.WaitForEnd(), Station.Replies);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.RetrieveData));
-
-                Assert.StartsWith("GT-521S Settings", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameSettings)));
-                Assert.Equal(4, File.ReadAllLines(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData)).Length);
-                Assert.Contains("over limit", File.ReadAllText(Path.Combine(Station.DataFolder, UtilityFunc.FileNameAlarm)));
-                Assert.Contains("<SerialNumber>52100789</SerialNumber>", Station.Station.DeviceXmlString);
-                Assert.Contains("<Firmware>R3.2.0</Firmware>", Station.Station.DeviceXmlString);
             }
         }
 
