@@ -156,7 +156,7 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void GetConfig_RunsItsBatch()
+        public void GetConfig_ShowsSerialAndId_SetConfigSendsTheIdWithTheClock()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script("E-705")))
             using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
@@ -164,6 +164,21 @@ namespace Comet.Tests
                 Assert.Equal("AddToQueue", PlugInHarness.ResponseValue(Station.Command(XmlTag.GetConfig), XmlTag.GetConfig));
                 Assert.True(Station.WaitForEnd(), Station.Replies);
                 Assert.Equal("Done", Station.WaitFor(XmlTag.GetConfig));
+                Assert.Equal("E7051", Station.Find<MaskedTextBox>("SS").Text);
+                Assert.Equal(7m, Station.Find<NumericUpDown>("ID").Value);
+
+                // With the sync box ticked the clock follows the ID; an unanswered write fails the job.
+                Station.Find<NumericUpDown>("ID").Value = 9m;
+                Station.Find<CheckBox>("CheckBoxSyncClock").Checked = true;
+                Station.Command(XmlTag.SetConfig);
+                Assert.True(Station.WaitForEnd(), Station.Replies);
+                Assert.Equal("Done", Station.WaitFor(XmlTag.SetConfig));
+
+                Station.Find<NumericUpDown>("ID").Value = 1m;
+                Station.Command(XmlTag.GetConfig);
+                Assert.True(Station.WaitForEnd(), Station.Replies);
+                Assert.Equal(9m, Station.Find<NumericUpDown>("ID").Value);
+                Assert.False(Station.Find<CheckBox>("CheckBoxSyncClock").Checked);
             }
         }
 

@@ -1,4 +1,5 @@
 using System.Xml;
+using System.Windows.Forms;
 using ClassLibraryBase;
 using TelneTec;
 using ClassLibraryGenericDevice;
@@ -70,6 +71,50 @@ namespace PlugInE705
             base.Init();
 
             TerminalDeviceCtrl.SetThreadControl(new TerminalThread(Model, TerminalDeviceCtrl));
+        }
+
+        protected override void SetConfig(PlugInMsgCarrier Carrier)
+        {
+            DeviceParameterSet pset = new DeviceParameterSet();
+
+            pset.ID = (int)ID.Value;
+            pset.SS = SS.Text;
+            pset.Sync = CheckBoxSyncClock.Checked;
+            Carrier.DataTag = pset;
+            base.SetConfig(Carrier);
+        }
+
+        protected override void TerminalDeviceCtrl_OnJobStatusAvailable(object sender, ThreadResultControl e)
+        {
+            switch (e.JobStatus)
+            {
+                case ThreadJobStatusType.Done:
+                    if (e.JobToDo == ThreadJobType.GetConfigJob && e.JobCtrl.DataTag is XmlItem
+                        && (e.JobCtrl.DataTag as XmlItem).Value is DeviceParameterSet)
+                    {
+                        DeviceParameterSet currentConfig = (e.JobCtrl.DataTag as XmlItem).Value as DeviceParameterSet;
+                        ID.Value = currentConfig.ID;
+                        SS.Text = currentConfig.SS;
+                        CheckBoxSyncClock.Checked = false;
+                    }
+                    break;
+                case ThreadJobStatusType.Failed:
+                    switch (e.JobToDo)
+                    {
+                        case ThreadJobType.SetConfigJob:
+                            MessageBox.Show(UtilityFunc.GetResourceString("SCFG", "Set Config") + " " + UtilityFunc.GetResourceString("FAILED", "Failed") + ", " + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
+                            break;
+                        case ThreadJobType.GetConfigJob:
+                            MessageBox.Show(UtilityFunc.GetResourceString("GCFG", "Get Config") + " " + UtilityFunc.GetResourceString("FAILED", "Failed") + ", " + UtilityFunc.GetResourceString("TRYAGAIN", "Please Try Again") + ".");
+                            break;
+                        default:
+                            break;
+                    }
+                    break;
+                default:
+                    break;
+            }
+            base.TerminalDeviceCtrl_OnJobStatusAvailable(sender, e);
         }
         #endregion
         #region Private Function

@@ -107,6 +107,57 @@ namespace PlugInE705
             return Result;
         }
 
+        /// <summary>
+        /// Asks for the serial number and the ID in turn; the first failed exchange stops the rest,
+        /// and the tag value is replaced only when both answered.
+        /// </summary>
+        protected override bool GetConfig(ThreadJobControl JobCtrl)
+        {
+            bool R = (JobCtrl.DataTag is XmlItem) && ExecWakeUp();
+
+            if (R)
+            {
+                DeviceParameterSet ParamSet = new DeviceParameterSet();
+
+                foreach (string QueryCommand in new string[] { "\u001BSS\r", "\u001BID\r" })
+                {
+                    R = TerminalCtrl.TalkToLogger(QueryCommand, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+                    if (!R)
+                    {
+                        break;
+                    }
+                    ParamSet.Push(TerminalCtrl.GetPortString());
+                }
+
+                if (R)
+                {
+                    (JobCtrl.DataTag as XmlItem).Value = ParamSet;
+                }
+            }
+            return R;
+        }
+
+        /// <summary>
+        /// Writes the ID, then the clock with the PC's local time if Sync is set.
+        /// </summary>
+        protected override bool SetConfig(ThreadJobControl JobCtrl)
+        {
+            bool R = (JobCtrl.DataTag is XmlItem) && ((JobCtrl.DataTag as XmlItem).Value is DeviceParameterSet) && ExecWakeUp();
+
+            if (R)
+            {
+                DeviceParameterSet ParamSet = (JobCtrl.DataTag as XmlItem).Value as DeviceParameterSet;
+
+                R = TerminalCtrl.TalkToLogger("\u001BID " + ParamSet.ID.ToString() + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+
+                if (R && ParamSet.Sync)
+                {
+                    R = TerminalCtrl.TalkToLogger("\u001BDT " + DateTime.Now.ToString(CmdSet7500PR.DateTimeFormat) + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+                }
+            }
+            return R;
+        }
+
         #region Private Function      
         /// <summary>
         /// Returns the number of event files written. Rows in each list above the first line
