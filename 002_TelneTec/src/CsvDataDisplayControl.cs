@@ -23,6 +23,7 @@ namespace TelneTec
         private string StrProcessingCsvFiles = "Processing CSV Files";
         private List<DataGridViewColumn> ItemList = new List<DataGridViewColumn>();
         private bool _MultipleChart = false;
+        private bool IsLoading = false;
         const int LinePenWidth = 2;
         #endregion
         #region Constructors
@@ -58,6 +59,8 @@ namespace TelneTec
             ChartCtrl.Chart.Titles[0].Text = string.Empty;
             ToolStripCtrl.Items.Clear();
 
+            // A later two-file load attaches the handler again.
+            DataGridViewEventCtrl.SelectionChanged -= DataGridViewEventCtrl_SelectionChanged;
             DataGridViewEventCtrl.Rows.Clear();
             DataGridViewEventCtrl.Columns.Clear();
             DataGridViewDataCtrl.Rows.Clear();
@@ -120,6 +123,8 @@ namespace TelneTec
 
         private void DataGridViewEventCtrl_SelectionChanged(object sender, EventArgs e)
         {
+            if (IsLoading)
+                return;
             string FileName = (string)DataGridViewDataCtrl.Tag;
             if (DataGridViewEventCtrl.SelectedRows.Count == 0)
             {
@@ -157,6 +162,7 @@ namespace TelneTec
             }
             try
             {
+                IsLoading = true;
                 SR = new StreamReader(FileName, Encoding.UTF8);
                 // Autosizing is off while rows are added and is applied once at the end.
                 DataGridCtrl.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
@@ -339,6 +345,7 @@ namespace TelneTec
             }
             finally
             {
+                IsLoading = false;
                 ShortMessageWithBusyBar.Close();
                 DataGridCtrl.Visible = true;
                 if (SR != null)
