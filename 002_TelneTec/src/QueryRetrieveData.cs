@@ -406,6 +406,8 @@ namespace TelneTec
         /// </summary>
         private void AdjustHeight()
         {
+            PanelLog.Visible = true;
+            PanelFlow.Visible = true;
             PanelLog.Visible = CheckBoxSettings.Visible || CheckBoxAlarm.Visible;
             PanelFlow.Visible = CheckBox5MinFlow.Visible || CheckBoxFlowStatistics.Visible;
 
