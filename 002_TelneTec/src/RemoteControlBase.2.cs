@@ -199,9 +199,11 @@ namespace TelneTec
             { return; }
             if (this.InvokeRequired)
             {
-                // Only the array reference is queued. Its contents are read when the control's
-                // thread runs the delegate.
-                this.BeginInvoke(ExecDelePushByte, new object[] { Data, Index, Count });
+                // A copy of the selected bytes is queued, so later reuse of Data does not change
+                // what the control's thread receives.
+                byte[] copyData = new byte[Count];
+                Array.Copy(Data, Index, copyData, 0, Count);
+                this.BeginInvoke(ExecDelePushByte, new object[] { copyData, 0, Count });
                 return;
             }
             Low_PushByte(Data, Index, Count);
