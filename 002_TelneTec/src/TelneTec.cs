@@ -282,7 +282,7 @@ namespace TelneTec
             if (XmlEvt.EventNode != null)
                 TimedQueueAction.AddToQueue(XmlEvt);
             else
-                TimedQueueAction.AddToQueue(new XmlEvent(XmlEvt.EventType, XmlEvt.EventValue, XmlTag.None, SelectedNode));
+                TimedQueueAction.AddToQueue(new XmlEvent(XmlEvt.EventType, XmlEvt.EventValue, XmlEvt.ItemValue, SelectedNode));
         }
         private void TimedQueueAction_OnCheckQueue(object sender, TimedQueue<XmlEvent>.JobArgs<XmlEvent> e)
         {
