@@ -207,6 +207,8 @@ namespace TelneTec
 
                 try
                 {
+                    Status = false;
+
                     // Remote mode starts only if the logger answers ESC # with a reply containing
                     // "7500".
                     if (TerminalCtrl.TalkToLogger(

@@ -226,5 +226,16 @@ namespace Comet.Tests
                 Assert.Equal("Done", Station.WaitFor(XmlTag.RemoteOFF));
             }
         }
+
+        [Fact]
+        public void Remote_WithoutThe7500Answer_Fails()
+        {
+            using (StandIn Instrument = new StandIn(PlugInHarness.Script("E-705") + "\n\\e#\\r => Busy\\r\\n\n"))
+            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
+            {
+                Station.Command(XmlTag.Remote);
+                Assert.Equal("Failed", Station.WaitFor(XmlTag.RemoteOFF));
+            }
+        }
     }
 }
