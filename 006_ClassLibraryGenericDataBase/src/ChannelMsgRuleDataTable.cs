@@ -257,9 +257,9 @@ namespace ClassLibraryGenericDataBase
             for (int i = 0; i < Count; i++)
             {
                 // Remove this section if it exists
-                string IniSection = Section + "." + i.ToString();
-                // This removes the 0-based name "Section.i", and the save then writes 1-based
-                // names. Old sections numbered above the new count are not removed here.
+                string IniSection = Section + "." + (i + 1).ToString();
+                // This removes the 1-based name "Section.(i+1)", matching the names the save
+                // writes. Old sections numbered above the list count are not removed here.
                 IniCtrl.RemoveSection(IniSection);
 
                 // Save current entry only if parent ID and rule ID are valid
