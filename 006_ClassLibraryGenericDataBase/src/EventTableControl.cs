@@ -301,7 +301,7 @@ namespace ClassLibraryGenericDataBase {
             // Declared as NChar(20), unlike the StationLength used elsewhere. It is added even
             // when the WHERE clause does not use it.
             cmd.Parameters.Add(new SqlParameter("@Param2", SqlDbType.NChar, 20));
-            cmd.Parameters["@Param2"].Value = StationToRemove;
+            cmd.Parameters["@Param2"].Value = (object)StationToRemove ?? DBNull.Value;
 
             if (MutexUpdateTable.WaitOne()) {
                 bool hasbeenclosed = DataBaseConnection.State == ConnectionState.Closed;
