@@ -183,8 +183,8 @@ namespace ClassLibraryGenericDataBase
             for (int i = 0; i < Count; i++)
             {
                 // Remove this section if it exists
-                string IniSection = Section + "." + i.ToString();
-                // This removes the 0-based section name, while the save uses 1-based names.
+                string IniSection = Section + "." + (i + 1).ToString();
+                // This removes the 1-based section name used by the save.
                 IniCtrl.RemoveSection(IniSection);
 
                 // Save current entry only if parent ID and action ID are valid
