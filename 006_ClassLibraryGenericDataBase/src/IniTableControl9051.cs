@@ -96,10 +96,13 @@ namespace ClassLibraryGenericDataBase {
         /// <summary>
         /// This is an upsert done in memory. Unknown pairs become new rows and known pairs get
         /// their value replaced, then the changes are pushed in one update. The return value is
-        /// whatever UpdateTable reports.
+        /// whatever UpdateTable reports, or 0 if the table could not be loaded.
         /// </summary>
         public int SetIniData(List<IniDataPair> IniData) {
             LoadTable();
+            if (Table == null) {
+                return 0;
+            }
             foreach (IniDataPair record in IniData) {
                 // Key values must be given in primary-key order: SectionID first, then ItemName.
                 DataRow drSave = Table.Rows.Find(new object[] { record.SectionID, record.ItemName });
