@@ -463,6 +463,7 @@ namespace ClassLibraryGenericDevice
                         IsSuccessful = IsSuccessful || !TerminalCtrl.DCDstatus;
                         break; // Not RS232 Retry
                     }
+                    if (IsSuccessful) { break; }
                 }
                 TerminalCtrl.SendOutCharWait = TempSendOutCharWait;
             }
