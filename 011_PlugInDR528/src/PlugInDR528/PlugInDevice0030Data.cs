@@ -106,9 +106,10 @@ namespace PlugInDR528
 			fnNodeCtrl.UpdateXmlElement(xnCfgSetGrp, XmlTag.CfgSetLocations, true);
 			fnNodeCtrl.UpdateXmlElement(xnCfgSetGrp, XmlTag.CfgSetAlarm, true);
 			fnNodeCtrl.UpdateXmlElement(xnCfgSetGrp, XmlTag.CfgSetSampling, true);
-			// The unit and sync capabilities are given as one call with two tags, unlike the other
+			// The unit and sync capabilities are given as separate calls, like the other
 			// entries.
-			fnNodeCtrl.UpdateXmlElement(xnCfgSetGrp, XmlTag.CfgSetUnit, XmlTag.CfgSetSync);
+			fnNodeCtrl.UpdateXmlElement(xnCfgSetGrp, XmlTag.CfgSetUnit, true);
+			fnNodeCtrl.UpdateXmlElement(xnCfgSetGrp, XmlTag.CfgSetSync, true);
 
 			return fnNodeCtrl.ToString();
 		}
