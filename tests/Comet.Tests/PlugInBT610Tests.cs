@@ -92,6 +92,18 @@ namespace Comet.Tests
         }
 
         [Fact]
+        public void GetConfig_OfAnotherModelFails()
+        {
+            string Script = PlugInHarness.Script("BT-610").Replace("RV 1 BT-610, 80610", "RV 1 BT-620, 80620");
+            using (StandIn Instrument = new StandIn(Script))
+            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
+            {
+                Assert.Null(PlugInBC1060Tests.GetConfig(Station));
+                Assert.Contains(Station.MessageBoxTexts, t => t.StartsWith("Get Config Failed"));
+            }
+        }
+
+        [Fact]
         public void SetConfig_SendsTheEditedValuesAndTheClock()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script("BT-610")))

@@ -224,6 +224,7 @@ namespace PlugInBC1060
 				}
 				catch
 				{
+					PassOrFail = false;
 				}
 			}
 
