@@ -38,7 +38,7 @@ namespace PlugInBT610
                     IsNoError = TerminalCtrl.TalkToLogger("\x1bRV\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                     if (IsNoError)
                     {
-                        paraSet.ParseRV(TerminalCtrl.GetPortString());
+                        IsNoError = paraSet.ParseRV(TerminalCtrl.GetPortString());
                     }
                 }
                 if (IsNoError)
