@@ -51,6 +51,20 @@ namespace Comet.Tests
         }
 
         [Fact]
+        public void GetConfig_IdOutsideTheBoxsRange_IsHeldWithinIt()
+        {
+            using (StandIn Instrument = new StandIn(PlugInHarness.Script("GT-324").Replace("ID 7", "ID 0")))
+            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
+            {
+                Station.Command(XmlTag.GetConfig);
+                Assert.Equal("Done", Station.WaitFor(XmlTag.GetConfig));
+                Assert.True(Station.WaitForEnd(), Station.Replies);
+                Assert.Equal(1m, Station.Find<NumericUpDown>("ID").Value);
+                Assert.Equal(60m, Station.Find<NumericUpDown>("ST").Value);
+            }
+        }
+
+        [Fact]
         public void SetConfig_SendsTheEditedValuesAndTheClock()
         {
             // A unit with eight sizes, more than the default list.

@@ -191,11 +191,11 @@ namespace PlugInGT324
                             DeviceParameterSet deviceParameterSet = xmlItem.Value as DeviceParameterSet;
                             this.Firmware.Text = deviceParameterSet.FirmwareVersion;
                             this.SS.Text = deviceParameterSet.SS;
-                            // These values are set outside the try block. ID must stay within
-                            // 1–999 and ST within 3–60; NumericUpDown throws
+                            // These values are set outside the try block. ID is held within
+                            // 1–999 and ST within 3–60, because NumericUpDown throws
                             // ArgumentOutOfRangeException for anything else.
-                            this.ID.Value = deviceParameterSet.ID;
-                            this.ST.Value = deviceParameterSet.ST;
+                            this.ID.Value = Math.Max(this.ID.Minimum, Math.Min(this.ID.Maximum, deviceParameterSet.ID));
+                            this.ST.Value = Math.Max(this.ST.Minimum, Math.Min(this.ST.Maximum, deviceParameterSet.ST));
                             this.CS1.Items.Clear();
                             this.CS2.Items.Clear();
                             this.CS3.Items.Clear();
