@@ -128,10 +128,11 @@ namespace PlugInGT521
 
 				else if (Spec.Length > 3)
 				{
-					// Joins the three words before the value, e.g. "alarm 1 hi hi 50" gives
-					// "alarm1hihi" and value 50.
+					// Joins the three words before the value, and the four words when present,
+					// so "alarm 1 hi hi 50" and "alarm 1 hihi 50" both give "alarm1hihi" and value 50.
 					string StringToCompare = Spec[Spec.Length - 4] + Spec[Spec.Length - 3] + Spec[Spec.Length - 2];
-					if (StringToCompare == "alarm1hihi")
+					string StringToCompareFour = Spec.Length > 4 ? Spec[Spec.Length - 5] + StringToCompare : StringToCompare;
+					if (StringToCompareFour == "alarm1hihi")
 					{
 						ParsingUtility.IntTryParse(Spec[Spec.Length - 1], out this.HH1);
 						return;
@@ -141,7 +142,7 @@ namespace PlugInGT521
 						ParsingUtility.IntTryParse(Spec[Spec.Length - 1], out this.H1);
 						return;
 					}
-					if (StringToCompare == "alarm2hihi")
+					if (StringToCompareFour == "alarm2hihi")
 					{
 						ParsingUtility.IntTryParse(Spec[Spec.Length - 1], out this.HH2);
 						return;

@@ -92,6 +92,19 @@ namespace Comet.Tests
         }
 
         [Fact]
+        public void GetConfig_ReadsADoubleHighAlarmWrittenAsTwoWords()
+        {
+            string Script = PlugInHarness.Script(Model) + "\ns\\r => alarm 1 hi hi 400\\r\\n\n";
+            using (StandIn Instrument = new StandIn(Script))
+            using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
+            {
+                Station.Command(XmlTag.GetConfig);
+                Assert.Equal("Done", Station.WaitFor(XmlTag.GetConfig));
+                Assert.Equal(400m, Station.Find<NumericUpDown>("HH1").Value);
+            }
+        }
+
+        [Fact]
         public void SetConfig_SendsTheEditedValuesThenDateAndTime()
         {
             using (StandIn Instrument = new StandIn(PlugInHarness.Script(Model)))
