@@ -177,11 +177,11 @@ namespace PlugInModel831
                                     ID.Value = ID.Maximum <= parameter.ID ? ID.Maximum:
                                                 ID.Minimum >= parameter.ID ? ID.Minimum: (decimal)parameter.ID;
 
-                                    SK1.Value = (decimal)parameter.SK1;
-                                    SK2.Value = (decimal)parameter.SK2;
-                                    SK3.Value = (decimal)parameter.SK3;
-                                    SK4.Value = (decimal)parameter.SK4;
-                                    SK5.Value = (decimal)parameter.SK5;
+                                    SK1.Value = Math.Max(SK1.Minimum, Math.Min(SK1.Maximum, (decimal)parameter.SK1));
+                                    SK2.Value = Math.Max(SK2.Minimum, Math.Min(SK2.Maximum, (decimal)parameter.SK2));
+                                    SK3.Value = Math.Max(SK3.Minimum, Math.Min(SK3.Maximum, (decimal)parameter.SK3));
+                                    SK4.Value = Math.Max(SK4.Minimum, Math.Min(SK4.Maximum, (decimal)parameter.SK4));
+                                    SK5.Value = Math.Max(SK5.Minimum, Math.Min(SK5.Maximum, (decimal)parameter.SK5));
 
                                     // Cleared after every load so that a later SetConfig sends
                                     // Sync as false unless the user ticks it again.
