@@ -209,6 +209,7 @@ namespace PlugInBC1054
 				}
 				catch
 				{
+					PassOrFail = false;
 				}
 			}
 
