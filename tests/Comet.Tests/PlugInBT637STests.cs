@@ -159,18 +159,19 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void OtherModelInTheVersionReply_GivesNoPartNumberOrFirmware()
+        public void OtherModelInTheVersionReply_StopsTheRetrieve()
         {
             string Script = PlugInHarness.Script("BT-637S") + "\nRV\\r => RV 1 BT-620, 81020 R9.9\\r\\n\n";
             using (StandIn Instrument = new StandIn(Script))
             using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
             {
                 Station.Retrieve("RadioButtonNew", "CheckBoxData");
+                Assert.Equal("Failed", Station.WaitFor(XmlTag.WakeUpLogger));
                 Assert.True(Station.WaitForEnd(), Station.Replies);
 
-                Assert.Contains("<SerialNumber>81029001</SerialNumber>", Station.Station.DeviceXmlString);
+                Assert.DoesNotContain("<SerialNumber>81029001</SerialNumber>", Station.Station.DeviceXmlString);
                 Assert.DoesNotContain("R9.9", Station.Station.DeviceXmlString);
-                Assert.DoesNotContain("81020", Station.Station.DeviceXmlString);
+                Assert.False(File.Exists(Path.Combine(Station.DataFolder, UtilityFunc.FileNameData)));
             }
         }
     }

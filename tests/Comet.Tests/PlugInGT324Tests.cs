@@ -114,17 +114,14 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void OtherModelInTheVersionReply_LeavesTheFirmwareEmpty()
+        public void OtherModelInTheVersionReply_FailsGetConfig()
         {
             string Script = PlugInHarness.Script("GT-324") + "\nRV\\r => GT-326,32600,R9.9\\r\\n\n";
             using (StandIn Instrument = new StandIn(Script))
             using (PlugInHarness Station = new PlugInHarness(Name, Instrument.Port))
             {
-                Station.Command(XmlTag.GetConfig);
-                Assert.Equal("Done", Station.WaitFor(XmlTag.GetConfig));
-
-                Assert.Equal(string.Empty, Station.Find<MaskedTextBox>("Firmware").Text);
-                Assert.Equal("32400456", Station.Find<MaskedTextBox>("SS").Text);
+                Assert.Null(PlugInBC1060Tests.GetConfig(Station));
+                Assert.Contains(Station.MessageBoxTexts, t => t.StartsWith("Get Config Failed"));
             }
         }
     }

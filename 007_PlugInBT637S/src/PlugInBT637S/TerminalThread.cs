@@ -44,7 +44,7 @@ namespace PlugInBT637S
                 busPass = TerminalCtrl.TalkToLogger("RV" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 
             if (busPass)
-                Dps.ParseRV(TerminalCtrl.GetPortString());
+                busPass = Dps.ParseRV(TerminalCtrl.GetPortString());
 
             if (busPass)
                 busPass = TerminalCtrl.TalkToLogger("ID" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
@@ -195,7 +195,7 @@ namespace PlugInBT637S
                 if (busPass)
                     busPass = TerminalCtrl.TalkToLogger("RV" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 if (busPass)
-                    CURdps.ParseRV(TerminalCtrl.GetPortString());
+                    busPass = CURdps.ParseRV(TerminalCtrl.GetPortString());
 
                 if (busPass)
                     busPass = TerminalCtrl.TalkToLogger("SS" + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);

@@ -40,7 +40,7 @@ namespace PlugInAEROCET532
 				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "RV" + CtrlString.CR, CtrlString.CR,
 					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 				if (flag == true)
-					ps.ParseRV(base.TerminalCtrl.GetPortString());
+					flag = ps.ParseRV(base.TerminalCtrl.GetPortString());
 
 				// SS
 				if (flag == true)

@@ -23,7 +23,7 @@ namespace PlugInGT324
 				if(success)
 					success = TerminalCtrl.TalkToLogger("RV"+CtrlString.CR, ShortWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 				if(success)
-					dps.ParseRV(TerminalCtrl.GetPortString());
+					success = dps.ParseRV(TerminalCtrl.GetPortString());
 				if(success)
 					success = TerminalCtrl.TalkToLogger("SS"+CtrlString.CR, ShortWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 				if(success)

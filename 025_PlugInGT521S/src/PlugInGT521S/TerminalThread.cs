@@ -44,7 +44,7 @@ namespace PlugInGT521S
                 }
                 if (Result)
                 {
-                    DevProp.ParseRV(TerminalCtrl.GetPortString());
+                    Result = DevProp.ParseRV(TerminalCtrl.GetPortString());
                 }
                 if (Result)
                 {
