@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml;
@@ -171,10 +172,10 @@ namespace PlugInAutoMetPlus
                             {
                                 DeviceParameterSet dataSet = (e.JobCtrl.DataTag as XmlItem).Value as DeviceParameterSet;
                                 //Assign received data to UI control
-                                ID.Value = dataSet.ID;
+                                ID.Value = Math.Max(ID.Minimum, Math.Min(ID.Maximum, dataSet.ID));
                                 SS.Text = dataSet.SS;
-                                TLOAD.Value = dataSet.TLOAD;
-                                ASP.Value = (decimal)dataSet.ASP;
+                                TLOAD.Value = Math.Max(TLOAD.Minimum, Math.Min(TLOAD.Maximum, dataSet.TLOAD));
+                                ASP.Value = Math.Max(ASP.Minimum, Math.Min(ASP.Maximum, (decimal)dataSet.ASP));
                                 // Setting SelectedIndex outside the item range throws. The first
                                 // bad index ends the block silently, which leaves that combo and
                                 // every later one at its previous selection.

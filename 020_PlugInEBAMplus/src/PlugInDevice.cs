@@ -143,7 +143,7 @@ namespace PlugInEBAMplus
                             {
                                 DeviceParameterSet devparam = itemSel.Value as DeviceParameterSet;
 
-                                ID.Value = devparam.ID;
+                                ID.Value = Math.Max(ID.Minimum, Math.Min(ID.Maximum, devparam.ID));
                                 SS.Text = devparam.SS;
                                 try
                                 {

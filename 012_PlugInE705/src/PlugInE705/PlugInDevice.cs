@@ -1,3 +1,4 @@
+using System;
 using System.Xml;
 using System.Windows.Forms;
 using ClassLibraryBase;
@@ -93,7 +94,7 @@ namespace PlugInE705
                         && (e.JobCtrl.DataTag as XmlItem).Value is DeviceParameterSet)
                     {
                         DeviceParameterSet currentConfig = (e.JobCtrl.DataTag as XmlItem).Value as DeviceParameterSet;
-                        ID.Value = currentConfig.ID;
+                        ID.Value = Math.Max(ID.Minimum, Math.Min(ID.Maximum, currentConfig.ID));
                         SS.Text = currentConfig.SS;
                         CheckBoxSyncClock.Checked = false;
                     }
