@@ -136,7 +136,7 @@ namespace PlugInEBAMplus
                     switch (e.JobToDo)
                     {
                         case ThreadJobType.GetConfigJob:
-                            XmlItem itemSel = ((GenericThreadJobControl0000<ThreadJobType>)e.JobCtrl).DataTag as XmlItem;
+                            XmlItem itemSel = e.JobCtrl.DataTag as XmlItem;
                             // Only a DeviceParameterSet payload fills the form. Any other payload
                             // leaves every field as it was.
                             if (itemSel.Value is DeviceParameterSet)

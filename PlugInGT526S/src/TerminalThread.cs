@@ -39,7 +39,7 @@ namespace PlugInGT526S
         /// </summary>
         protected virtual bool WakeUpLogger(ThreadJobControl JobCtrl)
         {
-            bool B = B = ExecWakeUp(); //---Step 01 - Comet TerminalThreadBase
+            bool B = ExecWakeUp(); //---Step 01 - Comet TerminalThreadBase
 
             // Stops before any query if the wake-up failed or a cancel or interrupt is pending.
             if (B == false || IsCancelThreadWorkerPending || IsInterruptJobPending)

@@ -29,7 +29,7 @@ namespace PlugInModel831
     protected virtual Boolean WakeUpLogger ( ThreadJobControl JobCtrl )
     {
       // Waking comes first. A pending cancel or interrupt is checked before any command is sent.
-      Boolean Result = Result = ExecWakeUp ( ) ;
+      Boolean Result = ExecWakeUp ( ) ;
 
       if ( ( ! Result ) || IsCancelThreadWorkerPending || IsInterruptJobPending )
         return false ;
