@@ -351,7 +351,7 @@ namespace ClassLibraryGenericDevice
                     if (!Result)
                     {
                         // Cancel Dialling (Finally)
-                        TerminalCtrl.TalkToLogger(((char)0x1b).ToString(), false, PortRecordingType.Buffer); // Escape Char
+                        TerminalCtrl.TalkToLogger(CtrlString.ESC, false, PortRecordingType.Buffer);
                     }
                 }
                 if (IsCancelThreadWorkerPending || IsInterruptJobPending || Result)
