@@ -162,18 +162,18 @@ namespace PlugInBT610
                                     // Setting Value outside Minimum..Maximum throws, so each value
                                     // is held within its range. ID and ST allow 1..999, SH and SN
                                     // allow 0..999, and FA1, FA2, FD1 and FD2 allow 0..9999999.
-                                    ID.Value = Math.Max(ID.Minimum, Math.Min(ID.Maximum, (decimal)Param.ID));
+                                    ID.Value = Math.Max(ID.Minimum, Math.Min(ID.Maximum, Param.ID));
                                     SS.Text = Param.SS;
 
                                     SF.Checked = Param.SF;
-                                    FA1.Value = Math.Max(FA1.Minimum, Math.Min(FA1.Maximum, (decimal)Param.FA1));
-                                    FA2.Value = Math.Max(FA2.Minimum, Math.Min(FA2.Maximum, (decimal)Param.FA2));
-                                    FD1.Value = Math.Max(FD1.Minimum, Math.Min(FD1.Maximum, (decimal)Param.FD1));
-                                    FD2.Value = Math.Max(FD2.Minimum, Math.Min(FD2.Maximum, (decimal)Param.FD2));
+                                    FA1.Value = Math.Max(FA1.Minimum, Math.Min(FA1.Maximum, Param.FA1));
+                                    FA2.Value = Math.Max(FA2.Minimum, Math.Min(FA2.Maximum, Param.FA2));
+                                    FD1.Value = Math.Max(FD1.Minimum, Math.Min(FD1.Maximum, Param.FD1));
+                                    FD2.Value = Math.Max(FD2.Minimum, Math.Min(FD2.Maximum, Param.FD2));
 
-                                    ST.Value = Math.Max(ST.Minimum, Math.Min(ST.Maximum, (decimal)Param.ST));
-                                    SH.Value = Math.Max(SH.Minimum, Math.Min(SH.Maximum, (decimal)Param.SH));
-                                    SN.Value = Math.Max(SN.Minimum, Math.Min(SN.Maximum, (decimal)Param.SN));
+                                    ST.Value = Math.Max(ST.Minimum, Math.Min(ST.Maximum, Param.ST));
+                                    SH.Value = Math.Max(SH.Minimum, Math.Min(SH.Maximum, Param.SH));
+                                    SN.Value = Math.Max(SN.Minimum, Math.Min(SN.Maximum, Param.SN));
                                     // An index outside -1 to Count-1 throws, and the empty catch
                                     // then skips every later assignment in this block.
                                     try

@@ -219,14 +219,14 @@ namespace PlugInDR528
 
 									// alarms
 
-									AL1.Value = Math.Max(AL1.Minimum, Math.Min(AL1.Maximum, (decimal)in_set.AL1));
-									AL2.Value = Math.Max(AL2.Minimum, Math.Min(AL2.Maximum, (decimal)in_set.AL2));
-									AL3.Value = Math.Max(AL3.Minimum, Math.Min(AL3.Maximum, (decimal)in_set.AL3));
-									AL4.Value = Math.Max(AL4.Minimum, Math.Min(AL4.Maximum, (decimal)in_set.AL4));
-									AL5.Value = Math.Max(AL5.Minimum, Math.Min(AL5.Maximum, (decimal)in_set.AL5));
-									AL6.Value = Math.Max(AL6.Minimum, Math.Min(AL6.Maximum, (decimal)in_set.AL6));
-									AL7.Value = Math.Max(AL7.Minimum, Math.Min(AL7.Maximum, (decimal)in_set.AL7));
-									AL8.Value = Math.Max(AL8.Minimum, Math.Min(AL8.Maximum, (decimal)in_set.AL8));
+									AL1.Value = Math.Max(AL1.Minimum, Math.Min(AL1.Maximum, in_set.AL1));
+									AL2.Value = Math.Max(AL2.Minimum, Math.Min(AL2.Maximum, in_set.AL2));
+									AL3.Value = Math.Max(AL3.Minimum, Math.Min(AL3.Maximum, in_set.AL3));
+									AL4.Value = Math.Max(AL4.Minimum, Math.Min(AL4.Maximum, in_set.AL4));
+									AL5.Value = Math.Max(AL5.Minimum, Math.Min(AL5.Maximum, in_set.AL5));
+									AL6.Value = Math.Max(AL6.Minimum, Math.Min(AL6.Maximum, in_set.AL6));
+									AL7.Value = Math.Max(AL7.Minimum, Math.Min(AL7.Maximum, in_set.AL7));
+									AL8.Value = Math.Max(AL8.Minimum, Math.Min(AL8.Maximum, in_set.AL8));
 
 									// sampling
 
