@@ -159,22 +159,22 @@ namespace PlugInGT521
                                 if (DataXml.Value is DeviceParameterSet)
                                 {
                                     DeviceParameterSet Param = DataXml.Value as DeviceParameterSet;
-                                    // Each device value must lie within its control's
-                                    // Minimum..Maximum or the assignment throws. The ranges are ID
-                                    // 1–99, ST 6–999, HT 0–999, H and HH 0–99999999, and TA 0–100
-                                    // by default.
-                                    ID.Value = Param.ID;
+                                    // Each device value is held within its control's
+                                    // Minimum..Maximum, as the assignment throws outside. The ranges
+                                    // are ID 1–99, ST 6–999, HT 0–999, H and HH 0–99999999, and TA
+                                    // 0–100 by default.
+                                    ID.Value = Math.Max(ID.Minimum, Math.Min(ID.Maximum, Param.ID));
                                     Version.Text = Param.FirmwareVersion;
-                                    ST.Value = Param.ST;
-                                    HT.Value = Param.HT;
+                                    ST.Value = Math.Max(ST.Minimum, Math.Min(ST.Maximum, Param.ST));
+                                    HT.Value = Math.Max(HT.Minimum, Math.Min(HT.Maximum, Param.HT));
                                     ARR.Checked = Param.ARR != 0;
                                     CS1.Text = Param.CS1.ToString();
-                                    H1.Value = Param.H1;
-                                    HH1.Value = Param.HH1;
+                                    H1.Value = Math.Max(H1.Minimum, Math.Min(H1.Maximum, Param.H1));
+                                    HH1.Value = Math.Max(HH1.Minimum, Math.Min(HH1.Maximum, Param.HH1));
                                     CS2.Text = Param.CS2.ToString();
-                                    H2.Value = Param.H2;
-                                    HH2.Value = Param.HH2;
-                                    TA.Value = Param.TA;
+                                    H2.Value = Math.Max(H2.Minimum, Math.Min(H2.Maximum, Param.H2));
+                                    HH2.Value = Math.Max(HH2.Minimum, Math.Min(HH2.Maximum, Param.HH2));
+                                    TA.Value = Math.Max(TA.Minimum, Math.Min(TA.Maximum, Param.TA));
                                     TemperatureUnit.Text = Param.TemperatureUnit;
                                     // SM holds two items, so only indexes 0 and 1 are accepted.
                                     // Any other device value throws here and is swallowed, and the

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -149,19 +150,19 @@ namespace PlugInGT526S
 									FS2.Items.Add(size.ToString("#0.0u"));
 								}
 
-								// Device values must fall within the designer ranges (ID 1–999, ST
+								// Device values are held within the designer ranges (ID 1–999, ST
 								// 1–999, SH 0–999, SN 0–99, FA1/FA2 0–999999999), because Value
 								// throws outside Minimum and Maximum.
-								ID.Value = parmSet.ID;
+								ID.Value = Math.Max(ID.Minimum, Math.Min(ID.Maximum, parmSet.ID));
 								SS.Text = parmSet.SS;
 
-								FA1.Value = parmSet.FA1;
-								FA2.Value = parmSet.FA2;
+								FA1.Value = Math.Max(FA1.Minimum, Math.Min(FA1.Maximum, parmSet.FA1));
+								FA2.Value = Math.Max(FA2.Minimum, Math.Min(FA2.Maximum, parmSet.FA2));
 								SF.Checked = parmSet.SF;
 
-								ST.Value = parmSet.ST;
-								SH.Value = parmSet.SH;
-								SN.Value = parmSet.SN;
+								ST.Value = Math.Max(ST.Minimum, Math.Min(ST.Maximum, parmSet.ST));
+								SH.Value = Math.Max(SH.Minimum, Math.Min(SH.Maximum, parmSet.SH));
+								SN.Value = Math.Max(SN.Minimum, Math.Min(SN.Maximum, parmSet.SN));
 
 								// An index outside a list throws; the empty catch then leaves that
 								// combo and every later one in this block at its previous

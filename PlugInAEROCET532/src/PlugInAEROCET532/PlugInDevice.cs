@@ -225,14 +225,14 @@ namespace PlugInAEROCET532
 									LN10.Text = oDPS.LN10;
 									// The decimal casts are not inside the try block. A K-factor
 									// read back above the spinner maximum of 999999999 or below
-									// its minimum makes NumericUpDown.Value throw, and that skips
-									// the rest of this handler and the base call.
-									PM1.Value = (decimal) oDPS.PM1;
-									PM2_5.Value =(decimal) oDPS.PM2_5;
-									PM4.Value = (decimal) oDPS.PM4;
-									PM7.Value = (decimal) oDPS.PM7;
-									PM10.Value = (decimal) oDPS.PM10;
-									TSP.Value = (decimal) oDPS.TSP;
+									// its minimum would make NumericUpDown.Value throw, so each is
+									// held within the spinner's range.
+									PM1.Value = Math.Max(PM1.Minimum, Math.Min(PM1.Maximum, (decimal)oDPS.PM1));
+									PM2_5.Value = Math.Max(PM2_5.Minimum, Math.Min(PM2_5.Maximum, (decimal)oDPS.PM2_5));
+									PM4.Value = Math.Max(PM4.Minimum, Math.Min(PM4.Maximum, (decimal)oDPS.PM4));
+									PM7.Value = Math.Max(PM7.Minimum, Math.Min(PM7.Maximum, (decimal)oDPS.PM7));
+									PM10.Value = Math.Max(PM10.Minimum, Math.Min(PM10.Maximum, (decimal)oDPS.PM10));
+									TSP.Value = Math.Max(TSP.Minimum, Math.Min(TSP.Maximum, (decimal)oDPS.TSP));
 									try
 									{
 										// Any of these assignments can throw when the device value

@@ -214,12 +214,12 @@ namespace PlugInES405
                                 if (item.Value is DeviceParameterSet)
                                 {
                                     DeviceParameterSet currentConfig = item.Value as DeviceParameterSet;
-                                    ID.Value = currentConfig.ID;
+                                    ID.Value = Math.Max(ID.Minimum, Math.Min(ID.Maximum, currentConfig.ID));
                                     SS.Text = currentConfig.SS;
-                                    PM1.Value = (decimal)currentConfig.PM1;
-                                    PM2_5.Value = (decimal)currentConfig.PM2_5;
-                                    PM4.Value = (decimal)currentConfig.PM4;
-                                    PM10.Value = (decimal)currentConfig.PM10;
+                                    PM1.Value = Math.Max(PM1.Minimum, Math.Min(PM1.Maximum, (decimal)currentConfig.PM1));
+                                    PM2_5.Value = Math.Max(PM2_5.Minimum, Math.Min(PM2_5.Maximum, (decimal)currentConfig.PM2_5));
+                                    PM4.Value = Math.Max(PM4.Minimum, Math.Min(PM4.Maximum, (decimal)currentConfig.PM4));
+                                    PM10.Value = Math.Max(PM10.Minimum, Math.Min(PM10.Maximum, (decimal)currentConfig.PM10));
                                     try
                                     {
                                         ST.SelectedIndex = currentConfig.ST;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -162,19 +163,20 @@ namespace PlugInGT521S
                                     DeviceParameterSet c = xItem.Value as DeviceParameterSet;
 
                                     // NumericUpDown throws when a value lies outside its
-                                    // Minimum..Maximum. The ranges are listed in SetConfig.
-                                    this.ID.Value = c.ID;
+                                    // Minimum..Maximum, so each value is held within them. The
+                                    // ranges are listed in SetConfig.
+                                    this.ID.Value = Math.Max(this.ID.Minimum, Math.Min(this.ID.Maximum, c.ID));
 
                                     this.SS.Text = c.SS;
 
                                     this.CS1.Text = c.CS1.ToString();
                                     this.CS2.Text = c.CS2.ToString();
-                                    this.FA1.Value = c.FA1;
-                                    this.FA2.Value = c.FA2;
+                                    this.FA1.Value = Math.Max(this.FA1.Minimum, Math.Min(this.FA1.Maximum, c.FA1));
+                                    this.FA2.Value = Math.Max(this.FA2.Minimum, Math.Min(this.FA2.Maximum, c.FA2));
 
-                                    this.ST.Value = c.ST;
-                                    this.SH.Value = c.SH;
-                                    this.SN.Value = c.SN;
+                                    this.ST.Value = Math.Max(this.ST.Minimum, Math.Min(this.ST.Maximum, c.ST));
+                                    this.SH.Value = Math.Max(this.SH.Minimum, Math.Min(this.SH.Maximum, c.SH));
+                                    this.SN.Value = Math.Max(this.SN.Minimum, Math.Min(this.SN.Maximum, c.SN));
 
                                     this.SF.Checked = c.SF;
                                     // SelectedIndex throws for an index outside -1..Count-1. The
