@@ -928,8 +928,12 @@ namespace TelneTec
                 RootPath = (ModelNode.Tag as TreeNodeControl).FullPath;
 
             // Folder name is the station name, then "-", then 14 digits of local time to the
-            // second. This keeps a new folder apart from earlier stations of the same name.
-            string StationFolderName = StationName + DateTime.Now.ToString("-yyyyMMddHHmmss");
+            // second. This keeps a new folder apart from earlier stations of the same name; one
+            // of the same name added in the same second takes the next free second.
+            DateTime FolderTime = DateTime.Now;
+            while (Directory.Exists(Path.Combine(RootPath, StationName + FolderTime.ToString("-yyyyMMddHHmmss"))))
+                FolderTime = FolderTime.AddSeconds(1);
+            string StationFolderName = StationName + FolderTime.ToString("-yyyyMMddHHmmss");
             RootPath = Path.Combine(RootPath, StationFolderName);
 
             DirectoryFunc.CheckFolderExists(RootPath);

@@ -406,41 +406,50 @@ namespace Comet.Tests
             }
         }
 
-        [Fact]
-        public void ImportStation_TsfBecomesStation_LastRecUtcInMilliseconds()
+        private static void WriteTsf(string Folder, string FileName, string Name, string Port)
         {
-            PlugInInfoType Info = LocalModel;
-            string Legacy = Info.LegacyModelString.Split('|').First();
-            string TsfFolder = Path.Combine(Path.GetTempPath(), "comet-tsf-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(TsfFolder);
-            File.WriteAllText(Path.Combine(TsfFolder, "Delta.tsf"),
+            string Legacy = LocalModel.LegacyModelString.Split('|').First();
+            File.WriteAllText(Path.Combine(Folder, FileName),
                 "<profile><section name=\"Station\">" +
-                "<entry name=\"Name\">Delta</entry>" +
+                "<entry name=\"Name\">" + Name + "</entry>" +
                 "<entry name=\"UnitName\">" + SecurityElement.Escape(Legacy) + "</entry>" +
                 "<entry name=\"DataSource\">Legacy</entry>" +
                 "<entry name=\"CommType\">Network</entry>" +
                 "<entry name=\"IpAddress\">127.0.0.1</entry>" +
-                "<entry name=\"IpPort\">4003</entry>" +
+                "<entry name=\"IpPort\">" + Port + "</entry>" +
                 "<entry name=\"TimeZoneID\">UTC</entry>" +
                 "<entry name=\"LastRecordDateTime\">2020-01-02 03:04:05</entry>" +
                 "</section></profile>");
+        }
+
+        private static void ImportFolder(TreeHost Host, string TsfFolder)
+        {
+            // Browse's folder dialog picks the folder; the list is then rebuilt from it.
+            using (new DialogDriver<FrmImportStation>(Frm =>
+            {
+                Find<Control>(Frm, "MaskedTextBoxFolder").Text = TsfFolder;
+                typeof(FrmImportStation).GetMethod("BuildTree", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Frm, null);
+                new Clicker().Press(Find<Button>(Frm, "BtnOK"));
+            }))
+            {
+                Host.Tree.ImportStation();
+            }
+        }
+
+        [Fact]
+        public void ImportStation_TsfBecomesStation_LastRecUtcInMilliseconds()
+        {
+            PlugInInfoType Info = LocalModel;
+            string TsfFolder = Path.Combine(Path.GetTempPath(), "comet-tsf-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(TsfFolder);
+            WriteTsf(TsfFolder, "Delta.tsf", "Delta", "4003");
 
             try
             {
                 using (TreeHost Host = new TreeHost())
                 {
                     Host.Init();
-
-                    // Browse's folder dialog picks the folder; the list is then rebuilt from it.
-                    using (new DialogDriver<FrmImportStation>(Frm =>
-                    {
-                        Find<Control>(Frm, "MaskedTextBoxFolder").Text = TsfFolder;
-                        typeof(FrmImportStation).GetMethod("BuildTree", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Frm, null);
-                        new Clicker().Press(Find<Button>(Frm, "BtnOK"));
-                    }))
-                    {
-                        Host.Tree.ImportStation();
-                    }
+                    ImportFolder(Host, TsfFolder);
 
                     TreeNodeControl StationCtrl = Assert.Single(Host.Tree.ListStation);
                     Assert.Equal(Info.ModelString, StationCtrl.ModelString);
@@ -449,6 +458,32 @@ namespace Comet.Tests
                     Assert.Equal("Delta", (string)Device.Element("StationName"));
                     Assert.Equal("1577934245000", (string)Device.Element("LastRecUtc"));
                     Assert.Equal("4003", (string)Device.Element("Connection").Element("IpPort"));
+                }
+            }
+            finally
+            {
+                Directory.Delete(TsfFolder, true);
+            }
+        }
+
+        [Fact]
+        public void ImportStation_TwoStationsOfOneNameInOneSecond_EachKeepsItsOwnFolder()
+        {
+            string TsfFolder = Path.Combine(Path.GetTempPath(), "comet-tsf-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(TsfFolder);
+            WriteTsf(TsfFolder, "Delta.tsf", "Delta", "4003");
+            WriteTsf(TsfFolder, "Delta2.tsf", "Delta", "4004");
+
+            try
+            {
+                using (TreeHost Host = new TreeHost())
+                {
+                    Host.Init();
+                    ImportFolder(Host, TsfFolder);
+
+                    // The second station's Device.XML does not overwrite the first's.
+                    Assert.Equal(new[] { "4003", "4004" }, Host.Tree.ListStation
+                        .Select(S => (string)ReadDevice(S.FullPath).Element("Connection").Element("IpPort")).OrderBy(P => P));
                 }
             }
             finally
