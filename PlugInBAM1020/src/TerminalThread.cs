@@ -247,9 +247,9 @@ namespace PlugInBAM1020
                             switch (CmdSetID)
                             {
                                 case CmdSet.Is7500:
-                                    return new string[] { CmdSet7500PR.Alarms + " " + dtRangeValue.ToString(CmdSet7500PR.DateTimeFormat) + "\r" };
+                                    return new string[] { CmdSet7500PR.Alarms + " " + dtRangeValue.ToString(CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r" };
                                 case CmdSet.Board80350:
-                                    return new string[] { ((char)ConsoleKey.Escape) + CmdSet80350.Alarms + " " + dtRangeValue.ToString(CmdSet80350.DateTimeFormat) + "\r" };
+                                    return new string[] { ((char)ConsoleKey.Escape) + CmdSet80350.Alarms + " " + dtRangeValue.ToString(CmdSet80350.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r" };
                                 case CmdSet.V324:
                                     return new string[] { CmdSetV324.SwitchToCSV, CmdSetV324.ErrorLog };
                                 case CmdSet.V323:
@@ -324,9 +324,9 @@ namespace PlugInBAM1020
                             switch (CmdSetID)
                             {
                                 case CmdSet.Is7500:
-                                    return new string[] { CmdSet7500PR.Data + " " + dtRangeValue.ToString(CmdSet7500PR.DateTimeFormat) + "\r" };
+                                    return new string[] { CmdSet7500PR.Data + " " + dtRangeValue.ToString(CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r" };
                                 case CmdSet.Board80350:
-                                    return new string[] { ((char)ConsoleKey.Escape) + CmdSet80350.Data + " " + dtRangeValue.ToString(CmdSet80350.DateTimeFormat) + "\r" };
+                                    return new string[] { ((char)ConsoleKey.Escape) + CmdSet80350.Data + " " + dtRangeValue.ToString(CmdSet80350.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r" };
                                 case CmdSet.V324:
                                 case CmdSet.V323:
                                 default:
@@ -404,9 +404,9 @@ namespace PlugInBAM1020
                             switch (CmdSetID)
                             {
                                 case CmdSet.Is7500:
-                                    return new string[] { CmdSet7500PR.FlowStatistics + " " + dtRangeValue.ToString(CmdSet7500PR.DateTimeFormat) + "\r" };
+                                    return new string[] { CmdSet7500PR.FlowStatistics + " " + dtRangeValue.ToString(CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r" };
                                 case CmdSet.Board80350:
-                                    return new string[] { ((char)ConsoleKey.Escape) + CmdSet80350.FlowStatistics + " " + dtRangeValue.ToString(CmdSet80350.DateTimeFormat) + "\r" };
+                                    return new string[] { ((char)ConsoleKey.Escape) + CmdSet80350.FlowStatistics + " " + dtRangeValue.ToString(CmdSet80350.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r" };
                                 case CmdSet.V324:
                                 case CmdSet.V323:
                                 default:
@@ -483,9 +483,9 @@ namespace PlugInBAM1020
                             switch (CmdSetID)
                             {
                                 case CmdSet.Is7500:
-                                    return new string[] { CmdSet7500PR.FiveMinFlow + " " + dtRangeValue.ToString(CmdSet7500PR.DateTimeFormat) + "\r" };
+                                    return new string[] { CmdSet7500PR.FiveMinFlow + " " + dtRangeValue.ToString(CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r" };
                                 case CmdSet.Board80350:
-                                    return new string[] { ((char)ConsoleKey.Escape) + CmdSet80350.FiveMinFlow + " " + dtRangeValue.ToString(CmdSet80350.DateTimeFormat) + "\r" };
+                                    return new string[] { ((char)ConsoleKey.Escape) + CmdSet80350.FiveMinFlow + " " + dtRangeValue.ToString(CmdSet80350.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r" };
                                 case CmdSet.V324:
                                     {
                                         TimeSpan ts = DateTime.Now - dtRangeValue;
@@ -566,9 +566,9 @@ namespace PlugInBAM1020
                             switch (CmdSetID)
                             {
                                 case CmdSet.Is7500:
-                                    return new string[] { CmdSet7500PR.Diagnostics + " " + dtRangeValue.ToString(CmdSet7500PR.DateTimeFormat) + "\r" };
+                                    return new string[] { CmdSet7500PR.Diagnostics + " " + dtRangeValue.ToString(CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r" };
                                 case CmdSet.Board80350:
-                                    return new string[] { ((char)ConsoleKey.Escape) + CmdSet80350.Diagnostics + " " + dtRangeValue.ToString(CmdSet80350.DateTimeFormat) + "\r" };
+                                    return new string[] { ((char)ConsoleKey.Escape) + CmdSet80350.Diagnostics + " " + dtRangeValue.ToString(CmdSet80350.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r" };
                                 case CmdSet.V324:
                                 case CmdSet.V323:
                                 default:

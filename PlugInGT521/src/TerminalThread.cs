@@ -409,9 +409,9 @@ namespace PlugInGT521
 				// e.g. "J03/05/2015" and "K14:07".
 				if (result && Configuration.Sync)
 				{
-					result = TerminalCtrl.TalkToLogger("J" + DateTime.Now.ToString("MM/dd/yyyy") + "\r", LongWaitFirstByte, ShortWaitNextByte);
+					result = TerminalCtrl.TalkToLogger("J" + DateTime.Now.ToString("MM/dd/yyyy", AccessoryLibrary.CultureInfoCtrl) + "\r", LongWaitFirstByte, ShortWaitNextByte);
 					// The time is written only after the date was.
-					result = result && TerminalCtrl.TalkToLogger("K" + DateTime.Now.ToString("HH:mm") + "\r", LongWaitFirstByte, ShortWaitNextByte);
+					result = result && TerminalCtrl.TalkToLogger("K" + DateTime.Now.ToString("HH:mm", AccessoryLibrary.CultureInfoCtrl) + "\r", LongWaitFirstByte, ShortWaitNextByte);
 				}
 				#endregion
 			}

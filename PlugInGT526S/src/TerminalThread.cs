@@ -443,8 +443,8 @@ namespace PlugInGT526S
                 // HH:mm:ss form; the time is sent only after the date was.
                 if (B && P.Sync)
                 {
-                    B = TerminalCtrl.TalkToLogger("\u001BD " + System.DateTime.Now.ToString("MM/dd/yy") + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
-                    B = B && TerminalCtrl.TalkToLogger("\x1BT " + System.DateTime.Now.ToString("HH:mm:ss") + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+                    B = TerminalCtrl.TalkToLogger("\u001BD " + System.DateTime.Now.ToString("MM/dd/yy", AccessoryLibrary.CultureInfoCtrl) + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+                    B = B && TerminalCtrl.TalkToLogger("\x1BT " + System.DateTime.Now.ToString("HH:mm:ss", AccessoryLibrary.CultureInfoCtrl) + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
             }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using ClassLibraryBase;
 using ClassLibraryGenericDevice;
 
 namespace TelneTec
@@ -41,7 +42,7 @@ namespace TelneTec
                     case XmlTag.Since:
                         // Item.Value must be a DateTime here, or the cast throws.
                         Success = ExecGetCSV(TerminalThreadBase.CmdSet7500PR.Diagnostics + " " +
-                            ((DateTime)Item.Value).ToString(TerminalThreadBase.CmdSet7500PR.DateTimeFormat) + "\r", JobCtrl, 1);
+                            ((DateTime)Item.Value).ToString(TerminalThreadBase.CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r", JobCtrl, 1);
                         break;
                 }
             }

@@ -44,7 +44,7 @@ namespace TelneTec
                     retBool = ExecGetCSV(CmdSet7500PR.Data + " " + ((int)TagInfo.Value).ToString() + "\r", JobCtrl, 1);
                     break;
                 case XmlTag.Since:
-                    retBool = ExecGetCSV(CmdSet7500PR.Data + " " + ((DateTime)TagInfo.Value).ToString(CmdSet7500PR.DateTimeFormat) + "\r", JobCtrl, 1);
+                    retBool = ExecGetCSV(CmdSet7500PR.Data + " " + ((DateTime)TagInfo.Value).ToString(CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r", JobCtrl, 1);
                     break;
             }
 
@@ -75,7 +75,7 @@ namespace TelneTec
                     retBool = ExecGetTXT(CmdSet7500PR.Alarms + " " + ((int)TagInfo.Value).ToString() + "\r", JobCtrl.OutPutFile.FullFileName);
                     break;
                 case XmlTag.Since:
-                    retBool = ExecGetTXT(CmdSet7500PR.Alarms + " " + ((DateTime)TagInfo.Value).ToString(CmdSet7500PR.DateTimeFormat) + "\r", JobCtrl.OutPutFile.FullFileName);
+                    retBool = ExecGetTXT(CmdSet7500PR.Alarms + " " + ((DateTime)TagInfo.Value).ToString(CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r", JobCtrl.OutPutFile.FullFileName);
                     break;
             }
 
@@ -114,7 +114,7 @@ namespace TelneTec
                     retBool = ExecGetBase64TXT(CmdSet7500PR.Diagnostics + " " + ((int)TagInfo.Value).ToString() + "\r", JobCtrl.OutPutFile.FullFileName);
                     break;
                 case XmlTag.Since:
-                    retBool = ExecGetBase64TXT(CmdSet7500PR.Diagnostics + " " + ((DateTime)TagInfo.Value).ToString(CmdSet7500PR.DateTimeFormat) + "\r", JobCtrl.OutPutFile.FullFileName);
+                    retBool = ExecGetBase64TXT(CmdSet7500PR.Diagnostics + " " + ((DateTime)TagInfo.Value).ToString(CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r", JobCtrl.OutPutFile.FullFileName);
                     break;
             }
 

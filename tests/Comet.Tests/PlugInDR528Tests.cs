@@ -1,3 +1,7 @@
+using System;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using TelneTec;
 using Xunit;
@@ -76,6 +80,31 @@ namespace Comet.Tests
                 Assert.Equal("C", Station.Find<ComboBox>("TU").Text);
                 // Each Set and each repeated Get asks first.
                 Assert.True(2 == Station.MessageBoxTexts.Count, string.Join(" / ", Station.MessageBoxTexts));
+            }
+        }
+
+        [Fact]
+        public void SetConfig_SyncSendsTheGregorianDateAndColonsInAnyCulture()
+        {
+            CultureInfo Before = Thread.CurrentThread.CurrentCulture;
+            // Thai: Buddhist calendar (year 2569 for 2026).
+            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");
+            try
+            {
+                using (StandIn Instrument = new StandIn(PlugInHarness.Script("DR-528")))
+                using (PlugInHarness Station = GetConfig(Instrument))
+                {
+                    Station.Find<CheckBox>("CheckBoxSyncClock").Checked = true;
+                    Station.Command(XmlTag.SetConfig);
+                    Assert.True(Station.WaitForEnd(), Station.Replies);
+                    Assert.Equal("Done", Station.WaitFor(XmlTag.SetConfig));
+                    Assert.Matches(new Regex("DT " + DateTime.Now.Year + @"-\d\d-\d\d \d\d:\d\d:\d\d"), Station.TerminalText);
+                }
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+                Thread.CurrentThread.CurrentCulture = Before;
             }
         }
     }

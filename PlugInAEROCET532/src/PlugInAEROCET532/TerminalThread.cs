@@ -316,7 +316,7 @@ namespace PlugInAEROCET532
 
 			// syn
 			if (flag == true && ps.Sync == true)
-				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "DT " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + CtrlString.CR, CtrlString.CR,
+				flag = base.TerminalCtrl.TalkToLogger(CtrlString.ESC + "DT " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", AccessoryLibrary.CultureInfoCtrl) + CtrlString.CR, CtrlString.CR,
 					base.LongWaitFirstByte, base.ShortWaitNextByte, PortRecordingType.Buffer);
 
 			// False if the wake-up or any write failed, including the optional clock set.

@@ -336,7 +336,7 @@ namespace PlugInBC1060
 				if (PassOrFail && SetConfig.Sync)
 				{
 					PassOrFail = TerminalCtrl.TalkToLogger(
-							  "\u001BDT " + DateTime.Now.ToString(CmdSet7500PR.DateTimeFormat) + "\r", CtrlString.CR,
+							  "\u001BDT " + DateTime.Now.ToString(CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r", CtrlString.CR,
 							  LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 				}
 			}

@@ -284,7 +284,7 @@ namespace PlugInBT610
                 // time at the moment of sending, in the 7500PR command set's date format.
                 if (IsNoError && paraSet.Sync)
                 {
-                    IsNoError = TerminalCtrl.TalkToLogger("\u001BDT " + DateTime.Now.ToString(TelneTec.TerminalThreadBase.CmdSet7500PR.DateTimeFormat) + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+                    IsNoError = TerminalCtrl.TalkToLogger("\u001BDT " + DateTime.Now.ToString(TelneTec.TerminalThreadBase.CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
             }
 

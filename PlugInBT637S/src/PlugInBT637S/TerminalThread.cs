@@ -337,9 +337,9 @@ namespace PlugInBT637S
                 // current culture's separators.
                 if (busPass && Dps.Sync)
                 {
-                    busPass = TerminalCtrl.TalkToLogger("D " + DateTime.Now.ToString("MM/dd/yy") + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+                    busPass = TerminalCtrl.TalkToLogger("D " + DateTime.Now.ToString("MM/dd/yy", AccessoryLibrary.CultureInfoCtrl) + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                     if (busPass)
-                        busPass = TerminalCtrl.TalkToLogger("T " + DateTime.Now.ToString("HH:mm:ss") + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+                        busPass = TerminalCtrl.TalkToLogger("T " + DateTime.Now.ToString("HH:mm:ss", AccessoryLibrary.CultureInfoCtrl) + CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
             }
 

@@ -352,7 +352,7 @@ namespace PlugInDR528
                 // Only when Sync is set, and only after every other setting succeeded. Uses local
                 // PC time, formatted so that 5 March 2024 14:07:09 goes out as 2024-03-05
                 // 14:07:09.
-                blnRet = TerminalCtrl.TalkToLogger("\x001BDT " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+                blnRet = TerminalCtrl.TalkToLogger("\x001BDT " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", AccessoryLibrary.CultureInfoCtrl) + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
             }
 
             return blnRet;

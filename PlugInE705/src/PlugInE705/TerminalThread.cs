@@ -61,13 +61,13 @@ namespace PlugInE705
                     case XmlTag.Since:
                         StartingID = (IdCsvTitle.Start).ToString();
                         Result = ExecGetCSV(CmdSet7500PR.Diagnostics + " "
-                            + ((DateTime)(CurXmlItem.Value)).ToString(CmdSet7500PR.DateTimeFormat) + "\r", JobCtrl, 2);
+                            + ((DateTime)(CurXmlItem.Value)).ToString(CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r", JobCtrl, 2);
 
                         ExecWakeUp();
 
                         StartingID = (IdCsvTitle.Time).ToString();
                         Result &= ExecGetCSV(CmdSet7500PR.Data + " "
-                            + ((DateTime)(CurXmlItem.Value)).ToString(CmdSet7500PR.DateTimeFormat) + "\r", JobCtrl, 1);
+                            + ((DateTime)(CurXmlItem.Value)).ToString(CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r", JobCtrl, 1);
                         break;
 
                     case XmlTag.Last:
@@ -91,8 +91,8 @@ namespace PlugInE705
                                 // The data window runs from the earliest event start to the latest
                                 // event end, so one read covers every event returned.
                                 Result = ExecGetCSV(CmdSet7500PR.Data + " "
-                                    + StartTime.ToString(CmdSet7500PR.CompactDateTimeFormat) + " "
-                                    + EndTime.ToString(CmdSet7500PR.CompactDateTimeFormat) + "\r", JobCtrl, 1);
+                                    + StartTime.ToString(CmdSet7500PR.CompactDateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + " "
+                                    + EndTime.ToString(CmdSet7500PR.CompactDateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r", JobCtrl, 1);
                             }
                         }
                         
@@ -152,7 +152,7 @@ namespace PlugInE705
 
                 if (R && ParamSet.Sync)
                 {
-                    R = TerminalCtrl.TalkToLogger("\u001BDT " + DateTime.Now.ToString(CmdSet7500PR.DateTimeFormat) + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+                    R = TerminalCtrl.TalkToLogger("\u001BDT " + DateTime.Now.ToString(CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
             }
             return R;

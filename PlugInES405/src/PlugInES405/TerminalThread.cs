@@ -55,7 +55,7 @@ namespace PlugInES405
 
                     case XmlTag.Since:
                         // Value must hold a DateTime, formatted in the instrument's date layout.
-                        R = ExecGetCSV(TerminalThreadBase.CmdSet7500PR.RBAM1 + " " + ((DateTime)TagData.Value).ToString(TerminalThreadBase.CmdSet7500PR.DateTimeFormat) + "\r", JobCtrl, 1);
+                        R = ExecGetCSV(TerminalThreadBase.CmdSet7500PR.RBAM1 + " " + ((DateTime)TagData.Value).ToString(TerminalThreadBase.CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r", JobCtrl, 1);
                         break;
 
                     default:
@@ -216,7 +216,7 @@ namespace PlugInES405
                 // sending.
                 if (R && ParamSet.Sync)
                 {
-                    R = TerminalCtrl.TalkToLogger("\u001BDT " + DateTime.Now.ToString(TerminalThreadBase.CmdSet7500PR.DateTimeFormat) + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+                    R = TerminalCtrl.TalkToLogger("\u001BDT " + DateTime.Now.ToString(TerminalThreadBase.CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + "\r", CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
             }
             return R;

@@ -92,7 +92,7 @@ namespace PlugInGT324
 				// Sets the device clock only when Sync is set. It sends the local time as 14
 				// digits, year first, on a 24-hour clock.
 				if(success && dps.Sync)
-					success = TerminalCtrl.TalkToLogger("DT "+DateTime.Now.ToString("yyyyMMddHHmmss")+"\r", ShortWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+					success = TerminalCtrl.TalkToLogger("DT "+DateTime.Now.ToString("yyyyMMddHHmmss", AccessoryLibrary.CultureInfoCtrl)+"\r", ShortWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
 			}
 			return success;
 		}

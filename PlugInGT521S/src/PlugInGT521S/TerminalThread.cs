@@ -230,7 +230,7 @@ namespace PlugInGT521S
                 // sending.
                 if (Result && DevProp.Sync)
                 {
-                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "DT " + DateTime.Now.ToString(TerminalThreadBase.CmdSet7500PR.DateTimeFormat) + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
+                    Result = TerminalCtrl.TalkToLogger(CtrlString.ESC + "DT " + DateTime.Now.ToString(TerminalThreadBase.CmdSet7500PR.DateTimeFormat, AccessoryLibrary.CultureInfoCtrl) + CtrlString.CR, CtrlString.CR, LongWaitFirstByte, ShortWaitNextByte, PortRecordingType.Buffer);
                 }
             }
             return Result;

@@ -241,7 +241,7 @@ namespace PlugInModel831
 
       // Sends local PC time as 14 digits on a 24-hour clock.
       if ( IfSucceed && PS.Sync )
-        IfSucceed = TerminalCtrl.TalkToLogger ( "DT " + DateTime.Now.ToString ( "yyyyMMddHHmmss" ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
+        IfSucceed = TerminalCtrl.TalkToLogger ( "DT " + DateTime.Now.ToString ( "yyyyMMddHHmmss" , AccessoryLibrary.CultureInfoCtrl ) + "\r" , ShortWaitFirstByte , ShortWaitNextByte , PortRecordingType.Buffer ) ;
 
       return IfSucceed ;
     }
