@@ -84,7 +84,7 @@ namespace Comet.Tests
         }
 
         [Fact]
-        public void SetConfig_SyncSendsTheGregorianDateAndColonsInAnyCulture()
+        public void SetConfig_SyncSendsTheGregorianYearUnderAThaiCulture()
         {
             CultureInfo Before = Thread.CurrentThread.CurrentCulture;
             // Thai: Buddhist calendar (year 2569 for 2026).
